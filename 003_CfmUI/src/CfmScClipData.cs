@@ -1,0 +1,10 @@
+namespace CfmUI
+{
+    using System.Windows.Forms;
+
+    using CfmShared;
+    using CfmShared.Data;
+    using CfmShared.Streams;
+    using CfmShared.Scoring;
+    using CfmArchiver.IO;
+}

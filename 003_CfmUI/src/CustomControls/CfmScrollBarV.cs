@@ -1,0 +1,15 @@
+using CfmShared.Logging;
+using NLog;
+
+namespace CfmUI.CustomControls
+{
+	using NatusUIControls.CommonControls;
+
+	/// <summary>
+	/// Flat vertical scroll bar; this subclass adds only a class logger.
+	/// </summary>
+	public class CfmScrollBarV : ScrollBarControlFlatV
+	{
+		private static readonly Logger log = LogManager.GetCurrentClassLogger();
+	}
+}

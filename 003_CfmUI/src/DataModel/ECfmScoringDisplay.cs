@@ -1,0 +1,11 @@
+namespace CfmUI.DataModel
+{
+    /// <summary>
+    /// Full or compact display of scoring.
+    /// </summary>
+    public enum ECfmScoringDisplay
+    {
+        Full,
+        Compact,
+    }
+}
