@@ -174,7 +174,7 @@ namespace CfmArchiver
 				}
 			}
 		}
-		private CfmAlertItemArchivist alert = new CfmAlertItemArchivist(ECfmAlertLevel.None, ECfmArchivistAlertReason.None, "");
+		private CfmAlertItemArchivist alert = new CfmAlertItemArchivist(ECfmAlertLevel.NoAlert, ECfmArchivistAlertReason.NoAlert, "");
 
 		// Progress
 		public CfmArchivistProgress Progress

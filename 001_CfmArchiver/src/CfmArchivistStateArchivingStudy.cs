@@ -151,7 +151,7 @@ namespace CfmArchiver
             // Create progress info
             var cfmArchivistProgress =
                 new CfmArchivistProgress(
-                    cfmArchivist.Data.SourceStudyInfo.Copy(true, ECfmStudyOrigin.Archive, false));
+                    cfmArchivist.Data.SourceStudyInfo.Copy(true, ECfmStudyOrigin.ARCHIVE, false));
 
             // Create source and destination wrappers
             var sourceWrapper = CfmClientClassFactory.CreateStudyArchiveSourceWrapper(studyOpenTimeoutSec, studySendReceiveTimeoutSec);

@@ -95,7 +95,7 @@ namespace CfmArchiver
 
             // An Info alert with DontReport is set on every exit from the loop, including stop and
             // failure.
-            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.Info, ECfmArchivistAlertReason.DontReport, cfmArchivist.Data.DestinationLocationAddressAndPort);
+            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.Information, ECfmArchivistAlertReason.DontReport, cfmArchivist.Data.DestinationLocationAddressAndPort);
 
 
             // The order matters: a stop wins over a failed queue read, because both flags can be

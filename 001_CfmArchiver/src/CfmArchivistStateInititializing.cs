@@ -86,7 +86,7 @@ namespace CfmArchiver
             while (!bSuccess && !bStopArchivist);
 
             // delete any alert messages
-            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.None, ECfmArchivistAlertReason.NoAlert, cfmArchivist.Data.DestinationLocationAddressAndPort);
+            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.NoAlert, ECfmArchivistAlertReason.NoAlert, cfmArchivist.Data.DestinationLocationAddressAndPort);
 
             // If the loop ended without stop and without success no state change happens, but the
             // loop condition rules that out.

@@ -69,7 +69,7 @@ namespace CfmArchiver
                     // check if source study still present in own queue (maybe manually canceled via UI)
                     CfmStudyInfo sourceStudyInfo = cfmArchivist.Data.SourceLocation.GetStudyInfo(cfmArchivist.Data.SourceStudyInfo.Guid);
                     // get medium state info
-                    bSuccess = cfmArchivist.Data.DestinationLocation.GetMediumState() == ECfmLocationMediumState.Ready;
+                    bSuccess = cfmArchivist.Data.DestinationLocation.GetMediumState() == ECfmLocationMediumState.Present;
                     //check any error state
                     if ((sourceStudyInfo == null)
                         || (sourceStudyInfo.StudyFlags.ArchiveFlag != ECfmStudyFlagArchive.Candidate
@@ -132,7 +132,7 @@ namespace CfmArchiver
             while (!bSuccess && !bStopArchivist && !bArchivingCancled);
 
             // delete any alert messages
-            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.None, ECfmArchivistAlertReason.NoAlert, cfmArchivist.Data.DestinationLocationAddressAndPort);
+            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.NoAlert, ECfmArchivistAlertReason.NoAlert, cfmArchivist.Data.DestinationLocationAddressAndPort);
 
             // Stop takes priority over a ready medium, so a stop signalled during the final wait
             // exits even if archiving could start; the alert is cleared on every exit path first.

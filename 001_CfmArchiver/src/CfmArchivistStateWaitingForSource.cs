@@ -81,7 +81,7 @@ namespace CfmArchiver
             } while (!bStopArchivist && !bSuccess);
 
             // delete any alert messages
-            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.None, ECfmArchivistAlertReason.NoAlert, "");
+            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.NoAlert, ECfmArchivistAlertReason.NoAlert, "");
 
             // Only this state closes connections before exiting; the other states shown go to
             // Exiting directly.

@@ -40,7 +40,8 @@ namespace CfmClient
 		protected NetTcpBinding CreateBinding(int openTimeout, int sendReceiveTimeoutSec)
 		{
             NetTcpBinding tcpBinding = new NetTcpBinding(SecurityMode.None, true);
-            tcpBinding.ReliableSession.InactivityTimeout = TimeSpan.MaxValue;
+            // Mono has no reliable session over net.tcp and leaves ReliableSession null.
+            if (tcpBinding.ReliableSession != null) tcpBinding.ReliableSession.InactivityTimeout = TimeSpan.MaxValue;
             tcpBinding.OpenTimeout = TimeSpan.FromSeconds(openTimeout);
             tcpBinding.ReceiveTimeout = TimeSpan.FromSeconds(sendReceiveTimeoutSec);
             tcpBinding.SendTimeout = TimeSpan.FromSeconds(sendReceiveTimeoutSec);

@@ -161,7 +161,7 @@ namespace CfmClient
         {
             switch (mediumState)
             {
-                case ECfmLocationMediumState.Absent:
+                case ECfmLocationMediumState.MediumAbsent:
                     cfmLocationConnectorController.ChangeState(ECfmLocationConnectorStateTag.ConnectedMediumAbsent);
                     break;
                 case ECfmLocationMediumState.Loading:

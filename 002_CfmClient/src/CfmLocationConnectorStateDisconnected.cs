@@ -63,7 +63,7 @@ namespace CfmClient
             foreach (OperationDescription op in locationClient.ChannelFactory.Endpoint.Contract.Operations)
             {
                 DataContractSerializerOperationBehavior
-                    dataContractBehavior = op.Behaviors[typeof(DataContractSerializerOperationBehavior)] as DataContractSerializerOperationBehavior;
+                    dataContractBehavior = op.Behaviors.Find<DataContractSerializerOperationBehavior>();
 
                 if (dataContractBehavior != null)
                 {
@@ -109,7 +109,7 @@ namespace CfmClient
             foreach (OperationDescription op in result.ChannelFactory.Endpoint.Contract.Operations)
             {
                 DataContractSerializerOperationBehavior
-                    dataContractBehavior = op.Behaviors[typeof(DataContractSerializerOperationBehavior)] as DataContractSerializerOperationBehavior;
+                    dataContractBehavior = op.Behaviors.Find<DataContractSerializerOperationBehavior>();
 
                 if (dataContractBehavior != null)
                 {
@@ -125,7 +125,8 @@ namespace CfmClient
             NetTcpBinding
                 result = new NetTcpBinding(SecurityMode.None, true);
 
-            result.ReliableSession.InactivityTimeout = TimeSpan.MaxValue;
+            // Mono has no reliable session over net.tcp and leaves ReliableSession null.
+            if (result.ReliableSession != null) result.ReliableSession.InactivityTimeout = TimeSpan.MaxValue;
             result.OpenTimeout = TimeSpan.FromSeconds(openTimeoutSec);
             result.ReceiveTimeout = TimeSpan.FromSeconds(sendReceiveTimeoutSec);
             result.SendTimeout = TimeSpan.FromSeconds(sendReceiveTimeoutSec);

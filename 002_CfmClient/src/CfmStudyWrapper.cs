@@ -3,13 +3,15 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Collections.Generic;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Data;
 using CfmShared.Exceptions;
 using CfmClient.CfmServerReference;
 
 namespace CfmClient
 {
-  internal class CfmStudyWrapper : CfmConnectionBase<ICfmStudy, CfmStudyClient, ICfmStudyCallback,CfmStudyWrapper.CallbackHandler>, ICfmStudyWrapper
+  internal class CfmStudyWrapper : CfmConnectionBase<ICfmStudy, CfmStudyClient, ICfmStudyCallback,CfmStudyWrapper.CallbackHandler>, ICfmStudyWrapper,
+    ICfmStudyArchiveSourceWrapper, ICfmStudyArchiveDestinationWrapper, ICfmStudyCopySourceWrapper, ICfmStudyCopyDestinationWrapper
   {
     private readonly int openTimeoutSec;
     private readonly int sendReceiveTimeoutSec;
@@ -36,7 +38,7 @@ namespace CfmClient
 
       foreach (System.ServiceModel.Description.OperationDescription operation in studyClient.ChannelFactory.Endpoint.Contract.Operations)
       {
-        System.ServiceModel.Description.DataContractSerializerOperationBehavior dataContractBehavior = operation.Behaviors[typeof(System.ServiceModel.Description.DataContractSerializerOperationBehavior)] as System.ServiceModel.Description.DataContractSerializerOperationBehavior;
+        System.ServiceModel.Description.DataContractSerializerOperationBehavior dataContractBehavior = operation.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>();
         if (dataContractBehavior != null)
         {
           // This raises the per-operation serializer limit to 1048576 objects, so large study

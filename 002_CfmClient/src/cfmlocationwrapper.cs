@@ -64,7 +64,7 @@ namespace CfmClient
             foreach (OperationDescription op in client.ChannelFactory.Endpoint.Contract.Operations)
             {
                 DataContractSerializerOperationBehavior
-                    dataContractBehavior = op.Behaviors[typeof(DataContractSerializerOperationBehavior)] as DataContractSerializerOperationBehavior;
+                    dataContractBehavior = op.Behaviors.Find<DataContractSerializerOperationBehavior>();
 
                 if (dataContractBehavior != null)
                 {

@@ -231,7 +231,7 @@ namespace CfmUI.CustomControls
                 return;
             }
 
-            if (alertLevel == ECfmAlertLevel.OK && HideWhenOk)
+            if (alertLevel == ECfmAlertLevel.AllOK && HideWhenOk)
             {
                 Visible = false;
                 return;

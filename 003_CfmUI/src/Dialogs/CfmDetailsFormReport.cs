@@ -708,7 +708,7 @@ namespace CfmUI.Dialogs
             checkBoxCompactFormat.Checked = settings.ReportSelect_CompactFormat;
 
             radioButtonCsv.Checked = settings.ReportSelect_FileType == ECfmReportFileType.CSV;
-            radioButtonEdf.Checked = settings.ReportSelect_FileType == ECfmReportFileType.EDF;
+            radioButtonEdf.Checked = settings.ReportSelect_FileType == ECfmReportFileType.European_Data_Format;
 
             // The marked-region option is offered only when the "ExportRegion" stream holds at
             // least one element.
@@ -780,7 +780,7 @@ namespace CfmUI.Dialogs
             }
             settings.ReportSelect_CompactFormat = checkBoxCompactFormat.Checked;
 
-            settings.ReportSelect_FileType = radioButtonCsv.Checked ? ECfmReportFileType.CSV : ECfmReportFileType.EDF;
+            settings.ReportSelect_FileType = radioButtonCsv.Checked ? ECfmReportFileType.CSV : ECfmReportFileType.European_Data_Format;
 
             settings.Save();
         }
@@ -1043,7 +1043,7 @@ namespace CfmUI.Dialogs
                 stateController, 
                 reportDataStreamList.ToArray(),
                 reportExportRegionList.ToArray(),
-                radioButtonCsv.Checked ? ECfmReportFileType.CSV : ECfmReportFileType.EDF, 
+                radioButtonCsv.Checked ? ECfmReportFileType.CSV : ECfmReportFileType.European_Data_Format, 
                 checkBoxDeindentify.Checked, 
                 checkBoxCompactFormat.Checked,
                 stateController.Data.CurrentLocationAddressAndPort);

@@ -134,7 +134,7 @@ namespace CfmUI.Dialogs
             {
                 // Clinical alerts of Info or Status level are skipped once latched to Status.
                 // Snoozing or dismissing sets that latch, so they drop out on the next reload.
-                if (this.alertCategory == ECfmAlertCategory.Clinical && (alert.AlertLevel == ECfmAlertLevel.Info || alert.AlertLevel == ECfmAlertLevel.Status) && alert.CategoryLatch == ECfmAlertLevel.Status)
+                if (this.alertCategory == ECfmAlertCategory.Clinical && (alert.AlertLevel == ECfmAlertLevel.Information || alert.AlertLevel == ECfmAlertLevel.Status) && alert.CategoryLatch == ECfmAlertLevel.Status)
                 {
                     continue;
                 }

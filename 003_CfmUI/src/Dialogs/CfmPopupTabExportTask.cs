@@ -112,7 +112,7 @@ namespace CfmUI.Dialogs
         {
             // When the source medium is removed the list empties, and with no selection Continue
             // turns off.
-            if (e.MediumState == ECfmLocationMediumState.MediumNotPresent)
+            if (e.MediumState == ECfmLocationMediumState.MediumAbsent)
             {
                 listOfStudies.ClearItems();
             }

@@ -26,7 +26,7 @@ namespace CfmUI.StateMachine
                 // the state change after it is skipped.
                 if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
                 {
-                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlerts,
+                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlert,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
                 }
                 cfmUIStateController.ChangeState(ECfmUIStateTag.NotSamplingNavigation);

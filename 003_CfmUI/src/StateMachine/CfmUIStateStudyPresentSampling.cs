@@ -65,7 +65,7 @@ namespace CfmUI.StateMachine
             {
                 if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
                 {
-                    studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlerts,
+                    studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlert,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
                 }
                 // The app is put in navigation before the dialog opens, so cancelling or an
@@ -172,7 +172,7 @@ namespace CfmUI.StateMachine
                 cfmUIStateController.Data.MainFrameControl.CancelLiveEegLatencyTimer();
                 if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
                 {
-                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlerts,
+                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlert,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
                 }
                 cfmUIStateController.ChangeState(ECfmUIStateTag.NotSamplingNavigation);

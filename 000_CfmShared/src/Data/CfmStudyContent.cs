@@ -1,0 +1,45 @@
+using System.Runtime.Serialization;
+
+namespace CfmShared.Data
+{
+    /// <summary>
+    /// The streams of a study and their files.
+    /// </summary>
+    [DataContract]
+    public class CfmStudyContent
+    {
+        [DataMember]
+        public CfmDataStreamContentItemInfo[] StreamsInfo { get; set; }
+
+        public CfmStudyContent(CfmDataStreamContentItemInfo[] streamsInfo)
+        {
+            StreamsInfo = streamsInfo;
+        }
+    }
+
+    [DataContract]
+    public class CfmDataStreamContentItemInfo
+    {
+        [DataMember]
+        public string StreamId { get; set; }
+
+        [DataMember]
+        public CfmDataStreamFileInfo[] StreamFiles { get; set; }
+    }
+
+    /// <summary>
+    /// Identifies one file of a stream in the study storage.
+    /// </summary>
+    [DataContract]
+    public class CfmDataStreamFileInfo
+    {
+    }
+
+    /// <summary>
+    /// A time frame of stream data to read.
+    /// </summary>
+    [DataContract]
+    public class CfmTimeInterval
+    {
+    }
+}

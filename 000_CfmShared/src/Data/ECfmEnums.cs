@@ -1,0 +1,119 @@
+using System.Runtime.Serialization;
+
+namespace CfmShared.Data
+{
+    /// <summary>
+    /// State of the storage medium behind a location.
+    /// </summary>
+    [DataContract]
+    public enum ECfmLocationMediumState
+    {
+        [EnumMember] MediumAbsent,
+        [EnumMember] Loading,
+        [EnumMember] Present
+    }
+
+    /// <summary>
+    /// How a study came to be at its location.
+    /// </summary>
+    [DataContract]
+    public enum ECfmStudyOrigin
+    {
+        [EnumMember] Recorded,
+        [EnumMember] ARCHIVE,
+        [EnumMember] COPY
+    }
+
+    /// <summary>
+    /// Where a study stands in archiving.
+    /// </summary>
+    [DataContract]
+    public enum ECfmStudyFlagArchive
+    {
+        [EnumMember] eNew,
+        [EnumMember] Candidate,
+        [EnumMember] Queued,
+        [EnumMember] eArchiveQueued,
+        [EnumMember] Archiving,
+        [EnumMember] Moving,
+        [EnumMember] ArchivingStarted,
+        [EnumMember] ArchivingStarted2,
+        [EnumMember] eArchivingError,
+        [EnumMember] eArchived,
+        [EnumMember] eDirty
+    }
+
+    [DataContract]
+    public enum ECfmStudyFlagLifetime
+    {
+        [EnumMember] None,
+        [EnumMember] Session,
+        [EnumMember] Trashed
+    }
+
+    /// <summary>
+    /// Access a source study is opened with.
+    /// </summary>
+    [DataContract]
+    public enum ECfmStudyAccessLevel
+    {
+        [EnumMember] READ_ONLY,
+        [EnumMember] ARCHIVING
+    }
+
+    /// <summary>
+    /// Live data an opened study sends back through its callbacks.
+    /// </summary>
+    [DataContract]
+    public enum ECfmStudyDataSubscriptionType
+    {
+        [EnumMember] None,
+        [EnumMember] AcquisitionNetworkStreams,
+        [EnumMember] Both
+    }
+
+    [DataContract]
+    public enum ECfmReportFileType
+    {
+        [EnumMember] CSV,
+        [EnumMember] European_Data_Format,
+        [EnumMember] XML
+    }
+
+    /// <summary>
+    /// Alert levels, from none to the most severe; the cfmAlertLevel_ values grade alert categories.
+    /// </summary>
+    [DataContract]
+    public enum ECfmAlertLevel
+    {
+        [EnumMember] NoAlert,
+        [EnumMember] AllOK,
+        [EnumMember] Unknown,
+        [EnumMember] Information,
+        [EnumMember] Status,
+        [EnumMember] Warning,
+        [EnumMember] Error,
+        [EnumMember] OffSessionError,
+        [EnumMember] Severe,
+        [EnumMember] cfmAlertLevel_None,
+        [EnumMember] cfmAlertLevel_Low,
+        [EnumMember] cfmAlertLevel_Medium,
+        [EnumMember] cfmAlertLevel_High
+    }
+
+    /// <summary>
+    /// Why the archivist raised its alert.
+    /// </summary>
+    [DataContract]
+    public enum ECfmArchivistAlertReason
+    {
+        [EnumMember] NoAlert,
+        [EnumMember] DontReport,
+        [EnumMember] CoulndNotConnectToArchiveDestination,
+        [EnumMember] CouldnNotConnectToArchiveSource,
+        [EnumMember] FailedToReadInput,
+        [EnumMember] FailedToWriteOutput,
+        [EnumMember] WaitingForArchiveDestination,
+        [EnumMember] StudyTooBigForDestination
+    }
+}
