@@ -1,4 +1,4 @@
-using XLTEK.Utilities.Histogram;
+using RENTAVIA.Utilities.Histogram;
 namespace CfmUI.Containers
 {
     partial class CfmCfmArea
@@ -12,8 +12,8 @@ namespace CfmUI.Containers
         public CfmGraphWithVerticalAxesCfmSingle cfmGraphWithVerticalAxesCfmSingle;
         private System.Windows.Forms.TableLayoutPanel tableLayoutBilateral;
         public CfmUI.CustomControls.CfmTabControlWithSnapshot tabControl;
-        public XLTEK.WinForms.MultiPanel.MultiPanePage standard;
-        public XLTEK.WinForms.MultiPanel.MultiPanePage bilateral;
+        public RENTAVIA.WinForms.MultiPanel.MultiPanePage standard;
+        public RENTAVIA.WinForms.MultiPanel.MultiPanePage bilateral;
         public CfmGraphWithVerticalAxesCfmBilateral cfmGraphWithVerticalAxesCfmBilateral1;
         public CfmGraphWithVerticalAxesCfmBilateral cfmGraphWithVerticalAxesCfmBilateral2;
 
@@ -36,10 +36,10 @@ namespace CfmUI.Containers
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmCfmArea));
             this.tabControl = new CfmUI.CustomControls.CfmTabControlWithSnapshot();
-            this.standard = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.standard = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmGraphWithVerticalAxesCfmSingle = new CfmUI.Containers.CfmGraphWithVerticalAxesCfmSingle();
             this.graphTypeStandard = new CfmControls.CfmVerticalLabel();
-            this.bilateral = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.bilateral = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.tableLayoutBilateral = new System.Windows.Forms.TableLayoutPanel();
             this.cfmGraphWithVerticalAxesCfmBilateral1 = new CfmUI.Containers.CfmGraphWithVerticalAxesCfmBilateral();
             this.cfmGraphWithVerticalAxesCfmBilateral2 = new CfmUI.Containers.CfmGraphWithVerticalAxesCfmBilateral();
@@ -70,7 +70,7 @@ namespace CfmUI.Containers
             this.standard.BackgroundImage = null;
             this.standard.Border = true;
             this.standard.BorderColor = System.Drawing.Color.Gray;
-            this.standard.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Etched;
+            this.standard.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Etched;
             this.standard.BorderWidth = 1;
             this.standard.Caption = false;
             this.standard.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -121,7 +121,7 @@ namespace CfmUI.Containers
             this.bilateral.BackgroundImage = null;
             this.bilateral.Border = true;
             this.bilateral.BorderColor = System.Drawing.Color.Gray;
-            this.bilateral.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Etched;
+            this.bilateral.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Etched;
             this.bilateral.BorderWidth = 1;
             this.bilateral.Caption = false;
             this.bilateral.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;

@@ -13,8 +13,7 @@ using CfmShared.Streams;
 using CfmShared.Data;
 
 using NLog;
-using XLTEK.Win32.WinApi;
-using XLTEK.Utilities.Histogram;
+using RENTAVIA.Utilities.Histogram;
 
 namespace CfmUI.Containers
 {

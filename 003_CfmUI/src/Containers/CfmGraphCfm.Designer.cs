@@ -1,5 +1,5 @@
 using CfmUI.Graphs;
-using XLTEK.Utilities.Histogram;
+using RENTAVIA.Utilities.Histogram;
 namespace CfmUI.Containers
 {
     partial class CfmGraphWithVerticalAxesCfm

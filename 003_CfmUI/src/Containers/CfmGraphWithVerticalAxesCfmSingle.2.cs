@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using XLTEK.Utilities.Histogram;
+using RENTAVIA.Utilities.Histogram;
 
 namespace CfmUI.Containers
 {

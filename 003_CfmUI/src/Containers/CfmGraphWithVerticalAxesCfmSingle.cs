@@ -10,7 +10,7 @@ using CfmUI.Graphs;
 using CfmUI.Graphs.Effects;
 
 using NLog;
-using XLTEK.Utilities.Histogram;
+using RENTAVIA.Utilities.Histogram;
 
 namespace CfmUI.Containers
 {

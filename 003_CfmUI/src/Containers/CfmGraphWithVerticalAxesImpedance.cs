@@ -11,7 +11,7 @@ using CfmShared.Helpers;
 using CfmUI.StateMachine;
 using CfmUI.Graphs;
 
-using XLTEK.Utilities.Histogram;
+using RENTAVIA.Utilities.Histogram;
 
 namespace CfmUI.Containers
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using XLTEK.WinForms.MultiPanel;
+using RENTAVIA.WinForms.MultiPanel;
 
 using CfmShared;
 using CfmShared.Data;
@@ -22,10 +22,7 @@ using CfmUI.StateMachine;
 using CfmUI.Graphs;
 using CfmUI.HelperClasses;
 
-using XLTEK.WinForms.ButtonEx;
-using XLTEK.WinForms.LabelEx;
-using XLTEK.WinForms.TextBoxEx;
-using XLTEK.WinForms.PanelEx;
+using RENTAVIA.WinForms.PanelEx;
 
 namespace CfmUI.Containers {
     public class CfmImpedanceArea : UserControl, ICfmUIStateControllerHolder, CfmUI.DataModel.ICfmSnapshot {
@@ -266,30 +263,30 @@ namespace CfmUI.Containers {
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmImpedanceArea));
 			this.tabControl = new CfmUI.CustomControls.CfmTabControlWithSnapshot();
-			this.tabImpedanceAndIbi = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+			this.tabImpedanceAndIbi = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
 			this.tableLayoutImpedanceAndIbi = new System.Windows.Forms.TableLayoutPanel();
 			this.timeBarBottom = new CfmUI.Containers.CfmTimeBarBottom();
 			this.tabControlImpedanceAndIbi = new CfmUI.CustomControls.CfmTabControlWithSnapshot();
-			this.tabImpedanceSingle = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+			this.tabImpedanceSingle = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
 			this.cfmGraphWithVerticalAxesImpedanceSingle = new CfmGraphWithVerticalAxesImpedanceSingle();
 			this.graphTypeImpedanceSingle = new CfmControls.CfmVerticalLabel();
-			this.tabImpedanceBilateral = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+			this.tabImpedanceBilateral = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
 			this.tableLayoutPanelImpedanceBilatreral = new System.Windows.Forms.TableLayoutPanel();
 			this.cfmGraphWithVerticalAxesImpedanceBilateral1 = new CfmGraphWithVerticalAxesImpedanceBilateral();
 			this.cfmGraphWithVerticalAxesImpedanceBilateral2 = new CfmGraphWithVerticalAxesImpedanceBilateral();
 			this.graphTypeImpedanceBilateral = new CfmControls.CfmVerticalLabel();
-			this.tabIbi = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+			this.tabIbi = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
 			this.cfmGraphWithVerticalAxesIBI = new CfmGraphWithVerticalAxesIBI();
 			this.graphTypeIbi = new CfmControls.CfmVerticalLabel();
 			this.cfmMarkersBarBottom = new CfmMarkersBarBottom();
-			this.tabEeg = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+			this.tabEeg = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
 			this.eegTableLayout = new System.Windows.Forms.TableLayoutPanel();
 			this.eegNavigationBar = new CfmUI.Containers.CfmEegNavigationBar();
 			this.tabControlAllEeg = new CfmUI.CustomControls.CfmTabControlWithSnapshot();
-			this.tabEegSingle = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+			this.tabEegSingle = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
 			this.cfmGraphWithVerticalAxesEegSingle = new CfmGraphWithVerticalAxesEegSingle();
 			this.graphTypeEeg = new CfmControls.CfmVerticalLabel();
-			this.tabEegBilateral = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+			this.tabEegBilateral = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
 			this.tableLayoutBilateralEeg = new System.Windows.Forms.TableLayoutPanel();
 			this.cfmGraphWithVerticalAxesEegBilateral1 = new CfmGraphWithVerticalAxesEegBilateral();
 			this.cfmGraphWithVerticalAxesEegBilateral2 = new CfmGraphWithVerticalAxesEegBilateral();
@@ -324,7 +321,7 @@ namespace CfmUI.Containers {
 			// 
 			this.tabImpedanceAndIbi.Border = true;
 			this.tabImpedanceAndIbi.BorderColor = System.Drawing.Color.Gray;
-			this.tabImpedanceAndIbi.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+			this.tabImpedanceAndIbi.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
 			this.tabImpedanceAndIbi.BorderWidth = 1;
 			this.tabImpedanceAndIbi.Caption = false;
 			this.tabImpedanceAndIbi.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -376,7 +373,7 @@ namespace CfmUI.Containers {
 			// 
 			this.tabImpedanceSingle.Border = true;
 			this.tabImpedanceSingle.BorderColor = System.Drawing.Color.Gray;
-			this.tabImpedanceSingle.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+			this.tabImpedanceSingle.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
 			this.tabImpedanceSingle.BorderWidth = 1;
 			this.tabImpedanceSingle.Caption = false;
 			this.tabImpedanceSingle.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -421,7 +418,7 @@ namespace CfmUI.Containers {
 			// 
 			this.tabImpedanceBilateral.Border = true;
 			this.tabImpedanceBilateral.BorderColor = System.Drawing.Color.Gray;
-			this.tabImpedanceBilateral.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+			this.tabImpedanceBilateral.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
 			this.tabImpedanceBilateral.BorderWidth = 1;
 			this.tabImpedanceBilateral.Caption = false;
 			this.tabImpedanceBilateral.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -486,7 +483,7 @@ namespace CfmUI.Containers {
 			// 
 			this.tabIbi.Border = true;
 			this.tabIbi.BorderColor = System.Drawing.Color.Gray;
-			this.tabIbi.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+			this.tabIbi.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
 			this.tabIbi.BorderWidth = 1;
 			this.tabIbi.Caption = false;
 			this.tabIbi.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -540,7 +537,7 @@ namespace CfmUI.Containers {
 			this.tabEeg.BackColor = System.Drawing.Color.Transparent;
 			this.tabEeg.Border = true;
 			this.tabEeg.BorderColor = System.Drawing.Color.Gray;
-			this.tabEeg.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+			this.tabEeg.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
 			this.tabEeg.BorderWidth = 1;
 			this.tabEeg.Caption = false;
 			this.tabEeg.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -573,7 +570,7 @@ namespace CfmUI.Containers {
 			this.eegNavigationBar.BackColor = System.Drawing.Color.Transparent;
 			this.eegNavigationBar.Border = true;
 			this.eegNavigationBar.BorderColor = System.Drawing.Color.Gray;
-			this.eegNavigationBar.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+			this.eegNavigationBar.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
 			this.eegNavigationBar.BorderWidth = 1;
 			this.eegNavigationBar.ColorGradientBegin = System.Drawing.Color.GhostWhite;
 			this.eegNavigationBar.ColorGradientEnd = System.Drawing.Color.GhostWhite;
@@ -595,7 +592,7 @@ namespace CfmUI.Containers {
 			// 
 			this.tabEegSingle.Border = true;
 			this.tabEegSingle.BorderColor = System.Drawing.Color.Gray;
-			this.tabEegSingle.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+			this.tabEegSingle.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
 			this.tabEegSingle.BorderWidth = 1;
 			this.tabEegSingle.Caption = false;
 			this.tabEegSingle.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -634,7 +631,7 @@ namespace CfmUI.Containers {
 			// 
 			this.tabEegBilateral.Border = true;
 			this.tabEegBilateral.BorderColor = System.Drawing.Color.Gray;
-			this.tabEegBilateral.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+			this.tabEegBilateral.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
 			this.tabEegBilateral.BorderWidth = 1;
 			this.tabEegBilateral.Caption = false;
 			this.tabEegBilateral.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;

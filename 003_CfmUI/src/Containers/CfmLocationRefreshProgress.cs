@@ -4,7 +4,7 @@ namespace CfmUI.Containers
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using XLTEK.WinForms.MultiPanel;
+    using RENTAVIA.WinForms.MultiPanel;
 
     /// <summary>
     /// Overlay shown while a storage location is contacted. A second page reports a missing medium
@@ -98,9 +98,9 @@ namespace CfmUI.Containers
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.buttonClose = new CfmUI.CustomControls.CfmDetailsFormActionButton();
-            this.multiPaneControl1 = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
-            this.multiPanePage1 = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.multiPanePage2 = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.multiPaneControl1 = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
+            this.multiPanePage1 = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.multiPanePage2 = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.buttonClose2 = new CfmUI.CustomControls.CfmDetailsFormActionButton();
             this.label2 = new System.Windows.Forms.Label();
             this.tableLayoutPanel1.SuspendLayout();
@@ -148,7 +148,7 @@ namespace CfmUI.Containers
             this.multiPaneControl1.SelectedTab = this.multiPanePage1;
             this.multiPanePage1.Border = true;
             this.multiPanePage1.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePage1.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+            this.multiPanePage1.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
             this.multiPanePage1.BorderWidth = 1;
             this.multiPanePage1.Caption = false;
             this.multiPanePage1.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -169,7 +169,7 @@ namespace CfmUI.Containers
             this.multiPanePage1.TextAntialias = true;
             this.multiPanePage2.Border = true;
             this.multiPanePage2.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePage2.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+            this.multiPanePage2.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
             this.multiPanePage2.BorderWidth = 1;
             this.multiPanePage2.Caption = false;
             this.multiPanePage2.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using CfmShared.Data;
 using CfmUI.CustomControls;
 using CfmUI.DataModel;
-using NatusUIControls.CommonControls;
+using ZalrorioUIControls.CommonControls;
 using NLog;
 
 namespace CfmUI.Containers

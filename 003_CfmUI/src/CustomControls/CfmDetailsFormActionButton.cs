@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 
 using Settings = CfmUI.Properties.Settings;
 

@@ -1,4 +1,4 @@
-using NatusUIControls.Keyboard;
+using ZalrorioUIControls.Keyboard;
 using System.Drawing;
 
 namespace CfmUI.CustomControls

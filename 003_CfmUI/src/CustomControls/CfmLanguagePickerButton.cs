@@ -1,5 +1,5 @@
-using NatusUIControls.CommonControls;
-using XLTEK.WinForms.VistaButton;
+using ZalrorioUIControls.CommonControls;
+using RENTAVIA.WinForms.VistaButton;
 
 namespace CfmUI.CustomControls
 {

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using XLTEK.Utilities;
+using RENTAVIA.Utilities;
 using ListViewMenuItem = System.Windows.Forms.MenuItem;
 using MenuItem = System.Windows.Forms.MenuItem;
 using System.Reflection;

@@ -1,5 +1,5 @@
 using System;
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 using System.Drawing;
 
 namespace CfmUI.CustomControls

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using CfmShared.SharedSettings;
 using CfmShared.Security;
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 
 namespace CfmUI.CustomControls
 {
@@ -11,7 +11,7 @@ namespace CfmUI.CustomControls
 	/// Radio button whose visibility can be controlled per user's rights through
 	/// ICfmUserRightsParticipant.
 	/// </summary>
-	public class CfmMaintanceUIRadioButton : XLTEK.WinForms.VistaButton.VistaRadioButton, ICfmUserRightsParticipant
+	public class CfmMaintanceUIRadioButton : RENTAVIA.WinForms.VistaButton.VistaRadioButton, ICfmUserRightsParticipant
 	{
 		public CfmMaintanceUIRadioButton()
 		{

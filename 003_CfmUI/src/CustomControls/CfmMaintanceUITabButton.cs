@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 using System.Drawing;
 using System.ComponentModel;
 using CfmShared.SharedSettings;

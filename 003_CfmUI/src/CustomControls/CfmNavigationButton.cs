@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 
 namespace CfmUI.CustomControls
 {
@@ -11,7 +11,7 @@ namespace CfmUI.CustomControls
 	/// Button that repeats its click while held, speeding up in stages and changing colour at each
 	/// stage, and stops repeat on other navigation buttons on the same parent.
 	/// </summary>
-	public class CfmNavigationButton : XLTEK.WinForms.VistaButton.VistaButton
+	public class CfmNavigationButton : RENTAVIA.WinForms.VistaButton.VistaButton
 	{
 		/// <summary>
 		/// Normal -&gt; X1 -&gt; X2 -&gt; X3 -&gt; AutorepeatON. X1 to X3 advance one step per

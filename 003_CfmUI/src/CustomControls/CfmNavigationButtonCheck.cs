@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 
 namespace CfmUI.CustomControls
 {
@@ -10,7 +10,7 @@ namespace CfmUI.CustomControls
 	/// Check button that stops autorepeat on every navigation button sharing its parent when
 	/// clicked.
 	/// </summary>
-	public class CfmNavigationButtonCheck : XLTEK.WinForms.VistaButton.VistaCheckButton
+	public class CfmNavigationButtonCheck : RENTAVIA.WinForms.VistaButton.VistaCheckButton
 	{
 		private System.ComponentModel.IContainer components;
 

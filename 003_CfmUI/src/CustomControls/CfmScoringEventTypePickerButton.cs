@@ -1,4 +1,4 @@
-using NatusUIControls.CommonControls;
+using ZalrorioUIControls.CommonControls;
 
 namespace CfmUI.CustomControls
 {

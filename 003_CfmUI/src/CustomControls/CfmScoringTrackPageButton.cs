@@ -1,6 +1,6 @@
 using System;
-using NatusUIControls.CommonControls;
-using XLTEK.WinForms.XPButton;
+using ZalrorioUIControls.CommonControls;
+using RENTAVIA.WinForms.XPButton;
 
 namespace CfmUI.CustomControls
 {

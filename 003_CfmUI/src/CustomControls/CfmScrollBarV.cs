@@ -3,7 +3,7 @@ using NLog;
 
 namespace CfmUI.CustomControls
 {
-	using NatusUIControls.CommonControls;
+	using ZalrorioUIControls.CommonControls;
 
 	/// <summary>
 	/// Flat vertical scroll bar; this subclass adds only a class logger.

@@ -2,14 +2,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 
 namespace CfmUI.CustomControls
 {
 	/// <summary>
 	/// VistaButton with a fixed silver, white and black colour scheme.
 	/// </summary>
-	public class CfmSendtoFormButton: XLTEK.WinForms.VistaButton.VistaButton
+	public class CfmSendtoFormButton: RENTAVIA.WinForms.VistaButton.VistaButton
 	{
 		private System.ComponentModel.IContainer components;
 

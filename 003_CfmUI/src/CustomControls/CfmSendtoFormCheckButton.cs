@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 
 namespace CfmUI.CustomControls
 {
@@ -10,7 +10,7 @@ namespace CfmUI.CustomControls
 	/// Check button with the same scheme as CfmSendtoFormButton, except that the pressed overlay is
 	/// Thistle instead of DarkGray.
 	/// </summary>
-	public class CfmSendtoFormCheckButton : XLTEK.WinForms.VistaButton.VistaCheckButton
+	public class CfmSendtoFormCheckButton : RENTAVIA.WinForms.VistaButton.VistaCheckButton
 	{
 		private System.ComponentModel.IContainer components;
 

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 
 namespace CfmUI.CustomControls
 {

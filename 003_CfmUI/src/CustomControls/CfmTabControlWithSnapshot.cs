@@ -1,5 +1,5 @@
 using System;
-using XLTEK.WinForms.MultiPanel;
+using RENTAVIA.WinForms.MultiPanel;
 using System.Drawing;
 using CfmUI.DataModel;
 using System.Windows.Forms;

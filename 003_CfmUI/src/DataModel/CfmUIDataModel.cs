@@ -21,7 +21,7 @@ using CfmUI.Graphs;
 using CfmUI.Helpers;
 using CfmUI.Properties;
 using NLog;
-using XLTEK.WinForms.ColorSlider;
+using RENTAVIA.WinForms.ColorSlider;
 
 namespace CfmUI.DataModel
 {

@@ -10,7 +10,7 @@ using CfmShared.Streams;
 using CfmUI.Forefront;
 using CfmUI.Graphs;
 
-using XLTEK.WinForms.ColorSlider;
+using RENTAVIA.WinForms.ColorSlider;
 
 namespace CfmUI.DataModel
 {

@@ -7,29 +7,29 @@ namespace CfmUI.Dialogs
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private NatusUIControls.Keyboard.OnscreenKeyboard onscreenKeyboard;
+        private ZalrorioUIControls.Keyboard.OnscreenKeyboard onscreenKeyboard;
         public CfmUI.CustomControls.CfmDetailsMainTabButton btnMenu4;
         public CfmUI.CustomControls.CfmDetailsMainTabButton btnMenu3;
         public CfmUI.CustomControls.CfmDetailsMainTabButton btnMenu1;
         public CfmUI.CustomControls.CfmDetailsMainTabButton btnMenu2;
 
-        private XLTEK.WinForms.MultiPanel.MultiPanePage multiPanePageBlank;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage multiPanePageBlank;
 
-        protected XLTEK.WinForms.MultiPanel.MultiPanePage panelbtnMenu1;
-        protected XLTEK.WinForms.MultiPanel.MultiPanePage panelbtnMenu2;
-        protected XLTEK.WinForms.MultiPanel.MultiPanePage panelbtnMenu3;
-        protected XLTEK.WinForms.MultiPanel.MultiPanePage panelbtnMenu4;
+        protected RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbtnMenu1;
+        protected RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbtnMenu2;
+        protected RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbtnMenu3;
+        protected RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbtnMenu4;
 
-        private XLTEK.WinForms.PanelEx.PanelEx panelHeader;
-        private XLTEK.WinForms.MultiPanel.MultiPaneControl multiPaneControlKeyboard;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage multiPanePagePreview;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage multiPanePageKeyboard;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage multiPanePageDatePicker;
-        private NatusUIControls.CommonControls.PictureBoxControl customCfmPictureBox;
-        protected NatusUIControls.DateTimePicker.DatePicker datePicker;
-        protected NatusUIControls.DateTimePicker.TimePicker timePicker;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage multiPanePageTimePicker;
-        protected XLTEK.WinForms.MultiPanel.MultiPaneControl multiPaneControlMenu;
+        private RENTAVIA.WinForms.PanelEx.PanelEx panelHeader;
+        private RENTAVIA.WinForms.MultiPanel.MultiPaneControl multiPaneControlKeyboard;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage multiPanePagePreview;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage multiPanePageKeyboard;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage multiPanePageDatePicker;
+        private ZalrorioUIControls.CommonControls.PictureBoxControl customCfmPictureBox;
+        protected ZalrorioUIControls.DateTimePicker.DatePicker datePicker;
+        protected ZalrorioUIControls.DateTimePicker.TimePicker timePicker;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage multiPanePageTimePicker;
+        protected RENTAVIA.WinForms.MultiPanel.MultiPaneControl multiPaneControlMenu;
 
         #region For Dialog Extending
         
@@ -49,7 +49,7 @@ namespace CfmUI.Dialogs
                 mMainPanelExtendedSize = value;
             }
         }
-        protected XLTEK.WinForms.MultiPanel.MultiPaneControl MultiPaneControlMenu
+        protected RENTAVIA.WinForms.MultiPanel.MultiPaneControl MultiPaneControlMenu
         {
             get
             {
@@ -89,26 +89,26 @@ namespace CfmUI.Dialogs
         /// </summary>
         private void InitializeComponent()
         {
-            this.multiPaneControlKeyboard = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
-            this.multiPanePageKeyboard = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.onscreenKeyboard = new NatusUIControls.Keyboard.OnscreenKeyboard();
-            this.multiPanePageTimePicker = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.timePicker = new NatusUIControls.DateTimePicker.TimePicker();
-            this.multiPanePageDatePicker = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.datePicker = new NatusUIControls.DateTimePicker.DatePicker();
-            this.multiPanePagePreview = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.customCfmPictureBox = new NatusUIControls.CommonControls.PictureBoxControl();
-            this.multiPanePageBlank = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.panelHeader = new XLTEK.WinForms.PanelEx.PanelEx();
+            this.multiPaneControlKeyboard = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
+            this.multiPanePageKeyboard = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.onscreenKeyboard = new ZalrorioUIControls.Keyboard.OnscreenKeyboard();
+            this.multiPanePageTimePicker = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.timePicker = new ZalrorioUIControls.DateTimePicker.TimePicker();
+            this.multiPanePageDatePicker = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.datePicker = new ZalrorioUIControls.DateTimePicker.DatePicker();
+            this.multiPanePagePreview = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.customCfmPictureBox = new ZalrorioUIControls.CommonControls.PictureBoxControl();
+            this.multiPanePageBlank = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.panelHeader = new RENTAVIA.WinForms.PanelEx.PanelEx();
             this.btnMenu4 = new CfmUI.CustomControls.CfmDetailsMainTabButton();
             this.btnMenu3 = new CfmUI.CustomControls.CfmDetailsMainTabButton();
             this.btnMenu1 = new CfmUI.CustomControls.CfmDetailsMainTabButton();
             this.btnMenu2 = new CfmUI.CustomControls.CfmDetailsMainTabButton();
-            this.multiPaneControlMenu = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
-            this.panelbtnMenu1 = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.panelbtnMenu2 = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.panelbtnMenu3 = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.panelbtnMenu4 = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.multiPaneControlMenu = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
+            this.panelbtnMenu1 = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.panelbtnMenu2 = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.panelbtnMenu3 = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.panelbtnMenu4 = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.multiPaneControlKeyboard.SuspendLayout();
             this.multiPanePageKeyboard.SuspendLayout();
             this.multiPanePageTimePicker.SuspendLayout();
@@ -141,7 +141,7 @@ namespace CfmUI.Dialogs
             // 
             this.multiPanePageKeyboard.Border = true;
             this.multiPanePageKeyboard.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePageKeyboard.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Flat;
+            this.multiPanePageKeyboard.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Flat;
             this.multiPanePageKeyboard.BorderWidth = 1;
             this.multiPanePageKeyboard.Caption = false;
             this.multiPanePageKeyboard.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -183,7 +183,7 @@ namespace CfmUI.Dialogs
             // 
             this.multiPanePageTimePicker.Border = true;
             this.multiPanePageTimePicker.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePageTimePicker.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Flat;
+            this.multiPanePageTimePicker.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Flat;
             this.multiPanePageTimePicker.BorderWidth = 1;
             this.multiPanePageTimePicker.Caption = false;
             this.multiPanePageTimePicker.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -223,7 +223,7 @@ namespace CfmUI.Dialogs
             // 
             this.multiPanePageDatePicker.Border = true;
             this.multiPanePageDatePicker.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePageDatePicker.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Flat;
+            this.multiPanePageDatePicker.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Flat;
             this.multiPanePageDatePicker.BorderWidth = 1;
             this.multiPanePageDatePicker.Caption = false;
             this.multiPanePageDatePicker.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -269,7 +269,7 @@ namespace CfmUI.Dialogs
             // 
             this.multiPanePagePreview.Border = true;
             this.multiPanePagePreview.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePagePreview.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Flat;
+            this.multiPanePagePreview.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Flat;
             this.multiPanePagePreview.BorderWidth = 1;
             this.multiPanePagePreview.Caption = false;
             this.multiPanePagePreview.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -308,7 +308,7 @@ namespace CfmUI.Dialogs
             // 
             this.multiPanePageBlank.Border = true;
             this.multiPanePageBlank.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePageBlank.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Flat;
+            this.multiPanePageBlank.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Flat;
             this.multiPanePageBlank.BorderWidth = 1;
             this.multiPanePageBlank.Caption = false;
             this.multiPanePageBlank.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -333,7 +333,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelHeader.Border = true;
             this.panelHeader.BorderColor = System.Drawing.Color.DimGray;
-            this.panelHeader.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Flat;
+            this.panelHeader.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Flat;
             this.panelHeader.BorderWidth = 1;
             this.panelHeader.Caption = false;
             this.panelHeader.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -489,7 +489,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbtnMenu1.Border = true;
             this.panelbtnMenu1.BorderColor = System.Drawing.Color.Gray;
-            this.panelbtnMenu1.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Flat;
+            this.panelbtnMenu1.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Flat;
             this.panelbtnMenu1.BorderWidth = 1;
             this.panelbtnMenu1.Caption = false;
             this.panelbtnMenu1.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -514,7 +514,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbtnMenu2.Border = true;
             this.panelbtnMenu2.BorderColor = System.Drawing.Color.Gray;
-            this.panelbtnMenu2.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Flat;
+            this.panelbtnMenu2.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Flat;
             this.panelbtnMenu2.BorderWidth = 1;
             this.panelbtnMenu2.Caption = false;
             this.panelbtnMenu2.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -539,7 +539,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbtnMenu3.Border = true;
             this.panelbtnMenu3.BorderColor = System.Drawing.Color.Gray;
-            this.panelbtnMenu3.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Flat;
+            this.panelbtnMenu3.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Flat;
             this.panelbtnMenu3.BorderWidth = 1;
             this.panelbtnMenu3.Caption = false;
             this.panelbtnMenu3.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -564,7 +564,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbtnMenu4.Border = true;
             this.panelbtnMenu4.BorderColor = System.Drawing.Color.DimGray;
-            this.panelbtnMenu4.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Flat;
+            this.panelbtnMenu4.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Flat;
             this.panelbtnMenu4.BorderWidth = 1;
             this.panelbtnMenu4.Caption = false;
             this.panelbtnMenu4.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;

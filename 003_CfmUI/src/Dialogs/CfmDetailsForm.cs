@@ -52,7 +52,7 @@ namespace CfmUI.Dialogs
                     {
                         if (this.multiPaneControlMenu.Controls[i].Name == searchControlName)
                         {
-                            this.multiPaneControlMenu.SelectedPage = (XLTEK.WinForms.MultiPanel.MultiPanePage)this.multiPaneControlMenu.Controls[i];
+                            this.multiPaneControlMenu.SelectedPage = (RENTAVIA.WinForms.MultiPanel.MultiPanePage)this.multiPaneControlMenu.Controls[i];
                             break;
                         }
                     }
@@ -92,7 +92,7 @@ namespace CfmUI.Dialogs
                 showkeyboard = false;
             }
 
-            XLTEK.WinForms.MultiPanel.MultiPanePage pageToOpen = multiPanePageKeyboard;
+            RENTAVIA.WinForms.MultiPanel.MultiPanePage pageToOpen = multiPanePageKeyboard;
             switch (page)
             {
                 case KEYBOARD_CTL_PAGES.PAGE_BLANK:

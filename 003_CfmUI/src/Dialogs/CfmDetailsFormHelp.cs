@@ -1,7 +1,7 @@
 using CfmUI.Containers;
 using CfmUI.Forefront;
 using CfmUI.StateMachine;
-using NatusUIControls.Keyboard;
+using ZalrorioUIControls.Keyboard;
 using NLog;
 using System;
 using System.ComponentModel;
@@ -235,12 +235,12 @@ namespace CfmUI.Dialogs
     private IContainer components = null;
 
     private System.Windows.Forms.WebBrowser webBrowserHelp;
-    private XLTEK.WinForms.VistaButton.VistaButton buttonBack;
-    private XLTEK.WinForms.VistaButton.VistaButton buttonFwd;
-    private XLTEK.WinForms.VistaButton.VistaButton buttonKbd;
-    private XLTEK.WinForms.PanelEx.PanelEx panelKeyboard;
-    private NatusUIControls.Keyboard.OnscreenKeyboard onscreenKeyboard1;
-    private XLTEK.WinForms.VistaButton.VistaButton vistaButtonMute;
+    private RENTAVIA.WinForms.VistaButton.VistaButton buttonBack;
+    private RENTAVIA.WinForms.VistaButton.VistaButton buttonFwd;
+    private RENTAVIA.WinForms.VistaButton.VistaButton buttonKbd;
+    private RENTAVIA.WinForms.PanelEx.PanelEx panelKeyboard;
+    private ZalrorioUIControls.Keyboard.OnscreenKeyboard onscreenKeyboard1;
+    private RENTAVIA.WinForms.VistaButton.VistaButton vistaButtonMute;
 
     /// <summary> 
     /// Clean up any resources being used.
@@ -264,12 +264,12 @@ namespace CfmUI.Dialogs
     private void InitializeComponent()
     {
       this.webBrowserHelp = new System.Windows.Forms.WebBrowser();
-      this.buttonBack = new XLTEK.WinForms.VistaButton.VistaButton();
-      this.buttonFwd = new XLTEK.WinForms.VistaButton.VistaButton();
-      this.buttonKbd = new XLTEK.WinForms.VistaButton.VistaButton();
-      this.panelKeyboard = new XLTEK.WinForms.PanelEx.PanelEx();
-      this.onscreenKeyboard1 = new NatusUIControls.Keyboard.OnscreenKeyboard();
-      this.vistaButtonMute = new XLTEK.WinForms.VistaButton.VistaButton();
+      this.buttonBack = new RENTAVIA.WinForms.VistaButton.VistaButton();
+      this.buttonFwd = new RENTAVIA.WinForms.VistaButton.VistaButton();
+      this.buttonKbd = new RENTAVIA.WinForms.VistaButton.VistaButton();
+      this.panelKeyboard = new RENTAVIA.WinForms.PanelEx.PanelEx();
+      this.onscreenKeyboard1 = new ZalrorioUIControls.Keyboard.OnscreenKeyboard();
+      this.vistaButtonMute = new RENTAVIA.WinForms.VistaButton.VistaButton();
       this.panelKeyboard.SuspendLayout();
       this.SuspendLayout();
       // 
@@ -361,7 +361,7 @@ namespace CfmUI.Dialogs
       this.panelKeyboard.BackColor = System.Drawing.Color.Transparent;
       this.panelKeyboard.Border = true;
       this.panelKeyboard.BorderColor = System.Drawing.Color.Gray;
-      this.panelKeyboard.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Sunken;
+      this.panelKeyboard.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Sunken;
       this.panelKeyboard.BorderWidth = 3;
       this.panelKeyboard.Caption = false;
       this.panelKeyboard.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;

@@ -1,5 +1,3 @@
-using XLTEK.Forms;
-using XLTEK.Localization;
 
 using CfmShared.Data;
 

@@ -11,7 +11,7 @@ using CfmShared.Streams;
 using CfmUI.CustomControls;
 using CfmUI.DataModel;
 using CfmUI.Forefront;
-using NatusUIControls.DateTimePicker;
+using ZalrorioUIControls.DateTimePicker;
 using System.Drawing.Printing;
 using CfmUI.StateMachine;
 
@@ -95,8 +95,8 @@ namespace CfmUI.Dialogs
             this.containerCfmDiscreteElementsListNSZ.TargetStreamId = "DetectorNSZ";
             this.containerCfmDiscreteElementsListBPC.TargetStreamId = "CompoundBPC";
 
-            this.datePicker.SelectedDateChanged += new EventHandler<NatusUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(datePicker_SelectedDateChanged);
-            this.timePicker.SelectedTimeChanged += new EventHandler<NatusUIControls.DateTimePicker.TimePicker.TimePickerEventArgs>(timePicker_SelectedTimeChanged);
+            this.datePicker.SelectedDateChanged += new EventHandler<ZalrorioUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(datePicker_SelectedDateChanged);
+            this.timePicker.SelectedTimeChanged += new EventHandler<ZalrorioUIControls.DateTimePicker.TimePicker.TimePickerEventArgs>(timePicker_SelectedTimeChanged);
 
             // Names the stored session filter this list uses. The filter wizard receives the same
             // name.
@@ -249,7 +249,7 @@ namespace CfmUI.Dialogs
                 {
                     if (multiPaneControlInfo.Controls[i].Name == panelname)
                     {
-                        multiPaneControlInfo.SelectedPage = (XLTEK.WinForms.MultiPanel.MultiPanePage)multiPaneControlInfo.Controls[i];
+                        multiPaneControlInfo.SelectedPage = (RENTAVIA.WinForms.MultiPanel.MultiPanePage)multiPaneControlInfo.Controls[i];
                         break;
                     }
                 }
@@ -706,12 +706,12 @@ namespace CfmUI.Dialogs
             }
         }
 
-        private void datePicker_SelectedDateChanged(object sender, NatusUIControls.DateTimePicker.DatePicker.DatePickerEventArgs e)
+        private void datePicker_SelectedDateChanged(object sender, ZalrorioUIControls.DateTimePicker.DatePicker.DatePickerEventArgs e)
         {
             customPatientInformationEdit.SetDateOfBirthByUser(e.Date);
         }
 
-        private void timePicker_SelectedTimeChanged(object sender, NatusUIControls.DateTimePicker.TimePicker.TimePickerEventArgs e)
+        private void timePicker_SelectedTimeChanged(object sender, ZalrorioUIControls.DateTimePicker.TimePicker.TimePickerEventArgs e)
         {
             customPatientInformationEdit.SetTimeOfBirthByUser(e.Time);
 
@@ -947,14 +947,14 @@ namespace CfmUI.Dialogs
             this.panelLocation = new System.Windows.Forms.Panel();
             this.btnInfo1 = new CfmUI.CustomControls.CfmDetailsMainTabButton();
             this.btnInfo2 = new CfmUI.CustomControls.CfmDetailsMainTabButton();
-            this.multiPaneControlInfo = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
-            this.panelbtnInfo1 = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.panelbtnInfo2 = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.panelbtnInfo3 = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.multiPaneControlInfo = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
+            this.panelbtnInfo1 = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.panelbtnInfo2 = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.panelbtnInfo3 = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.containerCfmDiscreteElementsListIBI = new CfmUI.Containers.CfmDiscreteElementsListDetectorIBI();
-            this.panelbtnInfo4 = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.panelbtnInfo4 = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.containerCfmDiscreteElementsListNSZ = new CfmUI.Containers.CfmDiscreteElementsListDetectorNSZ();
-            this.panelbtnInfo5 = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.panelbtnInfo5 = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.containerCfmDiscreteElementsListBPC = new CfmUI.Containers.CfmDiscreteElementsListDetectorNSZ();
             this.tableLayoutPanelEnd = new System.Windows.Forms.TableLayoutPanel();
             this.btnInfo3 = new CfmUI.CustomControls.CfmDetailsMainTabButton();
@@ -1354,7 +1354,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbtnInfo1.Border = true;
             this.panelbtnInfo1.BorderColor = System.Drawing.Color.Gray;
-            this.panelbtnInfo1.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.None;
+            this.panelbtnInfo1.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.None;
             this.panelbtnInfo1.BorderWidth = 1;
             this.panelbtnInfo1.Caption = false;
             this.panelbtnInfo1.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -1378,7 +1378,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbtnInfo2.Border = true;
             this.panelbtnInfo2.BorderColor = System.Drawing.Color.Gray;
-            this.panelbtnInfo2.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.None;
+            this.panelbtnInfo2.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.None;
             this.panelbtnInfo2.BorderWidth = 1;
             this.panelbtnInfo2.Caption = false;
             this.panelbtnInfo2.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -1403,7 +1403,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbtnInfo3.Border = true;
             this.panelbtnInfo3.BorderColor = System.Drawing.Color.Gray;
-            this.panelbtnInfo3.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.None;
+            this.panelbtnInfo3.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.None;
             this.panelbtnInfo3.BorderWidth = 1;
             this.panelbtnInfo3.Caption = false;
             this.panelbtnInfo3.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -1439,7 +1439,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbtnInfo4.Border = true;
             this.panelbtnInfo4.BorderColor = System.Drawing.Color.Gray;
-            this.panelbtnInfo4.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.None;
+            this.panelbtnInfo4.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.None;
             this.panelbtnInfo4.BorderWidth = 1;
             this.panelbtnInfo4.Caption = false;
             this.panelbtnInfo4.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -1475,7 +1475,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbtnInfo5.Border = false;
             this.panelbtnInfo5.BorderColor = System.Drawing.Color.Gray;
-            this.panelbtnInfo5.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.None;
+            this.panelbtnInfo5.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.None;
             this.panelbtnInfo5.BorderWidth = 1;
             this.panelbtnInfo5.Caption = false;
             this.panelbtnInfo5.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -1649,23 +1649,23 @@ namespace CfmUI.Dialogs
         private CfmUI.CustomControls.CfmDetailsFormCheckButton buttonEnableMultipleSelection;
         public CfmUI.CustomControls.CfmDetailsMainTabButton btnInfo1;
         public CfmUI.CustomControls.CfmDetailsMainTabButton btnInfo2;
-        protected XLTEK.WinForms.MultiPanel.MultiPaneControl multiPaneControlInfo;
-        protected XLTEK.WinForms.MultiPanel.MultiPanePage panelbtnInfo1;
-        protected XLTEK.WinForms.MultiPanel.MultiPanePage panelbtnInfo2;
+        protected RENTAVIA.WinForms.MultiPanel.MultiPaneControl multiPaneControlInfo;
+        protected RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbtnInfo1;
+        protected RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbtnInfo2;
         protected System.Windows.Forms.Panel panelLocation;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelNew;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelEnd;
         protected CfmStudyInfoEditExtended customPatientInformationEdit;
         public CfmUI.CustomControls.CfmDetailsMainTabButton btnInfo4;
         public CfmUI.CustomControls.CfmDetailsMainTabButton btnInfo3;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage panelbtnInfo3;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage panelbtnInfo4;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbtnInfo3;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbtnInfo4;
         private CfmUI.Containers.CfmDiscreteElementsListDetectorIBI containerCfmDiscreteElementsListIBI;
         private CfmUI.Containers.CfmDiscreteElementsListDetectorNSZ containerCfmDiscreteElementsListNSZ;
         private CfmUI.CustomControls.CfmDetailsFormActionButton buttonConfigSessionFilter;
         private CfmUI.CustomControls.CfmDetailsFormCheckButton buttonEnableSessionFilter;
         public CfmUI.CustomControls.CfmDetailsMainTabButton btnInfo5;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage panelbtnInfo5;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbtnInfo5;
         private CfmUI.Containers.CfmDiscreteElementsListDetectorNSZ containerCfmDiscreteElementsListBPC;
         private CfmUI.CustomControls.CfmDetailsFormActionButton buttonPrint;
     }

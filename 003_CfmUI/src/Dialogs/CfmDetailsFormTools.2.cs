@@ -9,12 +9,10 @@ using CfmClient;
 using CfmShared.Exceptions;
 using CfmUI.StateMachine;
 using CfmArchiver;
-using XLTEK.Utilities.Forms;
 using System.Drawing;
-using XLTEK.WinForms.Controls;
 using CfmIpp.Algorithms;
 using CfmShared.Parsing;
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 using System.IO.Ports;
 using NLog;
 
@@ -919,17 +917,17 @@ namespace CfmUI.Dialogs
 		{
 			string szMmDeviceID = mmID_obm;
 
-			bool? bMuted = XLTEK.Utilities.Miscellaneous.WMI.GetApplicationMute(szMmDeviceID);
+			bool? bMuted = RENTAVIA.Utilities.Miscellaneous.WMI.GetApplicationMute(szMmDeviceID);
 			if (bMuted == null)
 			{
 				szMmDeviceID = mmID_system;
-				bMuted = XLTEK.Utilities.Miscellaneous.WMI.GetApplicationMute(szMmDeviceID);
+				bMuted = RENTAVIA.Utilities.Miscellaneous.WMI.GetApplicationMute(szMmDeviceID);
 			}
 			if (bMuted != null)
 			{
 				RefreshMuteImage((bool)bMuted == true);
 			}
-			float? flVol = XLTEK.Utilities.Miscellaneous.WMI.GetApplicationVolume(szMmDeviceID);
+			float? flVol = RENTAVIA.Utilities.Miscellaneous.WMI.GetApplicationVolume(szMmDeviceID);
 			if (flVol != null)
 			{
 				// The volume is truncated to an int for the slider, so the slider's range must

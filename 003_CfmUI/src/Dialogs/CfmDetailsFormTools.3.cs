@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using NLog;
-using XLTEK.Utilities.Logging;
 using System.Resources;
-using XLTEK.Utilities.Miscellaneous;
-using XLTEK.NatusUIControls.Utilities;
+using RENTAVIA.Utilities.Miscellaneous;
 using CfmShared.EventSystem;
 using CfmShared;
 using CfmShared.Archiver;
@@ -129,9 +127,9 @@ namespace CfmUI.Dialogs
 
 		private void buttonDisplayPatientIdentity_CheckedChanged(object sender, EventArgs e)
 		{
-			if (sender is XLTEK.WinForms.VistaButton.VistaCheckButton)
+			if (sender is RENTAVIA.WinForms.VistaButton.VistaCheckButton)
 			{
-				XLTEK.WinForms.VistaButton.VistaCheckButton cb = (XLTEK.WinForms.VistaButton.VistaCheckButton)sender;
+				RENTAVIA.WinForms.VistaButton.VistaCheckButton cb = (RENTAVIA.WinForms.VistaButton.VistaCheckButton)sender;
 				if ((cb != null) && (stateController != null))
 				{
 					CfmShared.SharedSettings.CommonUserSettings.PatientIdentity = cb.Checked;
@@ -216,7 +214,7 @@ namespace CfmUI.Dialogs
 
 		private void editbuttonCfmStandardMarker_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			var eb = sender as XLTEK.WinForms.VistaButton.EditVistaButton;
+			var eb = sender as RENTAVIA.WinForms.VistaButton.EditVistaButton;
 			if (eb == null)
 			{
 				return;

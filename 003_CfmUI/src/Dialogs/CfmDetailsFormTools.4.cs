@@ -7,14 +7,8 @@ using System.Windows.Forms;
 
 using NLog;
 
-using RENTAVIA.IO;
 using RENTAVIA.Utilities;
-using RENTAVIA.Archiving;
 using RENTAVIA.WinForms;
-using RENTAVIA.Devices;
-using RENTAVIA.EEG.Messaging;
-using RENTAVIA.EEG.Configuration;
-using RENTAVIA.EEG.Redaction;
 
 using CfmUI.Containers;
 using CfmUI.Services;
@@ -24,8 +18,6 @@ using CfmUI.CustomControls;
 using CfmUI.PatientRecord;
 using CfmUI.ExtensionMethods;
 
-using UtilitiesNucore = Tei.Utilities;
-using RENTAVIA.WinForms.Controls;
 using CfmUI.Utilities;
 #endregion
 

@@ -5,19 +5,13 @@ using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 
-using RENTAVIA.Controls;
 using RENTAVIA.Utilities;
-using RENTAVIA.UI.CCEP.ProcedureControls;
-using RENTAVIA.UI.CCEP.Win32;
-using RENTAVIA.EMU;
 using RENTAVIA.WinForms;
-using RENTAVIA.WinForms.Intuitive;
 using RENTAVIA.WinForms.MultiPanel;
 
 using CfmArchiver;
 using CfmClient;
 using CfmIpp;
-using RENTAVIA.UI.CCEP.ProcedureControls.AudioConfiguration;
 using CfmShared.Controls.DataGridViewCustomColumns;
 
 namespace CfmUI.Dialogs

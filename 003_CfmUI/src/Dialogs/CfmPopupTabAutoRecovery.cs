@@ -10,7 +10,7 @@ namespace CfmUI.Dialogs
     using CfmUI.CustomControls;
     using CfmUI.EOLForms;
     using CfmUI.Properties;
-    using XLTEK.WinForms.Grouper;
+    using RENTAVIA.WinForms.Grouper;
 
     /// <summary>
     /// A popup screen that offers to recover an interrupted study
@@ -93,7 +93,7 @@ namespace CfmUI.Dialogs
             this.buttonOK = new CfmUI.CustomControls.CfmRecordingWizardButton();
             this.labelMessage = new System.Windows.Forms.Label();
             this.timer = new System.Windows.Forms.Timer(this.components);
-            this.grouper1 = new XLTEK.WinForms.Grouper.Grouper();
+            this.grouper1 = new RENTAVIA.WinForms.Grouper.Grouper();
             this.labelSessionSummary = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.buttonsPanel.SuspendLayout();
@@ -157,7 +157,7 @@ namespace CfmUI.Dialogs
             resources.ApplyResources(this.grouper1, "grouper1");
             this.grouper1.BackgroundColor = System.Drawing.Color.White;
             this.grouper1.BackgroundGradientColor = System.Drawing.Color.Gray;
-            this.grouper1.BackgroundGradientMode = XLTEK.WinForms.Grouper.Grouper.GroupBoxGradientMode.Vertical;
+            this.grouper1.BackgroundGradientMode = RENTAVIA.WinForms.Grouper.Grouper.GroupBoxGradientMode.Vertical;
             this.grouper1.BorderColor = System.Drawing.Color.Black;
             this.grouper1.BorderThickness = 1F;
             this.grouper1.Controls.Add(this.labelSessionSummary);

@@ -31,7 +31,7 @@ namespace CfmUI.Dialogs
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmPopupTabAutoRecoveryConnectingProgress));
             this.cfmLocationRefreshProgress = new CfmUI.Containers.CfmLocationRefreshProgress();
             this.labelConnectionFailed = new System.Windows.Forms.Label();
-            this.grouper1 = new XLTEK.WinForms.Grouper.Grouper();
+            this.grouper1 = new RENTAVIA.WinForms.Grouper.Grouper();
             this.buttonsPanel.SuspendLayout();
             this.panelTop.SuspendLayout();
             this.contentPanel.SuspendLayout();
@@ -75,7 +75,7 @@ namespace CfmUI.Dialogs
             resources.ApplyResources(this.grouper1, "grouper1");
             this.grouper1.BackgroundColor = System.Drawing.Color.White;
             this.grouper1.BackgroundGradientColor = System.Drawing.Color.Gray;
-            this.grouper1.BackgroundGradientMode = XLTEK.WinForms.Grouper.Grouper.GroupBoxGradientMode.Vertical;
+            this.grouper1.BackgroundGradientMode = RENTAVIA.WinForms.Grouper.Grouper.GroupBoxGradientMode.Vertical;
             this.grouper1.BorderColor = System.Drawing.Color.DarkGray;
             this.grouper1.BorderThickness = 1F;
             this.grouper1.Controls.Add(this.labelConnectionFailed);
@@ -107,6 +107,6 @@ namespace CfmUI.Dialogs
 
         private CfmUI.Containers.CfmLocationRefreshProgress cfmLocationRefreshProgress;
         private System.Windows.Forms.Label labelConnectionFailed;
-        private XLTEK.WinForms.Grouper.Grouper grouper1;
+        private RENTAVIA.WinForms.Grouper.Grouper grouper1;
     }
 }

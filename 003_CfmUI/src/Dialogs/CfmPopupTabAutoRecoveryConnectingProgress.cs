@@ -7,7 +7,7 @@ using CfmShared.Helpers;
 using CfmUI.Containers;
 using CfmUI.StateMachine;
 using NLog;
-using NatusWinApiHelpers;
+using ZalrorioWinApiHelpers;
 
 namespace CfmUI.Dialogs
 {

@@ -16,7 +16,7 @@ namespace CfmUI.Dialogs
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmPopupTabAutoRecoveryStudyLoadingProgress));
             this.labelOpenSessionFailed = new System.Windows.Forms.Label();
-            this.grouper1 = new XLTEK.WinForms.Grouper.Grouper();
+            this.grouper1 = new RENTAVIA.WinForms.Grouper.Grouper();
             this.buttonsPanel.SuspendLayout();
             this.panelTop.SuspendLayout();
             this.contentPanel.SuspendLayout();
@@ -57,7 +57,7 @@ namespace CfmUI.Dialogs
             resources.ApplyResources(this.grouper1, "grouper1");
             this.grouper1.BackgroundColor = System.Drawing.Color.White;
             this.grouper1.BackgroundGradientColor = System.Drawing.Color.Gray;
-            this.grouper1.BackgroundGradientMode = XLTEK.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
+            this.grouper1.BackgroundGradientMode = RENTAVIA.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
             this.grouper1.BorderColor = System.Drawing.Color.DarkGray;
             this.grouper1.BorderThickness = 1F;
             this.grouper1.Controls.Add(this.labelOpenSessionFailed);
@@ -86,6 +86,6 @@ namespace CfmUI.Dialogs
         #endregion
 
         private System.Windows.Forms.Label labelOpenSessionFailed;
-        private XLTEK.WinForms.Grouper.Grouper grouper1;
+        private RENTAVIA.WinForms.Grouper.Grouper grouper1;
     }
 }

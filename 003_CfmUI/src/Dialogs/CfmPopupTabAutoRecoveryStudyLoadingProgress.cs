@@ -19,7 +19,7 @@ using CfmShared.Helpers;
 using CfmShared.Security;
 
 
-using XLTEK.WinForms;
+using RENTAVIA.WinForms;
 
 namespace CfmUI.Dialogs
 {

@@ -40,7 +40,7 @@ namespace CfmUI.Dialogs
             this.labelFile = new System.Windows.Forms.Label();
             this.backgroundWorker = new System.ComponentModel.BackgroundWorker();
             this.cancellSubstitute = new CfmUI.CustomControls.CfmRecordingWizardButton();
-            this.grouper1 = new XLTEK.WinForms.Grouper.Grouper();
+            this.grouper1 = new RENTAVIA.WinForms.Grouper.Grouper();
             this.buttonsPanel.SuspendLayout();
             this.panelTop.SuspendLayout();
             this.contentPanel.SuspendLayout();
@@ -145,7 +145,7 @@ namespace CfmUI.Dialogs
             resources.ApplyResources(this.grouper1, "grouper1");
             this.grouper1.BackgroundColor = System.Drawing.Color.White;
             this.grouper1.BackgroundGradientColor = System.Drawing.Color.Gray;
-            this.grouper1.BackgroundGradientMode = XLTEK.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
+            this.grouper1.BackgroundGradientMode = RENTAVIA.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
             this.grouper1.BorderColor = System.Drawing.Color.DarkGray;
             this.grouper1.BorderThickness = 1F;
             this.grouper1.Controls.Add(this.labelStudy);
@@ -194,6 +194,6 @@ namespace CfmUI.Dialogs
         private System.Windows.Forms.ProgressBar progressStudy;
         private System.ComponentModel.BackgroundWorker backgroundWorker;
         protected CfmUI.CustomControls.CfmRecordingWizardButton cancellSubstitute;
-        private XLTEK.WinForms.Grouper.Grouper grouper1;
+        private RENTAVIA.WinForms.Grouper.Grouper grouper1;
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using CfmShared.Helpers;
 using CfmUI.StateMachine;
-using XLTEK.Win32.GraphicsHelpers;
 using CfmShared;
 
 namespace CfmUI.Dialogs

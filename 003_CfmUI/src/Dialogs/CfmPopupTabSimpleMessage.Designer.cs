@@ -31,7 +31,7 @@ namespace CfmUI.Dialogs
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmPopupTabSimpleMessage));
             this.messageBodyLabel = new System.Windows.Forms.Label();
-            this.grouper1 = new XLTEK.WinForms.Grouper.Grouper();
+            this.grouper1 = new RENTAVIA.WinForms.Grouper.Grouper();
             this.progressBarCountDown = new System.Windows.Forms.ProgressBar();
             this.alarmFlag = new CfmUI.CustomControls.CfmRecordingWizardButton();
             this.imageListSound = new System.Windows.Forms.ImageList(this.components);
@@ -80,7 +80,7 @@ namespace CfmUI.Dialogs
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.grouper1.BackgroundColor = System.Drawing.Color.White;
             this.grouper1.BackgroundGradientColor = System.Drawing.Color.Gray;
-            this.grouper1.BackgroundGradientMode = XLTEK.WinForms.Grouper.Grouper.GroupBoxGradientMode.DiagonalLeft;
+            this.grouper1.BackgroundGradientMode = RENTAVIA.WinForms.Grouper.Grouper.GroupBoxGradientMode.DiagonalLeft;
             this.grouper1.BorderColor = System.Drawing.Color.DarkGray;
             this.grouper1.BorderThickness = 1F;
             this.grouper1.Controls.Add(this.progressBarCountDown);
@@ -165,7 +165,7 @@ namespace CfmUI.Dialogs
         #endregion
 
         private System.Windows.Forms.Label messageBodyLabel;
-        private XLTEK.WinForms.Grouper.Grouper grouper1;
+        private RENTAVIA.WinForms.Grouper.Grouper grouper1;
         private System.Windows.Forms.ImageList imageListSound;
         protected CfmUI.CustomControls.CfmRecordingWizardButton alarmFlag;
         private System.Windows.Forms.Timer alarmTimer;

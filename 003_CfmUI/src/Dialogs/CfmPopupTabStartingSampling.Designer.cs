@@ -22,7 +22,7 @@ namespace CfmUI.Dialogs
             this.alarmFlag = new CfmUI.CustomControls.CfmRecordingWizardButton();
             this.imageListSound = new System.Windows.Forms.ImageList(this.components);
             this.alarmTimer = new System.Windows.Forms.Timer(this.components);
-            this.grouper1 = new XLTEK.WinForms.Grouper.Grouper();
+            this.grouper1 = new RENTAVIA.WinForms.Grouper.Grouper();
             this.label1 = new System.Windows.Forms.Label();
             this.buttonsPanel.SuspendLayout();
             this.panelTop.SuspendLayout();
@@ -96,7 +96,7 @@ namespace CfmUI.Dialogs
             resources.ApplyResources(this.grouper1, "grouper1");
             this.grouper1.BackgroundColor = System.Drawing.Color.White;
             this.grouper1.BackgroundGradientColor = System.Drawing.Color.Gray;
-            this.grouper1.BackgroundGradientMode = XLTEK.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
+            this.grouper1.BackgroundGradientMode = RENTAVIA.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
             this.grouper1.BorderColor = System.Drawing.Color.DarkGray;
             this.grouper1.BorderThickness = 1F;
             this.grouper1.Controls.Add(this.progressBar1);
@@ -135,7 +135,7 @@ namespace CfmUI.Dialogs
         protected CfmUI.CustomControls.CfmRecordingWizardButton alarmFlag;
         private System.Windows.Forms.ImageList imageListSound;
         private System.Windows.Forms.Timer alarmTimer;
-        private XLTEK.WinForms.Grouper.Grouper grouper1;
+        private RENTAVIA.WinForms.Grouper.Grouper grouper1;
         private System.Windows.Forms.Label label1;
     }
 }

@@ -17,7 +17,7 @@ namespace CfmUI.Dialogs
         CfmUIStateController stateController;
 
         private System.ComponentModel.IContainer components;
-        private XLTEK.WinForms.Grouper.Grouper grouper1;
+        private RENTAVIA.WinForms.Grouper.Grouper grouper1;
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.Timer alignmentTimer;
 
@@ -104,7 +104,7 @@ namespace CfmUI.Dialogs
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmPopupTabWaitingToRestartOnSettingsChanged));
-            this.grouper1 = new XLTEK.WinForms.Grouper.Grouper();
+            this.grouper1 = new RENTAVIA.WinForms.Grouper.Grouper();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.alignmentTimer = new System.Windows.Forms.Timer(this.components);
             this.buttonsPanel.SuspendLayout();
@@ -133,7 +133,7 @@ namespace CfmUI.Dialogs
             resources.ApplyResources(this.grouper1, "grouper1");
             this.grouper1.BackgroundColor = System.Drawing.Color.White;
             this.grouper1.BackgroundGradientColor = System.Drawing.Color.Gray;
-            this.grouper1.BackgroundGradientMode = XLTEK.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
+            this.grouper1.BackgroundGradientMode = RENTAVIA.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
             this.grouper1.BorderColor = System.Drawing.Color.DarkGray;
             this.grouper1.BorderThickness = 1F;
             this.grouper1.Controls.Add(this.progressBar1);

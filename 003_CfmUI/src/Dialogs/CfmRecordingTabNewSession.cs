@@ -9,8 +9,7 @@ using CfmShared.Helpers;
 using CfmShared.SharedSettings;
 using CfmUI.CustomControls;
 using CfmUI.StateMachine;
-using XLTEK.WinForms.MultiPanel;
-using XLTEK.WinForms.MessageBox;
+using RENTAVIA.WinForms.MultiPanel;
 using CfmClient;
 using NLog;
 using CfmShared.Database.Model;
@@ -26,15 +25,15 @@ namespace CfmUI.Dialogs
         private System.ComponentModel.IContainer components;
         private CfmRecordingWizardButton startRecordingButton;
         public CfmStudyInfoEdit customPatientInformationEdit;
-        private global::NatusUIControls.Keyboard.OnscreenKeyboard cfmKeyboard;
-        private global::NatusUIControls.DateTimePicker.TimePicker timePicker;
-        private global::NatusUIControls.DateTimePicker.DatePicker datePicker;
+        private global::ZalrorioUIControls.Keyboard.OnscreenKeyboard cfmKeyboard;
+        private global::ZalrorioUIControls.DateTimePicker.TimePicker timePicker;
+        private global::ZalrorioUIControls.DateTimePicker.DatePicker datePicker;
         private MultiPaneControl multiPaneControlBottom;
         private MultiPanePage multiPanePageKeyboard;
         private MultiPanePage multiPanePageDatePicker;
         private MultiPanePage multiPanePageTimePicker;
         private MultiPanePage multiPanePageEmpty;
-        private global::XLTEK.WinForms.Grouper.Grouper grouper1;
+        private global::RENTAVIA.WinForms.Grouper.Grouper grouper1;
 
         /// <summary>
         /// This default holds only until the constructor copies the common setting over it.
@@ -52,8 +51,8 @@ namespace CfmUI.Dialogs
             customPatientInformationEdit.cfmEnterFieldEvent += new EventHandler<CfmSingleParameterEventArgs<int>>(customPatientInformationEdit_cfmEnterFieldEvent);
 
             // date and time of birth changes
-            datePicker.SelectedDateChanged += new EventHandler<global::NatusUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(datePicker_SelectedDateChanged);
-            timePicker.SelectedTimeChanged += new EventHandler<global::NatusUIControls.DateTimePicker.TimePicker.TimePickerEventArgs>(timePicker_SelectedTimeChanged);
+            datePicker.SelectedDateChanged += new EventHandler<global::ZalrorioUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(datePicker_SelectedDateChanged);
+            timePicker.SelectedTimeChanged += new EventHandler<global::ZalrorioUIControls.DateTimePicker.TimePicker.TimePickerEventArgs>(timePicker_SelectedTimeChanged);
 
              // refresh from the common settings
             touchScreenKeyboard = CommonGlobalSettings.TouchScreenKeyboard;
@@ -97,7 +96,7 @@ namespace CfmUI.Dialogs
         /// <summary>
         /// Date of birth changed
         /// </summary>
-        private void datePicker_SelectedDateChanged(object sender, global::NatusUIControls.DateTimePicker.DatePicker.DatePickerEventArgs e)
+        private void datePicker_SelectedDateChanged(object sender, global::ZalrorioUIControls.DateTimePicker.DatePicker.DatePickerEventArgs e)
         {
             //Update the datetime in the nested edit panel
             customPatientInformationEdit.DateOfBirth = e.Date;
@@ -106,7 +105,7 @@ namespace CfmUI.Dialogs
         /// <summary>
         /// Time of birth changed
         /// </summary>
-        private void timePicker_SelectedTimeChanged(object sender, global::NatusUIControls.DateTimePicker.TimePicker.TimePickerEventArgs e)
+        private void timePicker_SelectedTimeChanged(object sender, global::ZalrorioUIControls.DateTimePicker.TimePicker.TimePickerEventArgs e)
         {
             //Update the datetime in the nested edit panel
             customPatientInformationEdit.TimeOfBirth = e.Time;
@@ -194,7 +193,7 @@ namespace CfmUI.Dialogs
         {
             page.Border = true;
             page.BorderColor = Color.Gray;
-            page.BorderStyleEx = global::XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+            page.BorderStyleEx = global::RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
             page.BorderWidth = 1;
             page.Caption = false;
             page.CaptionGradientDirection = LinearGradientMode.Vertical;
@@ -226,15 +225,15 @@ namespace CfmUI.Dialogs
             ComponentResourceManager resources = new ComponentResourceManager(typeof(CfmRecordingTabNewSession));
             this.customPatientInformationEdit = new CfmStudyInfoEdit();
             this.startRecordingButton = new CfmRecordingWizardButton();
-            this.cfmKeyboard = new global::NatusUIControls.Keyboard.OnscreenKeyboard();
-            this.timePicker = new global::NatusUIControls.DateTimePicker.TimePicker();
-            this.datePicker = new global::NatusUIControls.DateTimePicker.DatePicker();
+            this.cfmKeyboard = new global::ZalrorioUIControls.Keyboard.OnscreenKeyboard();
+            this.timePicker = new global::ZalrorioUIControls.DateTimePicker.TimePicker();
+            this.datePicker = new global::ZalrorioUIControls.DateTimePicker.DatePicker();
             this.multiPaneControlBottom = new MultiPaneControl();
             this.multiPanePageKeyboard = new MultiPanePage();
             this.multiPanePageDatePicker = new MultiPanePage();
             this.multiPanePageTimePicker = new MultiPanePage();
             this.multiPanePageEmpty = new MultiPanePage();
-            this.grouper1 = new global::XLTEK.WinForms.Grouper.Grouper();
+            this.grouper1 = new global::RENTAVIA.WinForms.Grouper.Grouper();
             this.buttonsPanel.SuspendLayout();
             this.panelTop.SuspendLayout();
             this.contentPanel.SuspendLayout();
@@ -375,7 +374,7 @@ namespace CfmUI.Dialogs
             resources.ApplyResources(this.grouper1, "grouper1");
             this.grouper1.BackgroundColor = Color.DarkGray;
             this.grouper1.BackgroundGradientColor = Color.DarkGray;
-            this.grouper1.BackgroundGradientMode = global::XLTEK.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
+            this.grouper1.BackgroundGradientMode = global::RENTAVIA.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
             this.grouper1.BorderColor = Color.DarkGray;
             this.grouper1.BorderThickness = 1F;
             this.grouper1.Controls.Add(this.customPatientInformationEdit);

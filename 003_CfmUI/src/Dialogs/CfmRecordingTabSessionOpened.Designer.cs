@@ -32,7 +32,7 @@ namespace CfmUI.Dialogs
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmRecordingTabSessionOpened));
             this.resumeRecordingButton = new CfmUI.CustomControls.CfmRecordingWizardButton();
             this.createNewSessionButton = new CfmUI.CustomControls.CfmRecordingWizardButton();
-            this.grouper1 = new XLTEK.WinForms.Grouper.Grouper();
+            this.grouper1 = new RENTAVIA.WinForms.Grouper.Grouper();
             this.progressBarCountDown = new System.Windows.Forms.ProgressBar();
             this.label1 = new System.Windows.Forms.Label();
             this.shutdownButton = new CfmUI.CustomControls.CfmRecordingWizardButton();
@@ -108,7 +108,7 @@ namespace CfmUI.Dialogs
             resources.ApplyResources(this.grouper1, "grouper1");
             this.grouper1.BackgroundColor = System.Drawing.Color.White;
             this.grouper1.BackgroundGradientColor = System.Drawing.Color.Gray;
-            this.grouper1.BackgroundGradientMode = XLTEK.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
+            this.grouper1.BackgroundGradientMode = RENTAVIA.WinForms.Grouper.Grouper.GroupBoxGradientMode.BackwardDiagonal;
             this.grouper1.BorderColor = System.Drawing.Color.DarkGray;
             this.grouper1.BorderThickness = 1F;
             this.grouper1.Controls.Add(this.progressBarCountDown);
@@ -173,7 +173,7 @@ namespace CfmUI.Dialogs
 
         private CfmUI.CustomControls.CfmRecordingWizardButton resumeRecordingButton;
         private CfmUI.CustomControls.CfmRecordingWizardButton createNewSessionButton;
-        private XLTEK.WinForms.Grouper.Grouper grouper1;
+        private RENTAVIA.WinForms.Grouper.Grouper grouper1;
         private System.Windows.Forms.Label label1;
         private CfmUI.CustomControls.CfmRecordingWizardButton shutdownButton;
         private System.Windows.Forms.Timer timerResumeRecording;

@@ -29,10 +29,10 @@ namespace CfmUI.Dialogs
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmSessionFilterTabSaveFilter));
-            this.multiPaneControl = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
-            this.multiPanePageKeyboard = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.multiPaneControl = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
+            this.multiPanePageKeyboard = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmKeyboard = new CfmUI.CustomControls.CfmKeyboard();
-            this.multiPanePageEmpty = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.multiPanePageEmpty = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.buttonSave = new CfmUI.CustomControls.CfmRecordingWizardButton();
             this.textBoxFilterName = new CfmUI.CustomControls.CfmTextBox();
             System.Windows.Forms.Label labelFilterName = new System.Windows.Forms.Label();
@@ -92,7 +92,7 @@ namespace CfmUI.Dialogs
             // 
             this.multiPanePageKeyboard.Border = true;
             this.multiPanePageKeyboard.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePageKeyboard.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.RaisedOuter;
+            this.multiPanePageKeyboard.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.RaisedOuter;
             this.multiPanePageKeyboard.BorderWidth = 1;
             this.multiPanePageKeyboard.Caption = false;
             this.multiPanePageKeyboard.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -124,7 +124,7 @@ namespace CfmUI.Dialogs
             // 
             this.multiPanePageEmpty.Border = true;
             this.multiPanePageEmpty.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePageEmpty.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.RaisedOuter;
+            this.multiPanePageEmpty.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.RaisedOuter;
             this.multiPanePageEmpty.BorderWidth = 1;
             this.multiPanePageEmpty.Caption = false;
             this.multiPanePageEmpty.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -190,10 +190,10 @@ namespace CfmUI.Dialogs
         
         #endregion
 
-        private XLTEK.WinForms.MultiPanel.MultiPaneControl multiPaneControl;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage multiPanePageKeyboard;
+        private RENTAVIA.WinForms.MultiPanel.MultiPaneControl multiPaneControl;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage multiPanePageKeyboard;
         private CfmUI.CustomControls.CfmKeyboard cfmKeyboard;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage multiPanePageEmpty;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage multiPanePageEmpty;
         private CustomControls.CfmRecordingWizardButton buttonSave;
         private CustomControls.CfmTextBox textBoxFilterName;
     }

@@ -35,9 +35,9 @@ namespace CfmUI.Dialogs
             headerLabelText = headerLabel.Text;
 
             // update textboxes once the user selects a date or time
-            this.datePicker.SelectedDateChanged +=new EventHandler<NatusUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(datePicker_SelectedDateChanged);
-            this.datePicker.DateClick += new EventHandler<NatusUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(datePicker_SelectedDateChanged);
-            this.timePicker.SelectedTimeChanged +=new EventHandler<NatusUIControls.DateTimePicker.TimePicker.TimePickerEventArgs>(timePicker_SelectedTimeChanged);
+            this.datePicker.SelectedDateChanged +=new EventHandler<ZalrorioUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(datePicker_SelectedDateChanged);
+            this.datePicker.DateClick += new EventHandler<ZalrorioUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(datePicker_SelectedDateChanged);
+            this.timePicker.SelectedTimeChanged +=new EventHandler<ZalrorioUIControls.DateTimePicker.TimePicker.TimePickerEventArgs>(timePicker_SelectedTimeChanged);
 
             // Read once per page; a change to the setting only takes effect when the page is
             // created again.
@@ -84,7 +84,7 @@ namespace CfmUI.Dialogs
             multiPaneControl.SelectedPage = multiPanePageEmpty;
         }
 
-        private void datePicker_SelectedDateChanged(object sender, NatusUIControls.DateTimePicker.DatePicker.DatePickerEventArgs e)
+        private void datePicker_SelectedDateChanged(object sender, ZalrorioUIControls.DateTimePicker.DatePicker.DatePickerEventArgs e)
         {
             // The pickers have no link to a particular field; the result goes to whichever
             // date/time text box has focus. If focus is elsewhere, the picked value is dropped.
@@ -95,7 +95,7 @@ namespace CfmUI.Dialogs
             textB.Text = DateToString(e.Date);
         }
 
-        private void timePicker_SelectedTimeChanged(object sender, NatusUIControls.DateTimePicker.TimePicker.TimePickerEventArgs e)
+        private void timePicker_SelectedTimeChanged(object sender, ZalrorioUIControls.DateTimePicker.TimePicker.TimePickerEventArgs e)
         {
             // Same focus rule as the date picker: only the focused date/time box receives the
             // picked time.
@@ -225,7 +225,7 @@ namespace CfmUI.Dialogs
                 {
                     if (this.multiPaneControlTop.Controls[i].Name == panelName)
                     {
-                        multiPaneControlTop.SelectedPage = (XLTEK.WinForms.MultiPanel.MultiPanePage)this.multiPaneControlTop.Controls[i];
+                        multiPaneControlTop.SelectedPage = (RENTAVIA.WinForms.MultiPanel.MultiPanePage)this.multiPaneControlTop.Controls[i];
                         return;
                     }
                 }
@@ -611,10 +611,10 @@ namespace CfmUI.Dialogs
         #endregion
 
         private System.ComponentModel.IContainer components = null;
-        private XLTEK.WinForms.MultiPanel.MultiPaneControl multiPaneControl;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage multiPanePageKeyboard;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage multiPanePageDatePicker;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage multiPanePageTimePicker;
+        private RENTAVIA.WinForms.MultiPanel.MultiPaneControl multiPaneControl;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage multiPanePageKeyboard;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage multiPanePageDatePicker;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage multiPanePageTimePicker;
         private CfmUI.CustomControls.CfmTextBox textBoxFirstName;
         private CfmUI.CustomControls.CfmTextBoxDateTime textBoxDateOfBirthTo;
         private CfmUI.CustomControls.CfmTextBoxDateTime textBoxDateOfBirthFrom;
@@ -624,22 +624,22 @@ namespace CfmUI.Dialogs
         private CfmUI.CustomControls.CfmRecordingWizardButton buttonManageFilter;
         private CfmUI.CustomControls.CfmKeyboard cfmKeyboard;
         private CfmUI.CustomControls.CfmRecordingWizardButton buttonOK;
-        private NatusUIControls.DateTimePicker.DatePicker datePicker;
-        private NatusUIControls.DateTimePicker.TimePicker timePicker;
+        private ZalrorioUIControls.DateTimePicker.DatePicker datePicker;
+        private ZalrorioUIControls.DateTimePicker.TimePicker timePicker;
         private CfmUI.CustomControls.CfmRecordingWizardButton buttonSaveTemplate;
         private CfmUI.CustomControls.CfmTextBox textBoxPatientID;
-        private XLTEK.WinForms.MultiPanel.MultiPaneControl multiPaneControlTop;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage panelbuttonPatientInfo;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage panelbuttonSessionStatus;
+        private RENTAVIA.WinForms.MultiPanel.MultiPaneControl multiPaneControlTop;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbuttonPatientInfo;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbuttonSessionStatus;
         public CfmDetailsMainTabButton buttonSessionStatus;
         public CfmDetailsMainTabButton buttonPatientInfo;
         public CfmDetailsMainTabButton buttonSessionInfo;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage panelbuttonSessionInfo;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage panelbuttonSessionInfo;
         private CfmUI.CustomControls.CfmTextBoxDateTime textBoxSessionDateFrom;
         private CfmUI.CustomControls.CfmTextBoxDateTime textBoxSessionDateTo;
         private System.Windows.Forms.CheckBox checkBoxArchivingArchived;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage multiPanePageEmpty;
-        private XLTEK.WinForms.PanelEx.PanelEx panelCaption;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage multiPanePageEmpty;
+        private RENTAVIA.WinForms.PanelEx.PanelEx panelCaption;
         private System.Windows.Forms.CheckBox checkBoxArchivingQueue;
         private System.Windows.Forms.CheckBox checkBoxArchivingDirty;
         private System.Windows.Forms.GroupBox groupBoxArchivingStatus;
@@ -682,14 +682,14 @@ namespace CfmUI.Dialogs
             System.Windows.Forms.Label label1;
             System.Windows.Forms.Label labelGender;
             System.Windows.Forms.Label labelRecordId;
-            this.multiPaneControl = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
-            this.multiPanePageEmpty = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.multiPanePageKeyboard = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.multiPaneControl = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
+            this.multiPanePageEmpty = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.multiPanePageKeyboard = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmKeyboard = new CfmUI.CustomControls.CfmKeyboard();
-            this.multiPanePageDatePicker = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.datePicker = new NatusUIControls.DateTimePicker.DatePicker();
-            this.multiPanePageTimePicker = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.timePicker = new NatusUIControls.DateTimePicker.TimePicker();
+            this.multiPanePageDatePicker = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.datePicker = new ZalrorioUIControls.DateTimePicker.DatePicker();
+            this.multiPanePageTimePicker = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.timePicker = new ZalrorioUIControls.DateTimePicker.TimePicker();
             this.textBoxFirstName = new CfmUI.CustomControls.CfmTextBox();
             this.textBoxLastName = new CfmUI.CustomControls.CfmTextBox();
             this.textBoxTimeOfBirthFrom = new CfmUI.CustomControls.CfmTextBoxDateTime();
@@ -700,20 +700,20 @@ namespace CfmUI.Dialogs
             this.buttonOK = new CfmUI.CustomControls.CfmRecordingWizardButton();
             this.textBoxPatientID = new CfmUI.CustomControls.CfmTextBox();
             this.buttonSaveTemplate = new CfmUI.CustomControls.CfmRecordingWizardButton();
-            this.multiPaneControlTop = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
-            this.panelbuttonPatientInfo = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.multiPaneControlTop = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
+            this.panelbuttonPatientInfo = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.buttonGenderFemale = new CfmUI.CustomControls.CfmDetailsFormCheckButton();
             this.buttonGenderMale = new CfmUI.CustomControls.CfmDetailsFormCheckButton();
             this.textBoxAgeTo = new CfmUI.CustomControls.CfmTextBox();
             this.textBoxAgeFrom = new CfmUI.CustomControls.CfmTextBox();
-            this.panelbuttonSessionStatus = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.panelbuttonSessionStatus = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.groupBoxArchivingStatus = new System.Windows.Forms.GroupBox();
             this.CheckButtonArchivingSelectAll = new CfmUI.CustomControls.CfmDetailsFormActionButton();
             this.checkBoxArchivingNeverArchived = new System.Windows.Forms.CheckBox();
             this.checkBoxArchivingQueue = new System.Windows.Forms.CheckBox();
             this.checkBoxArchivingDirty = new System.Windows.Forms.CheckBox();
             this.checkBoxArchivingArchived = new System.Windows.Forms.CheckBox();
-            this.panelbuttonSessionInfo = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.panelbuttonSessionInfo = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.textBoxRecordId = new CfmUI.CustomControls.CfmTextBox();
             this.textboxClinicianInitials = new CfmUI.CustomControls.CfmTextBox();
             this.textBoxSessionDateFrom = new CfmUI.CustomControls.CfmTextBoxDateTime();
@@ -721,7 +721,7 @@ namespace CfmUI.Dialogs
             this.buttonPatientInfo = new CfmUI.CustomControls.CfmDetailsMainTabButton();
             this.buttonSessionStatus = new CfmUI.CustomControls.CfmDetailsMainTabButton();
             this.buttonSessionInfo = new CfmUI.CustomControls.CfmDetailsMainTabButton();
-            this.panelCaption = new XLTEK.WinForms.PanelEx.PanelEx();
+            this.panelCaption = new RENTAVIA.WinForms.PanelEx.PanelEx();
             this.buttonReset = new CfmUI.CustomControls.CfmDetailsFormActionButton();
             labelFirstName = new System.Windows.Forms.Label();
             labelLastName = new System.Windows.Forms.Label();
@@ -886,7 +886,7 @@ namespace CfmUI.Dialogs
             // 
             this.multiPanePageEmpty.Border = true;
             this.multiPanePageEmpty.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePageEmpty.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
+            this.multiPanePageEmpty.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
             this.multiPanePageEmpty.BorderWidth = 1;
             this.multiPanePageEmpty.Caption = false;
             this.multiPanePageEmpty.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -909,7 +909,7 @@ namespace CfmUI.Dialogs
             // 
             this.multiPanePageKeyboard.Border = true;
             this.multiPanePageKeyboard.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePageKeyboard.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
+            this.multiPanePageKeyboard.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
             this.multiPanePageKeyboard.BorderWidth = 1;
             this.multiPanePageKeyboard.Caption = false;
             this.multiPanePageKeyboard.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -941,7 +941,7 @@ namespace CfmUI.Dialogs
             // 
             this.multiPanePageDatePicker.Border = true;
             this.multiPanePageDatePicker.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePageDatePicker.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
+            this.multiPanePageDatePicker.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
             this.multiPanePageDatePicker.BorderWidth = 1;
             this.multiPanePageDatePicker.Caption = false;
             this.multiPanePageDatePicker.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -972,13 +972,13 @@ namespace CfmUI.Dialogs
             this.datePicker.SelectedDate = null;
             this.datePicker.WeekdayRowBackColor = System.Drawing.Color.WhiteSmoke;
             this.datePicker.YearMonthButtonBackColor = System.Drawing.Color.LightSlateGray;
-            this.datePicker.SelectedDateChanged += new System.EventHandler<NatusUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(datePicker_SelectedDateChanged);
+            this.datePicker.SelectedDateChanged += new System.EventHandler<ZalrorioUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(datePicker_SelectedDateChanged);
             // 
             // multiPanePageTimePicker
             // 
             this.multiPanePageTimePicker.Border = true;
             this.multiPanePageTimePicker.BorderColor = System.Drawing.Color.Gray;
-            this.multiPanePageTimePicker.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
+            this.multiPanePageTimePicker.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
             this.multiPanePageTimePicker.BorderWidth = 1;
             this.multiPanePageTimePicker.Caption = false;
             this.multiPanePageTimePicker.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -1004,7 +1004,7 @@ namespace CfmUI.Dialogs
             this.timePicker.BackColor = System.Drawing.Color.DarkGray;
             this.timePicker.Name = "timePicker";
             this.timePicker.SelectedTime = null;
-            this.timePicker.SelectedTimeChanged += new System.EventHandler<NatusUIControls.DateTimePicker.TimePicker.TimePickerEventArgs>(timePicker_SelectedTimeChanged);
+            this.timePicker.SelectedTimeChanged += new System.EventHandler<ZalrorioUIControls.DateTimePicker.TimePicker.TimePickerEventArgs>(timePicker_SelectedTimeChanged);
             // 
             // textBoxFirstName
             // 
@@ -1146,7 +1146,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbuttonPatientInfo.Border = true;
             this.panelbuttonPatientInfo.BorderColor = System.Drawing.Color.Gray;
-            this.panelbuttonPatientInfo.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
+            this.panelbuttonPatientInfo.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
             this.panelbuttonPatientInfo.BorderWidth = 1;
             this.panelbuttonPatientInfo.Caption = false;
             this.panelbuttonPatientInfo.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -1257,7 +1257,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbuttonSessionStatus.Border = true;
             this.panelbuttonSessionStatus.BorderColor = System.Drawing.Color.Gray;
-            this.panelbuttonSessionStatus.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
+            this.panelbuttonSessionStatus.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
             this.panelbuttonSessionStatus.BorderWidth = 1;
             this.panelbuttonSessionStatus.Caption = false;
             this.panelbuttonSessionStatus.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -1348,7 +1348,7 @@ namespace CfmUI.Dialogs
             // 
             this.panelbuttonSessionInfo.Border = true;
             this.panelbuttonSessionInfo.BorderColor = System.Drawing.Color.Gray;
-            this.panelbuttonSessionInfo.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
+            this.panelbuttonSessionInfo.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
             this.panelbuttonSessionInfo.BorderWidth = 1;
             this.panelbuttonSessionInfo.Caption = false;
             this.panelbuttonSessionInfo.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -1482,7 +1482,7 @@ namespace CfmUI.Dialogs
             resources.ApplyResources(this.panelCaption, "panelCaption");
             this.panelCaption.Border = true;
             this.panelCaption.BorderColor = System.Drawing.Color.Gray;
-            this.panelCaption.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
+            this.panelCaption.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.RectangleBorderRounded;
             this.panelCaption.BorderWidth = 1;
             this.panelCaption.Caption = false;
             this.panelCaption.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using System.Globalization;
-using XLTEK.Utilities.XMLSettings;
+using RENTAVIA.Utilities.XMLSettings;
 
 
 namespace CfmUI.Dialogs

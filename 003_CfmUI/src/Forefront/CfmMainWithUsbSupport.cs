@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using CfmUI.StateMachine;
-using NatusUIControls.DriveMonitor;
+using ZalrorioUIControls.DriveMonitor;
 using System.ComponentModel;
 
 namespace CfmUI.Forefront

@@ -9,9 +9,6 @@ using CfmUI.CustomControls;
 using CfmUI.Properties;
 using CfmUI.StateMachine;
 using CfmUI.Views;
-using XLTEK.Common;
-using XLTEK.Common.Resources;
-using XLTEK.ImageCapture;
 
 namespace CfmUI.Forefront
 {

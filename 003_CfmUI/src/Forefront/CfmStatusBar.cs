@@ -9,7 +9,7 @@ using CfmUI.Model;
 using CfmUI.Properties;
 using CfmUI.StateMachine;
 using CfmShared;
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 
 namespace CfmUI.Forefront
 {
@@ -52,8 +52,8 @@ namespace CfmUI.Forefront
         public CfmUI.CustomControls.CfmStatusLed clinicalLed;
         protected CfmUI.CustomControls.CfmStatusLed operationModeLed;
         protected System.Windows.Forms.ImageList operationModeImages;
-        protected XLTEK.WinForms.VistaButton.VistaButton buttonShutdown;
-        protected XLTEK.WinForms.VistaButton.VistaCheckButton buttonDisableAlerts;
+        protected RENTAVIA.WinForms.VistaButton.VistaButton buttonShutdown;
+        protected RENTAVIA.WinForms.VistaButton.VistaCheckButton buttonDisableAlerts;
 
         #endregion
 
@@ -487,8 +487,8 @@ namespace CfmUI.Forefront
             this.date = new System.Windows.Forms.Label();
             this.operationModeLed = new CfmUI.CustomControls.CfmStatusLed();
             this.operationModeImages = new System.Windows.Forms.ImageList(this.components);
-            this.buttonShutdown = new XLTEK.WinForms.VistaButton.VistaButton();
-            this.buttonDisableAlerts = new XLTEK.WinForms.VistaButton.VistaCheckButton();
+            this.buttonShutdown = new RENTAVIA.WinForms.VistaButton.VistaButton();
+            this.buttonDisableAlerts = new RENTAVIA.WinForms.VistaButton.VistaCheckButton();
             this.timer = new System.Windows.Forms.Timer(this.components);
             this.tableLayout.SuspendLayout();
             this.SuspendLayout();

@@ -6,8 +6,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using CfmUI.DataModel;
-using XLTEK.Utilities.Histogram;
-using XLTEK.WinForms.Controls;
+using RENTAVIA.Utilities.Histogram;
 
 namespace CfmUI.Graphs {
     /// <summary>

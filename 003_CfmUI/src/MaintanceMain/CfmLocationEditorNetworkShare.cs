@@ -9,7 +9,6 @@ using System.ServiceProcess;
 using System.Reflection;
 using CfmUI.Properties;
 using CfmUI.MaintanceMain;
-using XLTEK.Utilities.Extensions;
 
 using CfmShared.LocationConfiguration;
 using CfmShared.SharedSettings;

@@ -12,8 +12,7 @@ using CfmUI.MaintanceMain;
 using System.Windows.Forms;
 using NLog;
 
-using XLTEK.Utilities.Extensions;
-using XLTEK.Win32.ShellLib;
+using RENTAVIA.Win32.ShellLib;
 
 namespace CfmUI.MaintanceMain
 {

@@ -8,7 +8,6 @@ using CfmShared.Settings.Fields;
 using System.ServiceProcess;
 using CfmUI.Properties;
 using CfmUI.MaintanceMain;
-using XLTEK.Utilities.Extensions;
 using NLog;
 
 namespace CfmUI.MaintanceMain

@@ -29,60 +29,60 @@ namespace CfmUI.MaintanceMain
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmMaintanceMain));
-            this.panelMenu = new XLTEK.WinForms.PanelEx.PanelEx();
+            this.panelMenu = new RENTAVIA.WinForms.PanelEx.PanelEx();
             this.buttonDetectors = new CfmUI.CustomControls.CfmMaintanceUIRadioButton();
-            this.pageDetectors = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageDetectors = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.tabButtonRecogniZe = new CfmUI.CustomControls.CfmMaintanceUITabButton();
-            this.pageDetectorsRecogniZe = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageDetectorsRecogniZe = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceDetectors = new CfmUI.MaintanceMain.CfmMaintenanceDetectors();
             this.tabButtonBPC = new CfmUI.CustomControls.CfmMaintanceUITabButton();
-            this.pageDetectorsBPC = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageDetectorsBPC = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceDetectorsBPC = new CfmUI.MaintanceMain.CfmMaintenanceDetectorsBPC();
             this.tabButtonIBI = new CfmUI.CustomControls.CfmMaintanceUITabButton();
-            this.pageDetectorsIBI = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageDetectorsIBI = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceDetectorsIBI = new CfmUI.MaintanceMain.CfmMaintenanceDetectorsIBI();
-            this.multiPaneControlDetectors = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
+            this.multiPaneControlDetectors = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
             this.buttonHelp = new CfmUI.CustomControls.CfmMaintanceUIRadioButton();
-            this.pageHelp = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageHelp = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceHelp = new CfmUI.MaintanceMain.CfmMaintenanceHelp();
             this.buttonDesktop = new CfmUI.CustomControls.CfmMaintanceUIRadioButton();
-            this.pageDesktop = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageDesktop = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceDesktop = new CfmUI.MaintanceMain.CfmMaintenanceDesktop();
             this.buttonLocations = new CfmUI.CustomControls.CfmMaintanceUIRadioButton();
-            this.pageLocations = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageLocations = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceLocations = new CfmUI.MaintanceMain.CfmMaintenanceLocations();
             this.buttonLogin = new CfmUI.CustomControls.CfmMaintanceUIRadioButton();
-            this.pageLogin = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageLogin = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceLogin = new CfmUI.MaintanceMain.CfmMaintenanceLogin();
             this.buttonDiagnostics = new CfmUI.CustomControls.CfmMaintanceUIRadioButton();
-            this.pageDiagnostics = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageDiagnostics = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceDiagnostics = new CfmUI.MaintanceMain.CfmMaintenanceDiagnostics();
             this.buttonDateTime = new CfmUI.CustomControls.CfmMaintanceUIRadioButton();
-            this.pageDateTime = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageDateTime = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceDateTime = new CfmUI.MaintanceMain.CfmMaintenanceDateTime();
             this.buttonLanguage = new CfmUI.CustomControls.CfmMaintanceUIRadioButton();
-            this.pageLanguage = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageLanguage = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceLanguage = new CfmUI.MaintanceMain.CfmMaintenanceLanguage();
             this.buttonUpdate = new CfmUI.CustomControls.CfmMaintanceUIRadioButton();
-            this.pageUpdate = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageUpdate = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceUpdate = new CfmUI.MaintanceMain.CfmMaintenanceUpdate();
             this.buttonExit = new CfmUI.CustomControls.CfmMaintenanceUIButtonToMonitor();
             this.buttonSettings = new CfmUI.CustomControls.CfmMaintanceUIRadioButton();
-            this.pageSettings = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageSettings = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.tabButtonThresholds = new CfmUI.CustomControls.CfmMaintanceUITabButton();
-            this.pageSettingsThresholds = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageSettingsThresholds = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceThresholds = new CfmUI.MaintanceMain.CfmMaintenanceThreshold();
             this.tabButtonSaveRestore = new CfmUI.CustomControls.CfmMaintanceUITabButton();
-            this.pageSettingsSaveRestore = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageSettingsSaveRestore = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceSaveRestore = new CfmUI.MaintanceMain.CfmMaintenanceSaveRestore();
             this.tabButtonScreen = new CfmUI.CustomControls.CfmMaintanceUITabButton();
-            this.pageSettingsScreen = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageSettingsScreen = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenanceScreen = new CfmUI.MaintanceMain.CfmMaintenanceScreen();
-            this.multiPaneControlSettings = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
-            this.pageSettingsPrinter = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.multiPaneControlSettings = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
+            this.pageSettingsPrinter = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.cfmMaintenancePrinter = new CfmUI.MaintanceMain.CfmMaintenancePrinter();
             this.tabButtonPrinter = new CfmUI.CustomControls.CfmMaintanceUITabButton();
-            this.multiPaneControlMain = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
+            this.multiPaneControlMain = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
             this.panelMenu.SuspendLayout();
             this.pageDetectors.SuspendLayout();
             this.pageDetectorsRecogniZe.SuspendLayout();
@@ -111,7 +111,7 @@ namespace CfmUI.MaintanceMain
             resources.ApplyResources(this.panelMenu, "panelMenu");
             this.panelMenu.Border = true;
             this.panelMenu.BorderColor = System.Drawing.Color.Gray;
-            this.panelMenu.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatT;
+            this.panelMenu.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatT;
             this.panelMenu.BorderWidth = 1;
             this.panelMenu.Caption = false;
             this.panelMenu.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -161,7 +161,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageDetectors.Border = false;
             this.pageDetectors.BorderColor = System.Drawing.Color.DarkGray;
-            this.pageDetectors.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatT;
+            this.pageDetectors.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatT;
             this.pageDetectors.BorderWidth = 1;
             this.pageDetectors.Caption = true;
             this.pageDetectors.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -210,7 +210,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageDetectorsRecogniZe.Border = true;
             this.pageDetectorsRecogniZe.BorderColor = System.Drawing.Color.Gray;
-            this.pageDetectorsRecogniZe.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatNone;
+            this.pageDetectorsRecogniZe.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatNone;
             this.pageDetectorsRecogniZe.BorderWidth = 1;
             this.pageDetectorsRecogniZe.Caption = false;
             this.pageDetectorsRecogniZe.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -261,7 +261,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageDetectorsBPC.Border = true;
             this.pageDetectorsBPC.BorderColor = System.Drawing.Color.Gray;
-            this.pageDetectorsBPC.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatNone;
+            this.pageDetectorsBPC.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatNone;
             this.pageDetectorsBPC.BorderWidth = 1;
             this.pageDetectorsBPC.Caption = false;
             this.pageDetectorsBPC.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -312,7 +312,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageDetectorsIBI.Border = true;
             this.pageDetectorsIBI.BorderColor = System.Drawing.Color.Gray;
-            this.pageDetectorsIBI.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatNone;
+            this.pageDetectorsIBI.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatNone;
             this.pageDetectorsIBI.BorderWidth = 1;
             this.pageDetectorsIBI.Caption = false;
             this.pageDetectorsIBI.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -371,7 +371,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageHelp.Border = true;
             this.pageHelp.BorderColor = System.Drawing.Color.Gray;
-            this.pageHelp.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatT;
+            this.pageHelp.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatT;
             this.pageHelp.BorderWidth = 1;
             this.pageHelp.Caption = false;
             this.pageHelp.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -418,7 +418,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageDesktop.Border = false;
             this.pageDesktop.BorderColor = System.Drawing.Color.Gray;
-            this.pageDesktop.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatT;
+            this.pageDesktop.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatT;
             this.pageDesktop.BorderWidth = 1;
             this.pageDesktop.Caption = false;
             this.pageDesktop.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -465,7 +465,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageLocations.Border = true;
             this.pageLocations.BorderColor = System.Drawing.Color.Gray;
-            this.pageLocations.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatT;
+            this.pageLocations.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatT;
             this.pageLocations.BorderWidth = 1;
             this.pageLocations.Caption = true;
             this.pageLocations.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -512,7 +512,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageLogin.Border = true;
             this.pageLogin.BorderColor = System.Drawing.Color.Gray;
-            this.pageLogin.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatT;
+            this.pageLogin.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatT;
             this.pageLogin.BorderWidth = 1;
             this.pageLogin.Caption = true;
             this.pageLogin.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -560,7 +560,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageDiagnostics.Border = true;
             this.pageDiagnostics.BorderColor = System.Drawing.Color.Gray;
-            this.pageDiagnostics.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatT;
+            this.pageDiagnostics.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatT;
             this.pageDiagnostics.BorderWidth = 1;
             this.pageDiagnostics.Caption = true;
             this.pageDiagnostics.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -607,7 +607,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageDateTime.Border = false;
             this.pageDateTime.BorderColor = System.Drawing.Color.Gray;
-            this.pageDateTime.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatT;
+            this.pageDateTime.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatT;
             this.pageDateTime.BorderWidth = 1;
             this.pageDateTime.Caption = true;
             this.pageDateTime.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -654,7 +654,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageLanguage.Border = true;
             this.pageLanguage.BorderColor = System.Drawing.Color.Gray;
-            this.pageLanguage.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatT;
+            this.pageLanguage.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatT;
             this.pageLanguage.BorderWidth = 1;
             this.pageLanguage.Caption = false;
             this.pageLanguage.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -701,7 +701,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageUpdate.Border = true;
             this.pageUpdate.BorderColor = System.Drawing.Color.Gray;
-            this.pageUpdate.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatT;
+            this.pageUpdate.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatT;
             this.pageUpdate.BorderWidth = 1;
             this.pageUpdate.Caption = false;
             this.pageUpdate.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -766,7 +766,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageSettings.Border = false;
             this.pageSettings.BorderColor = System.Drawing.Color.DarkGray;
-            this.pageSettings.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatT;
+            this.pageSettings.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatT;
             this.pageSettings.BorderWidth = 1;
             this.pageSettings.Caption = true;
             this.pageSettings.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -815,7 +815,7 @@ namespace CfmUI.MaintanceMain
             this.pageSettingsThresholds.BackColor = System.Drawing.Color.DarkGray;
             this.pageSettingsThresholds.Border = true;
             this.pageSettingsThresholds.BorderColor = System.Drawing.Color.Gray;
-            this.pageSettingsThresholds.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatNone;
+            this.pageSettingsThresholds.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatNone;
             this.pageSettingsThresholds.BorderWidth = 1;
             this.pageSettingsThresholds.Caption = false;
             this.pageSettingsThresholds.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -866,7 +866,7 @@ namespace CfmUI.MaintanceMain
             this.pageSettingsSaveRestore.BackColor = System.Drawing.Color.DarkGray;
             this.pageSettingsSaveRestore.Border = false;
             this.pageSettingsSaveRestore.BorderColor = System.Drawing.Color.Gray;
-            this.pageSettingsSaveRestore.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatNone;
+            this.pageSettingsSaveRestore.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatNone;
             this.pageSettingsSaveRestore.BorderWidth = 1;
             this.pageSettingsSaveRestore.Caption = false;
             this.pageSettingsSaveRestore.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -920,7 +920,7 @@ namespace CfmUI.MaintanceMain
             this.pageSettingsScreen.BackColor = System.Drawing.Color.DarkGray;
             this.pageSettingsScreen.Border = false;
             this.pageSettingsScreen.BorderColor = System.Drawing.Color.Gray;
-            this.pageSettingsScreen.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatNone;
+            this.pageSettingsScreen.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatNone;
             this.pageSettingsScreen.BorderWidth = 1;
             this.pageSettingsScreen.Caption = false;
             this.pageSettingsScreen.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -964,7 +964,7 @@ namespace CfmUI.MaintanceMain
             this.pageSettingsPrinter.BackColor = System.Drawing.Color.DarkGray;
             this.pageSettingsPrinter.Border = false;
             this.pageSettingsPrinter.BorderColor = System.Drawing.Color.Gray;
-            this.pageSettingsPrinter.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.FlatNone;
+            this.pageSettingsPrinter.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.FlatNone;
             this.pageSettingsPrinter.BorderWidth = 1;
             this.pageSettingsPrinter.Caption = false;
             this.pageSettingsPrinter.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -1063,27 +1063,27 @@ namespace CfmUI.MaintanceMain
 
         #endregion
 
-        private XLTEK.WinForms.MultiPanel.MultiPaneControl multiPaneControlMain;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageLanguage;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageDateTime;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageUpdate;
-        private XLTEK.WinForms.PanelEx.PanelEx panelMenu;
+        private RENTAVIA.WinForms.MultiPanel.MultiPaneControl multiPaneControlMain;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageLanguage;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageDateTime;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageUpdate;
+        private RENTAVIA.WinForms.PanelEx.PanelEx panelMenu;
         private CfmUI.CustomControls.CfmMaintanceUIRadioButton buttonDateTime;
         private CfmUI.CustomControls.CfmMaintanceUIRadioButton buttonLanguage;
         private CfmUI.CustomControls.CfmMaintanceUIRadioButton buttonUpdate;
         private CfmUI.CustomControls.CfmMaintenanceUIButtonToMonitor buttonExit;
         private CfmUI.CustomControls.CfmMaintanceUIRadioButton buttonSettings;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageSettings;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageSettings;
         private CfmUI.CustomControls.CfmMaintanceUITabButton tabButtonPrinter;
-        private XLTEK.WinForms.MultiPanel.MultiPaneControl multiPaneControlSettings;
-        private XLTEK.WinForms.MultiPanel.MultiPaneControl multiPaneControlDetectors;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageSettingsPrinter;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageSettingsScreen;
+        private RENTAVIA.WinForms.MultiPanel.MultiPaneControl multiPaneControlSettings;
+        private RENTAVIA.WinForms.MultiPanel.MultiPaneControl multiPaneControlDetectors;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageSettingsPrinter;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageSettingsScreen;
         private CfmUI.CustomControls.CfmMaintanceUITabButton tabButtonSaveRestore;
         private CfmUI.CustomControls.CfmMaintanceUITabButton tabButtonScreen;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageSettingsSaveRestore;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageSettingsSaveRestore;
         private CfmUI.CustomControls.CfmMaintanceUIRadioButton buttonDiagnostics;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageDiagnostics;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageDiagnostics;
         private CfmMaintenanceDiagnostics cfmMaintenanceDiagnostics;
         private CfmMaintenanceScreen cfmMaintenanceScreen;
         private CfmMaintenanceSaveRestore cfmMaintenanceSaveRestore;
@@ -1094,26 +1094,26 @@ namespace CfmUI.MaintanceMain
         private CfmUI.CustomControls.CfmMaintanceUIRadioButton buttonDesktop;
         private CfmUI.CustomControls.CfmMaintanceUIRadioButton buttonLocations;
         private CfmUI.CustomControls.CfmMaintanceUIRadioButton buttonLogin;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageLocations;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageLogin;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageDesktop;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageLocations;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageLogin;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageDesktop;
         private CfmMaintenanceLocations cfmMaintenanceLocations;
         private CfmMaintenanceLogin cfmMaintenanceLogin;
         private CfmMaintenanceDesktop cfmMaintenanceDesktop;
         private CfmUI.CustomControls.CfmMaintanceUIRadioButton buttonHelp;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageHelp;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageHelp;
         private CfmMaintenanceHelp cfmMaintenanceHelp;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageSettingsThresholds;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageDetectorsRecogniZe;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageDetectorsBPC;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageDetectorsIBI;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageSettingsThresholds;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageDetectorsRecogniZe;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageDetectorsBPC;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageDetectorsIBI;
         private CfmUI.CustomControls.CfmMaintanceUITabButton tabButtonThresholds;
         private CfmUI.CustomControls.CfmMaintanceUITabButton tabButtonRecogniZe;
         private CfmUI.CustomControls.CfmMaintanceUITabButton tabButtonBPC;
         private CfmUI.CustomControls.CfmMaintanceUITabButton tabButtonIBI;
         private CfmMaintenanceThreshold cfmMaintenanceThresholds;
         private CfmUI.CustomControls.CfmMaintanceUIRadioButton buttonDetectors;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageDetectors;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageDetectors;
         private CfmMaintenanceDetectors cfmMaintenanceDetectors;
         private CfmMaintenanceDetectorsBPC cfmMaintenanceDetectorsBPC;
         private CfmMaintenanceDetectorsIBI cfmMaintenanceDetectorsIBI;

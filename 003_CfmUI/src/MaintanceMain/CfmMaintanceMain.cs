@@ -5,7 +5,7 @@ using CfmShared.Helpers;
 using CfmShared.SharedSettings;
 using CfmUI.Properties;
 using NLog;
-using XLTEK.WinForms.MultiPanel;
+using RENTAVIA.WinForms.MultiPanel;
 
 namespace CfmUI.MaintanceMain
 {

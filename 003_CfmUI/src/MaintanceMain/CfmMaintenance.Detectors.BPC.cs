@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using NatusUIControls.Keyboard;
+using ZalrorioUIControls.Keyboard;
 using CfmShared.SharedSettings;
 using CfmUI.CustomControls;
 using System.Globalization;
@@ -581,7 +581,7 @@ namespace CfmUI.MaintanceMain
             this.checkBoxDetectPoorImpedance = new System.Windows.Forms.CheckBox();
             this.checkBoxEnableBPCDetector = new System.Windows.Forms.CheckBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.onscreenKeyboardDetectors = new NatusUIControls.Keyboard.OnscreenKeyboard();
+            this.onscreenKeyboardDetectors = new ZalrorioUIControls.Keyboard.OnscreenKeyboard();
             this.radioButton60Hz = new System.Windows.Forms.RadioButton();
             this.radioButton50Hz = new System.Windows.Forms.RadioButton();
             this.label5 = new System.Windows.Forms.Label();

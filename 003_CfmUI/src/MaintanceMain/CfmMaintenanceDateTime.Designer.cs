@@ -20,16 +20,16 @@ namespace CfmUI.MaintanceMain
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.PictureBox pictureBoxDateTime;
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmMaintenanceDateTime));
-            this.multiPaneControlDateTime = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
-            this.pageDate = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.datePicker = new NatusUIControls.DateTimePicker.DatePicker();
+            this.multiPaneControlDateTime = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
+            this.pageDate = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.datePicker = new ZalrorioUIControls.DateTimePicker.DatePicker();
             this.buttonAcceptDate = new CfmUI.CustomControls.CfmMaintanceUIButton();
             this.buttonCancelDate = new CfmUI.CustomControls.CfmMaintanceUIButton();
-            this.pageTime = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.timePicker = new NatusUIControls.DateTimePicker.TimePicker();
+            this.pageTime = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.timePicker = new ZalrorioUIControls.DateTimePicker.TimePicker();
             this.buttonCancelTime = new CfmUI.CustomControls.CfmMaintanceUIButton();
             this.buttonAcceptTime = new CfmUI.CustomControls.CfmMaintanceUIButton();
-            this.pageTimeZone = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.pageTimeZone = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.buttonCancelTimeZone = new CfmUI.CustomControls.CfmMaintanceUIButton();
             this.buttonAcceptTimeZone = new CfmUI.CustomControls.CfmMaintanceUIButton();
             this.listBoxTimeZone = new System.Windows.Forms.ListBox();
@@ -102,7 +102,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageDate.Border = false;
             this.pageDate.BorderColor = System.Drawing.Color.Gray;
-            this.pageDate.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+            this.pageDate.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
             this.pageDate.BorderWidth = 1;
             this.pageDate.Caption = false;
             this.pageDate.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -139,7 +139,7 @@ namespace CfmUI.MaintanceMain
             this.datePicker.SelectedDate = null;
             this.datePicker.WeekdayRowBackColor = System.Drawing.Color.WhiteSmoke;
             this.datePicker.YearMonthButtonBackColor = System.Drawing.Color.LightSlateGray;
-            this.datePicker.SelectedDateChanged += new System.EventHandler<NatusUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(this.datePicker_SelectedDateChanged);
+            this.datePicker.SelectedDateChanged += new System.EventHandler<ZalrorioUIControls.DateTimePicker.DatePicker.DatePickerEventArgs>(this.datePicker_SelectedDateChanged);
             // 
             // buttonAcceptDate
             // 
@@ -183,7 +183,7 @@ namespace CfmUI.MaintanceMain
             // 
             this.pageTime.Border = false;
             this.pageTime.BorderColor = System.Drawing.Color.Gray;
-            this.pageTime.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+            this.pageTime.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
             this.pageTime.BorderWidth = 1;
             this.pageTime.Caption = false;
             this.pageTime.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -213,7 +213,7 @@ namespace CfmUI.MaintanceMain
             this.timePicker.MinimumSize = new System.Drawing.Size(0, 0);
             this.timePicker.Name = "timePicker";
             this.timePicker.SelectedTime = new System.DateTime(2009, 5, 20, 0, 0, 0, 0);
-            this.timePicker.SelectedTimeChanged += new System.EventHandler<NatusUIControls.DateTimePicker.TimePicker.TimePickerEventArgs>(this.timePicker_SelectedTimeChanged);
+            this.timePicker.SelectedTimeChanged += new System.EventHandler<ZalrorioUIControls.DateTimePicker.TimePicker.TimePickerEventArgs>(this.timePicker_SelectedTimeChanged);
             // 
             // buttonCancelTime
             // 
@@ -258,7 +258,7 @@ namespace CfmUI.MaintanceMain
             this.pageTimeZone.BackColor = System.Drawing.Color.Transparent;
             this.pageTimeZone.Border = true;
             this.pageTimeZone.BorderColor = System.Drawing.Color.Gray;
-            this.pageTimeZone.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+            this.pageTimeZone.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
             this.pageTimeZone.BorderWidth = 1;
             this.pageTimeZone.Caption = false;
             this.pageTimeZone.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -457,16 +457,16 @@ namespace CfmUI.MaintanceMain
 
         #endregion
 
-        private XLTEK.WinForms.MultiPanel.MultiPaneControl multiPaneControlDateTime;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageDate;
-        private NatusUIControls.DateTimePicker.DatePicker datePicker;
+        private RENTAVIA.WinForms.MultiPanel.MultiPaneControl multiPaneControlDateTime;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageDate;
+        private ZalrorioUIControls.DateTimePicker.DatePicker datePicker;
         private CfmUI.CustomControls.CfmMaintanceUIButton buttonAcceptDate;
         private CfmUI.CustomControls.CfmMaintanceUIButton buttonCancelDate;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageTime;
-        private NatusUIControls.DateTimePicker.TimePicker timePicker;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageTime;
+        private ZalrorioUIControls.DateTimePicker.TimePicker timePicker;
         private CfmUI.CustomControls.CfmMaintanceUIButton buttonCancelTime;
         private CfmUI.CustomControls.CfmMaintanceUIButton buttonAcceptTime;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage pageTimeZone;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage pageTimeZone;
         private CfmUI.CustomControls.CfmMaintanceUIButton buttonCancelTimeZone;
         private CfmUI.CustomControls.CfmMaintanceUIButton buttonAcceptTimeZone;
         private System.Windows.Forms.ListBox listBoxTimeZone;

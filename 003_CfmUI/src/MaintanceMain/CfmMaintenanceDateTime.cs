@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using XLTEK.WinForms.MultiPanel;
-using NatusUIControls.CommonControls;
+using RENTAVIA.WinForms.MultiPanel;
+using ZalrorioUIControls.CommonControls;
 
 using NLog;
 
@@ -68,8 +68,8 @@ namespace CfmUI.MaintanceMain
         /// </summary>
         private DateTime GetDateTimeNow()
         {
-            NatusWinApiHelpers.WinApi.SYSTEMTIME nowTime = new NatusWinApiHelpers.WinApi.SYSTEMTIME();
-            NatusWinApiHelpers.WinApi.GetLocalTime(ref nowTime);
+            ZalrorioWinApiHelpers.WinApi.SYSTEMTIME nowTime = new ZalrorioWinApiHelpers.WinApi.SYSTEMTIME();
+            ZalrorioWinApiHelpers.WinApi.GetLocalTime(ref nowTime);
 
             DateTime dtNow = new DateTime(
                 nowTime.wYear,
@@ -253,13 +253,13 @@ namespace CfmUI.MaintanceMain
             buttonCancelTimeZone.Enabled = false;
         }
 
-        private void datePicker_SelectedDateChanged(object sender, NatusUIControls.DateTimePicker.DatePicker.DatePickerEventArgs e)
+        private void datePicker_SelectedDateChanged(object sender, ZalrorioUIControls.DateTimePicker.DatePicker.DatePickerEventArgs e)
         {
             buttonAcceptDate.Enabled = true;
             buttonCancelDate.Enabled = true;
         }
 
-        private void timePicker_SelectedTimeChanged(object sender, NatusUIControls.DateTimePicker.TimePicker.TimePickerEventArgs e)
+        private void timePicker_SelectedTimeChanged(object sender, ZalrorioUIControls.DateTimePicker.TimePicker.TimePickerEventArgs e)
         {
             buttonAcceptTime.Enabled = true;
             buttonCancelTime.Enabled = true;

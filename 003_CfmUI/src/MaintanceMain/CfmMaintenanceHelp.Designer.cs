@@ -29,12 +29,12 @@ namespace CfmUI.MaintanceMain
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmMaintenanceHelp));
-            this.buttonKbd = new XLTEK.WinForms.VistaButton.VistaButton();
-            this.buttonFwd = new XLTEK.WinForms.VistaButton.VistaButton();
-            this.buttonBack = new XLTEK.WinForms.VistaButton.VistaButton();
+            this.buttonKbd = new RENTAVIA.WinForms.VistaButton.VistaButton();
+            this.buttonFwd = new RENTAVIA.WinForms.VistaButton.VistaButton();
+            this.buttonBack = new RENTAVIA.WinForms.VistaButton.VistaButton();
             this.webBrowserHelp = new System.Windows.Forms.WebBrowser();
-            this.panelKeyboard = new XLTEK.WinForms.PanelEx.PanelEx();
-            this.onscreenKeyboard1 = new NatusUIControls.Keyboard.OnscreenKeyboard();
+            this.panelKeyboard = new RENTAVIA.WinForms.PanelEx.PanelEx();
+            this.onscreenKeyboard1 = new ZalrorioUIControls.Keyboard.OnscreenKeyboard();
             this.panelKeyboard.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -107,7 +107,7 @@ namespace CfmUI.MaintanceMain
             this.panelKeyboard.BackColor = System.Drawing.Color.Transparent;
             this.panelKeyboard.Border = true;
             this.panelKeyboard.BorderColor = System.Drawing.Color.Gray;
-            this.panelKeyboard.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Packaged;
+            this.panelKeyboard.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Packaged;
             this.panelKeyboard.BorderWidth = 3;
             this.panelKeyboard.Caption = false;
             this.panelKeyboard.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -155,10 +155,10 @@ namespace CfmUI.MaintanceMain
         #endregion
 
         private System.Windows.Forms.WebBrowser webBrowserHelp;
-        private XLTEK.WinForms.VistaButton.VistaButton buttonFwd;
-        private XLTEK.WinForms.VistaButton.VistaButton buttonBack;
-        private XLTEK.WinForms.VistaButton.VistaButton buttonKbd;
-        private XLTEK.WinForms.PanelEx.PanelEx panelKeyboard;
-        private NatusUIControls.Keyboard.OnscreenKeyboard onscreenKeyboard1;
+        private RENTAVIA.WinForms.VistaButton.VistaButton buttonFwd;
+        private RENTAVIA.WinForms.VistaButton.VistaButton buttonBack;
+        private RENTAVIA.WinForms.VistaButton.VistaButton buttonKbd;
+        private RENTAVIA.WinForms.PanelEx.PanelEx panelKeyboard;
+        private ZalrorioUIControls.Keyboard.OnscreenKeyboard onscreenKeyboard1;
     }
 }

@@ -6,9 +6,9 @@ using System.IO;
 using System.Windows.Forms;
 
 using CfmShared;
-using Xltek.Zip;
+using Rentavia.Zip;
 using NLog;
-using NatusUIControls.DriveMonitor;
+using ZalrorioUIControls.DriveMonitor;
 using CfmShared.Helpers;
 using CfmUI.Properties;
 using System.Windows.Forms.VisualStyles;
@@ -278,7 +278,7 @@ namespace CfmUI.MaintanceMain
                 // The invariant format keeps ':' and culture separators out of the file name.
                 string _svnm = usbdrive + "SETTINGS." + Environment.MachineName + "_" + _datenow.ToString(_fldrstmp, DateTimeFormatInfo.InvariantInfo) + ".usr";
 
-                using (var _zip = new Xltek.Zip.ZipFile())
+                using (var _zip = new Rentavia.Zip.ZipFile())
                 {
                     // The configuration files sit at the archive root, so extracting into ldirpath
                     // on import puts them back in place.

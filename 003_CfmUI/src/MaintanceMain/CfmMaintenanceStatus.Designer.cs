@@ -30,7 +30,7 @@ namespace CfmUI.MaintanceMain
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmMaintenanceStatus));
             this.labelInfo = new System.Windows.Forms.Label();
-            this.waitingBar = new XLTEK.WinForms.WaitingBar.WaitingBar();
+            this.waitingBar = new RENTAVIA.WinForms.WaitingBar.WaitingBar();
             this.SuspendLayout();
             // 
             // labelInfo
@@ -46,7 +46,7 @@ namespace CfmUI.MaintanceMain
             this.waitingBar.GradientColor2 = System.Drawing.Color.SlateGray;
             this.waitingBar.Interval = 20;
             this.waitingBar.Name = "waitingBar";
-            this.waitingBar.ScrollWAY = XLTEK.WinForms.WaitingBar.WaitingBar.SCROLLGRADIENTALIGN.SCROLLGRADIENTALIGN_LEFT;
+            this.waitingBar.ScrollWAY = RENTAVIA.WinForms.WaitingBar.WaitingBar.SCROLLGRADIENTALIGN.Left;
             this.waitingBar.Speed = 4;
             // 
             // CfmMaintenanceStatus
@@ -64,7 +64,7 @@ namespace CfmUI.MaintanceMain
         #endregion
 
         private System.Windows.Forms.Label labelInfo;
-        private XLTEK.WinForms.WaitingBar.WaitingBar waitingBar;
+        private RENTAVIA.WinForms.WaitingBar.WaitingBar waitingBar;
 
     }
 }

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-using XLTEK.WinForms.WaitingBar;
+using RENTAVIA.WinForms.WaitingBar;
 
 namespace CfmUI.MaintanceMain
 {

@@ -9,7 +9,7 @@ using NLog;
 using CfmShared;
 using CfmShared.Helpers;
 using CfmShared.DeviceUsbSupport;
-using NatusUIControls.DriveMonitor;
+using ZalrorioUIControls.DriveMonitor;
 
 namespace CfmUI.MaintanceMain
 {

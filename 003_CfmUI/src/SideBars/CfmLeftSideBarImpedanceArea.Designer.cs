@@ -13,11 +13,11 @@ namespace CfmUI.SideBars
             base.Dispose(disposing);
         }
 
-        private void InitializePanelPage(XLTEK.WinForms.MultiPanel.MultiPanePage page, bool border)
+        private void InitializePanelPage(RENTAVIA.WinForms.MultiPanel.MultiPanePage page, bool border)
         {
             page.Border = border;
             page.BorderColor = System.Drawing.Color.Gray;
-            page.BorderStyleEx = XLTEK.WinForms.PanelEx.BorderStyle.Solid;
+            page.BorderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
             page.BorderWidth = 1;
             page.Caption = false;
             page.CaptionGradientDirection = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -59,8 +59,8 @@ namespace CfmUI.SideBars
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmLeftSideBarImpedanceArea));
             this.timer = new System.Windows.Forms.Timer(this.components);
-            this.barContainer = new XLTEK.WinForms.MultiPanel.MultiPaneControl();
-            this.tabImpedanceCollapsed = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.barContainer = new RENTAVIA.WinForms.MultiPanel.MultiPaneControl();
+            this.tabImpedanceCollapsed = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanelThresholds = new System.Windows.Forms.TableLayoutPanel();
             this.labelAmberThreshold = new System.Windows.Forms.Label();
@@ -69,23 +69,23 @@ namespace CfmUI.SideBars
             this.buttonRedThreshold = new System.Windows.Forms.Button();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.impedanceIndicator = new CfmUI.CustomControls.CfmImpedanceIndicator();
-            this.tabIbiExpanded = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.tabImpedanceExpanded = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.tabIbiCollapsed = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.tabEegCollapsed = new XLTEK.WinForms.MultiPanel.MultiPanePage();
+            this.tabIbiExpanded = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.tabImpedanceExpanded = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.tabIbiCollapsed = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.tabEegCollapsed = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
             this.pictureBoxEegSmoothingMode = new System.Windows.Forms.PictureBox();
             this.pictureBoxApplyNotchFilter = new System.Windows.Forms.PictureBox();
             this.eegCollapsedSelectorSpeed = new CfmUI.CustomControls.CfmTaskButton();
             this.eegCollapsedSelectorAmplitude = new CfmUI.CustomControls.CfmTaskButton();
-            this.tabEegExpandedSpeed = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.groupBoxSpeed = new XLTEK.WinForms.Grouper.Grouper();
+            this.tabEegExpandedSpeed = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.groupBoxSpeed = new RENTAVIA.WinForms.Grouper.Grouper();
             this.Speed60 = new CfmUI.CustomControls.CfmTaskButton();
             this.Speed30 = new CfmUI.CustomControls.CfmTaskButton();
             this.Speed15 = new CfmUI.CustomControls.CfmTaskButton();
             this.eegExpandedSpeedSelectorSpeed = new CfmUI.CustomControls.CfmTaskButton();
             this.eegExpandedSpeedSelectorAmplitude = new CfmUI.CustomControls.CfmTaskButton();
-            this.tabEegExpandedAmplitude = new XLTEK.WinForms.MultiPanel.MultiPanePage();
-            this.groupBoxAmplitude = new XLTEK.WinForms.Grouper.Grouper();
+            this.tabEegExpandedAmplitude = new RENTAVIA.WinForms.MultiPanel.MultiPanePage();
+            this.groupBoxAmplitude = new RENTAVIA.WinForms.Grouper.Grouper();
             this.Value4 = new CfmUI.CustomControls.CfmTaskButton();
             this.Value3 = new CfmUI.CustomControls.CfmTaskButton();
             this.Value2 = new CfmUI.CustomControls.CfmTaskButton();
@@ -279,7 +279,7 @@ namespace CfmUI.SideBars
             resources.ApplyResources(this.groupBoxSpeed, "groupBoxSpeed");
             this.groupBoxSpeed.BackgroundColor = System.Drawing.Color.White;
             this.groupBoxSpeed.BackgroundGradientColor = System.Drawing.Color.SlateGray;
-            this.groupBoxSpeed.BackgroundGradientMode = XLTEK.WinForms.Grouper.Grouper.GroupBoxGradientMode.Vertical;
+            this.groupBoxSpeed.BackgroundGradientMode = RENTAVIA.WinForms.Grouper.Grouper.GroupBoxGradientMode.Vertical;
             this.groupBoxSpeed.BorderColor = System.Drawing.Color.SlateGray;
             this.groupBoxSpeed.BorderThickness = 1F;
             this.groupBoxSpeed.Controls.Add(this.Speed60);
@@ -354,7 +354,7 @@ namespace CfmUI.SideBars
             resources.ApplyResources(this.groupBoxAmplitude, "groupBoxAmplitude");
             this.groupBoxAmplitude.BackgroundColor = System.Drawing.Color.White;
             this.groupBoxAmplitude.BackgroundGradientColor = System.Drawing.Color.SlateGray;
-            this.groupBoxAmplitude.BackgroundGradientMode = XLTEK.WinForms.Grouper.Grouper.GroupBoxGradientMode.Vertical;
+            this.groupBoxAmplitude.BackgroundGradientMode = RENTAVIA.WinForms.Grouper.Grouper.GroupBoxGradientMode.Vertical;
             this.groupBoxAmplitude.BorderColor = System.Drawing.Color.SlateGray;
             this.groupBoxAmplitude.BorderThickness = 1F;
             this.groupBoxAmplitude.Controls.Add(this.Value4);
@@ -455,22 +455,22 @@ namespace CfmUI.SideBars
             this.ResumeLayout(false);
         }
 
-        private XLTEK.WinForms.MultiPanel.MultiPaneControl barContainer;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage tabImpedanceCollapsed;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage tabImpedanceExpanded;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage tabIbiCollapsed;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage tabIbiExpanded;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage tabEegCollapsed;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage tabEegExpandedSpeed;
-        private XLTEK.WinForms.MultiPanel.MultiPanePage tabEegExpandedAmplitude;
+        private RENTAVIA.WinForms.MultiPanel.MultiPaneControl barContainer;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage tabImpedanceCollapsed;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage tabImpedanceExpanded;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage tabIbiCollapsed;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage tabIbiExpanded;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage tabEegCollapsed;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage tabEegExpandedSpeed;
+        private RENTAVIA.WinForms.MultiPanel.MultiPanePage tabEegExpandedAmplitude;
         private CfmUI.CustomControls.CfmTaskButton eegCollapsedSelectorSpeed;
         private CfmUI.CustomControls.CfmTaskButton eegCollapsedSelectorAmplitude;
         private CfmUI.CustomControls.CfmTaskButton eegExpandedAmplitudeSelectorSpeed;
         private CfmUI.CustomControls.CfmTaskButton eegExpandedAmplitudeSelectorAmplitude;
         private CfmUI.CustomControls.CfmTaskButton eegExpandedSpeedSelectorSpeed;
         private CfmUI.CustomControls.CfmTaskButton eegExpandedSpeedSelectorAmplitude;
-        private XLTEK.WinForms.Grouper.Grouper groupBoxSpeed;
-        private XLTEK.WinForms.Grouper.Grouper groupBoxAmplitude;
+        private RENTAVIA.WinForms.Grouper.Grouper groupBoxSpeed;
+        private RENTAVIA.WinForms.Grouper.Grouper groupBoxAmplitude;
         private CfmUI.CustomControls.CfmTaskButton Value3;
         private CfmUI.CustomControls.CfmTaskButton Value2;
         private CfmUI.CustomControls.CfmTaskButton Value1;

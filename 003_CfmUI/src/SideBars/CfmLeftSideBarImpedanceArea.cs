@@ -275,7 +275,7 @@ namespace CfmUI.SideBars
                 // expanded page to show, and after 10 s the timer returns to the last selection.
                 control.Checked = false;
                 barContainer.SelectedPage = 
-                        (XLTEK.WinForms.MultiPanel.MultiPanePage)barContainer.Controls[control.Tag.ToString()];
+                        (RENTAVIA.WinForms.MultiPanel.MultiPanePage)barContainer.Controls[control.Tag.ToString()];
                 timer.Start();
             }
         }
@@ -287,7 +287,7 @@ namespace CfmUI.SideBars
         private void eegSelector_CheckedChangedSwitch(object sender, EventArgs e)
         {
             RadioButton control = (RadioButton)sender;
-            barContainer.SelectedPage = (XLTEK.WinForms.MultiPanel.MultiPanePage)barContainer.Controls[control.Tag.ToString()];
+            barContainer.SelectedPage = (RENTAVIA.WinForms.MultiPanel.MultiPanePage)barContainer.Controls[control.Tag.ToString()];
             // Stop before Start restarts the 10 s countdown. Start alone on a running Forms timer
             // keeps the old countdown.
             timer.Stop();
