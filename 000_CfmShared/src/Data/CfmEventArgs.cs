@@ -52,6 +52,8 @@ namespace CfmShared.Data
     public class CfmEventArgsBuffersCommited : CfmEventArgs<string[]>
     {
         public CfmEventArgsBuffersCommited(string[] commitedStreams) : base(commitedStreams) { }
+
+        public string[] CommitedForStreams { get { return EventPayload; } }
     }
 
     public class CfmEventArgsNumberOfExternalConnectionsChanged : CfmEventArgs<int>

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace CfmShared.Data
@@ -25,6 +26,10 @@ namespace CfmShared.Data
 
         [DataMember]
         public CfmDataStreamFileInfo[] StreamFiles { get; set; }
+
+        /// <summary>Samples per second the stream is stored at (0 for a stream that is not sampled).</summary>
+        [DataMember]
+        public double OutputFrequency { get; set; }
     }
 
     /// <summary>
@@ -33,6 +38,12 @@ namespace CfmShared.Data
     [DataContract]
     public class CfmDataStreamFileInfo
     {
+        [DataMember]
+        public string FullFilePath { get; set; }
+
+        /// <summary>The span of time the file's data covers.</summary>
+        [DataMember]
+        public CfmTimeInterval FileTimeInterval { get; set; }
     }
 
     /// <summary>
@@ -41,5 +52,37 @@ namespace CfmShared.Data
     [DataContract]
     public class CfmTimeInterval
     {
+        public CfmTimeInterval(DateTime start, TimeSpan period)
+        {
+            Start = start;
+            Period = period;
+        }
+
+        [DataMember]
+        public DateTime Start { get; set; }
+
+        [DataMember]
+        public TimeSpan Period { get; set; }
+
+        public DateTime End
+        {
+            get { return Start + Period; }
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as CfmTimeInterval;
+            return other != null && other.Start == Start && other.Period == Period;
+        }
+
+        public override int GetHashCode()
+        {
+            return Start.GetHashCode() ^ Period.GetHashCode();
+        }
+
+        public override string ToString()
+        {
+            return string.Format("{0:u} + {1}", Start, Period);
+        }
     }
 }

@@ -1,9 +1,6 @@
 namespace CfmShared.Data
 {
-    /// <summary>
-    /// The kind of a scored or detected event. ManualEvent_* are the names the alert list uses
-    /// for the manual BPC kinds: one value each.
-    /// </summary>
+    /// <summary>The kind of a scored or detected event.</summary>
     public enum ECfmScoringEventType
     {
         None,
@@ -27,25 +24,15 @@ namespace CfmShared.Data
         BPC2,
         BPC3,
         BPC4,
-        BPC5,
-        DetectorIbi,
-
-        ManualEvent_ContinuousNormalVoltage = ManualBpcNormalVoltage,
-        ManualEvent_Discontinuous = ManualBpcDiscontinuous,
-        ManualEvent_BurstSuppression = ManualBpcBurstSuppression,
-        ManualEvent_ContinuousLowVoltage = ManualBpcLowVoltage,
-        ManualEvent_Isoelectric = ManualBpcIsoelectric
+        BPC5
     }
 
     /// <summary>Where a marker or event was made.</summary>
     public enum ECfmEventSource
     {
-        Unknown,
         Local,
         BesideMachine,
-        Viewer,
-        BEDSIDE = BesideMachine,
-        VIEWER = Viewer
+        Viewer
     }
 
     /// <summary>The unit of a sampled stream's values.</summary>

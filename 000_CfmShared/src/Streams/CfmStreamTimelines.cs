@@ -1,17 +1,17 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Runtime.Serialization;
 using CfmShared.Data;
 
 namespace CfmShared.Streams
 {
     /// <summary>
-    /// A stream whose items are records in time order (slices, pen positions, impedances).
+    /// A stream whose items are records in time order (slices, pen positions, impedances);
+    /// foreach visits them. (Not an IEnumerable: the data contract serializer would take it for
+    /// a collection.)
     /// </summary>
     [DataContract]
-    public abstract class CfmStreamRecords<T> : CfmStreamTemplate<T>, IEnumerable<T>
+    public abstract class CfmStreamRecords<T> : CfmStreamTemplate<T>
     {
         protected CfmStreamRecords(string streamId, T[] items)
             : base(streamId, items)
@@ -21,11 +21,6 @@ namespace CfmShared.Streams
         public IEnumerator<T> GetEnumerator()
         {
             return ((IEnumerable<T>)data).GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 

@@ -97,7 +97,7 @@ namespace CfmUI.DataModel
         public string SelectorItemText(string selectorControlName)
         {
             string reversed = string.Empty;
-            if (ScalingMode == ECfmEegScalingMode.Quantity)
+            if (ScalingMode == ECfmEegScalingMode.RelativeMode)
             {
                 reversed = "± " + CfmEegScaler.pairs[(int)this.ScalingMode][selectorControlName].ToString();
             }
@@ -129,7 +129,7 @@ namespace CfmUI.DataModel
         {
             double scalingFactor = 1;
 
-            if (ScalingMode == ECfmEegScalingMode.Quantity)
+            if (ScalingMode == ECfmEegScalingMode.RelativeMode)
             {
                 scalingFactor = rangeLeg / (pairs[(int)ScalingMode][ScalingFactorSelection] / MICROVOLTS_IN_VOLT);
                 

@@ -259,7 +259,7 @@ namespace CfmUI.DataModel
         {
             foreach (CfmAlertItem alert in this.alerts.Values)
             {
-                if (alert.AlertDisposition == ECfmAlertDisposition.cfmAlertDisposition_Snooze)
+                if (alert.AlertDisposition == ECfmAlertDisposition.Snoozed)
                 {
                     alert.AlertDisposition = ECfmAlertDisposition.cfmAlertDisposition_Active;
                 }

@@ -12,7 +12,7 @@ namespace CfmUI.DataModel
     {
         #region Constructors
 
-        public CfmUIAlertCategoryContainerClinical() : base(ECfmAlertCategory.cfmAlertCategory_Clinical, ECfmAlertLevel.cfmAlertLevel_Medium)
+        public CfmUIAlertCategoryContainerClinical() : base(ECfmAlertCategory.Clinical, ECfmAlertLevel.cfmAlertLevel_Medium)
         {
         }
 

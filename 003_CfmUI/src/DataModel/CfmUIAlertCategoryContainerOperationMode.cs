@@ -20,7 +20,7 @@ namespace CfmUI.DataModel
     #region Constructors
 
     public CfmUIAlertCategoryContainerOperationMode()
-          : base(ECfmAlertCategory.cfmAlertCategory_OperationMode, ECfmAlertLevel.cfmAlertLevel_High)
+          : base(ECfmAlertCategory.OperationMode, ECfmAlertLevel.cfmAlertLevel_High)
     {
     }
 

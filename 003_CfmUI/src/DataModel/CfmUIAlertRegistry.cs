@@ -21,10 +21,10 @@ namespace CfmUI.DataModel
         {
             this.categories = new Dictionary<ECfmAlertCategory, CfmUIAlertCategoryContainer>
                 {
-                    { ECfmAlertCategory.cfmAlertCategory_OperationMode, new CfmUIAlertCategoryContainerOperationMode() },
-                    { ECfmAlertCategory.cfmAlertCategory_Technical, new CfmUIAlertCategoryContainer(ECfmAlertCategory.cfmAlertCategory_Technical, ECfmAlertLevel.cfmAlertLevel_Medium) },
-                    { ECfmAlertCategory.cfmAlertCategory_Clinical, new CfmUIAlertCategoryContainerClinical() },
-                    { ECfmAlertCategory.cfmAlertCategory_Control, new CfmUIAlertCategoryContainer(ECfmAlertCategory.cfmAlertCategory_Control, ECfmAlertLevel.cfmAlertLevel_High) }
+                    { ECfmAlertCategory.OperationMode, new CfmUIAlertCategoryContainerOperationMode() },
+                    { ECfmAlertCategory.Acquisition, new CfmUIAlertCategoryContainer(ECfmAlertCategory.Acquisition, ECfmAlertLevel.cfmAlertLevel_Medium) },
+                    { ECfmAlertCategory.Clinical, new CfmUIAlertCategoryContainerClinical() },
+                    { ECfmAlertCategory.SystemStatus, new CfmUIAlertCategoryContainer(ECfmAlertCategory.SystemStatus, ECfmAlertLevel.cfmAlertLevel_High) }
                 };
         }
 

@@ -20,7 +20,7 @@ namespace CfmUI.Dialogs
         }
         protected override ECfmEventSource EventSource
         {
-            get { return ECfmEventSource.BEDSIDE; }
+            get { return ECfmEventSource.BesideMachine; }
         }
     }
 
@@ -35,7 +35,7 @@ namespace CfmUI.Dialogs
         }
         protected override ECfmEventSource EventSource
         {
-            get { return ECfmEventSource.VIEWER; }
+            get { return ECfmEventSource.Viewer; }
         }
     }
 }

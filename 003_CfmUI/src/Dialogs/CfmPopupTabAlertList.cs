@@ -190,23 +190,23 @@ namespace CfmUI.Dialogs
                 ECfmScoringEventType eventType = (ECfmScoringEventType)Enum.Parse(typeof(ECfmScoringEventType), eventTypeString, true);
                 switch (eventType)
                 {
-                    case ECfmScoringEventType.ManualEvent_ContinuousNormalVoltage:
+                    case ECfmScoringEventType.ManualBpcNormalVoltage:
                         eventString = Resources.ManualEvent_ContinuousNormalVoltage;
                         break;
 
-                    case ECfmScoringEventType.ManualEvent_Discontinuous:
+                    case ECfmScoringEventType.ManualBpcDiscontinuous:
                         eventString = Resources.ManualEvent_Discontinuous;
                         break;
 
-                    case ECfmScoringEventType.ManualEvent_BurstSuppression:
+                    case ECfmScoringEventType.ManualBpcBurstSuppression:
                         eventString = Resources.ManualEvent_BurstSuppression;
                         break;
 
-                    case ECfmScoringEventType.ManualEvent_ContinuousLowVoltage:
+                    case ECfmScoringEventType.ManualBpcLowVoltage:
                         eventString = Resources.ManualEvent_ContinuousLowVoltage;
                         break;
 
-                    case ECfmScoringEventType.ManualEvent_Isoelectric:
+                    case ECfmScoringEventType.ManualBpcIsoelectric:
                         eventString = Resources.ManualEvent_Isoelectric;
                         break;
 

@@ -52,7 +52,7 @@ namespace CfmUI.Dialogs
 			// The shutdown target carries a relaunch of the bedside application group as its
 			// successor, so after the computer comes back the bedside UI starts again.
 			CfmShellHelper.ShellTarget nextTarget = new CfmShellHelper.ShellTarget( 
-				CfmShellHelper.Default.ShellCommandShutDown , "" , CfmShellHelper.ShellTargetType.SHUTDOWN );
+				CfmShellHelper.Default.ShellCommandShutDown , "" , CfmShellHelper.ShellTargetType.Shutdown );
 			nextTarget.NextTarget = new CfmShellHelper.ShellTarget( 
 				CfmShellHelper.Default.BedsideUIApplicationGroupName );
 			// The target is registered before the application exits, since exiting ends this code.
