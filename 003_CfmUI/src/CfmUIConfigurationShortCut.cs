@@ -1,4 +1,6 @@
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
+using LocationConfiguration = CfmShared.LocationConfiguration;
 using CfmShared.Data;
 using CfmShared.Environment;
 using CfmUI.Properties;

@@ -25,6 +25,10 @@ namespace CfmShared.Data
         [DataMember]
         public TimeSpan? ApproximateStudyRecordingPeriod { get; set; }
 
+        /// <summary>From the study's first to its last data, gaps included.</summary>
+        [DataMember]
+        public TimeSpan? ApproximateTotalStudyPeriod { get; set; }
+
         [DataMember]
         public DateTime CreationDateTimeUtc { get; set; }
 
@@ -163,6 +167,20 @@ namespace CfmShared.Data
         {
             return MemberwiseClone();
         }
+    }
+
+    /// <summary>The patient's gender, as CfmStudyInfo.Gender holds it (its name).</summary>
+    public enum GENDER
+    {
+        MALE,
+        FEMALE
+    }
+
+    /// <summary>The formats a study is exported in (the export page's list, by index).</summary>
+    public static class CfmExportStudyFormats
+    {
+        /// <summary>The study's own format: its files as the location stores them.</summary>
+        public const int CfmFormat = 0;
     }
 
     /// <summary>Who has a study open; the highest flag set is what the study list shows.</summary>

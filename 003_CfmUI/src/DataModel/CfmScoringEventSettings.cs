@@ -4,6 +4,7 @@ using System.Drawing;
 using CfmUI.Properties;
 using CfmShared.Data;
 using CfmShared.SharedSettings;
+using SharedSettings = CfmShared.SharedSettings;
 
 namespace CfmUI.DataModel
 {

@@ -10,6 +10,7 @@ using CfmShared.Environment;
 using CfmUI.Properties;
 
 using CfmShared.SharedSettings;
+using SharedSettings = CfmShared.SharedSettings;
 
 namespace CfmUI.DataModel
 {

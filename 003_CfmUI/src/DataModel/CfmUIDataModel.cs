@@ -6,6 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using CfmClient;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Auth;
 using CfmShared.Data;
 using CfmShared.DataAccess;

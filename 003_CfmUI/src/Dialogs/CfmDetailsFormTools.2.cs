@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Data;
 using CfmUI.Containers;
 using CfmUI.Properties;

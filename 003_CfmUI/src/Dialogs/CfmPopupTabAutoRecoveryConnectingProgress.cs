@@ -3,6 +3,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CfmClient;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Helpers;
 using CfmUI.Containers;
 using CfmUI.StateMachine;

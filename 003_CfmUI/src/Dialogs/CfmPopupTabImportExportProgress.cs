@@ -4,6 +4,7 @@ using System;
 using System.Windows.Forms;
 using CfmClient;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Data;
 using System.ComponentModel;
 using CfmUI.Containers;

@@ -4,6 +4,7 @@ using CfmShared.Helpers;
 using CfmUI.StateMachine;
 using XLTEK.Win32.GraphicsHelpers;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 
 namespace CfmUI.Dialogs
 {

@@ -12,6 +12,7 @@ using System.Xml;
 using NLog;
 
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Data;
 using CfmShared.ServiceUtilities;
 using CfmShared.Helpers;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using CfmUI.CustomControls;
 using CfmUI.DataModel;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 
 namespace CfmUI.Dialogs
 {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.Media;
 using ZalrorioUIControls.MultimediaTimer;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using NLog;
 using CfmUI.Dialogs;
 using CfmUI.StateMachine;

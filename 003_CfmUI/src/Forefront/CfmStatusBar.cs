@@ -9,6 +9,7 @@ using CfmUI.Model;
 using CfmUI.Properties;
 using CfmUI.StateMachine;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using XLTEK.WinForms.VistaButton;
 
 namespace CfmUI.Forefront

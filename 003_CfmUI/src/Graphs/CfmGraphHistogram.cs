@@ -10,6 +10,7 @@ using ZalrorioWinApiHelpers;
 using CfmUI.Graphs;
 using CfmUI.DataModel;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Helpers;
 
 namespace CfmUI.Graphs

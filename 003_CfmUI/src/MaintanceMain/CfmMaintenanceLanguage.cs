@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using CfmShared.Environment;
 using CfmUI.Containers;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using System.Windows.Forms.VisualStyles;
 using NLog;
 

@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using Xltek.Zip;
 using NLog;
 using NatusUIControls.DriveMonitor;

@@ -7,6 +7,7 @@ using System.Diagnostics;
 using NLog;
 
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmClient;
 using CfmClient.CfmSession;
 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using NLog;
 
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Helpers;
 using CfmShared.DeviceUsbSupport;
 using NatusUIControls.DriveMonitor;
