@@ -75,9 +75,9 @@ namespace CfmTests
         {
             var start = new DateTime(2026, 12, 13, 10, 0, 0, DateTimeKind.Utc);
             var slice = new CfmTimelineSlice(new CfmTimeInterval(start, TimeSpan.FromSeconds(60)), 16, 3, 1, true);
-            slice["CrossCfm"] = new CfmHistogramData(new byte[] { 1, 2, 3 });
+            slice["CrossCfmHistogram"] = new CfmHistogramData(new byte[] { 1, 2, 3 });
             var frame = new CfmDataFrame(start) { SequenceNumber = 7 };
-            frame.AddStreamBuffer(new CfmStreamEeg("EegCross", new[] { 1e-5, -2e-5 }));
+            frame.AddStreamBuffer(new CfmStreamEeg("CrossEeg", new[] { 1e-5, -2e-5 }));
             frame.AddStreamBuffer(new CfmStreamCfmTimeline("TimelineCfm", new[] { slice }));
             frame.AddStreamBuffer(new CfmStreamMarkers(slice.TimeFrame, 0, new CfmMarkerData("Feed", "", ECfmEventSource.BesideMachine)));
 
@@ -87,14 +87,14 @@ namespace CfmTests
             stream.Position = 0;
             var read = (CfmDataFrame)serializer.ReadObject(stream);
 
-            var eeg = (CfmStreamEeg)read["EegCross"];
+            var eeg = (CfmStreamEeg)read["CrossEeg"];
             Assert.Equal(new[] { 1e-5, -2e-5 }, eeg.GetInternalData<double>());
             Assert.Equal(TimeSpan.FromMilliseconds(10), eeg.BufferInterval);
             var timeline = (CfmStreamCfmTimeline)read["TimelineCfm"];
             Assert.Equal(1, timeline.Count);
             CfmTimelineSlice readSlice = timeline[0];
-            Assert.Equal(new byte[] { 1, 2, 3 }, readSlice["CrossCfm"].GrayscaleData);
-            Assert.Null(readSlice["LeftCfm"]);
+            Assert.Equal(new byte[] { 1, 2, 3 }, readSlice["CrossCfmHistogram"].GrayscaleData);
+            Assert.Null(readSlice["LeftCfmHistogram"]);
             Assert.Equal(slice.TimeFrame, readSlice.TimeFrame);
             Assert.Equal("Feed", ((CfmStreamMarkers)read["StudyMarkers"]).MarkerData.Name);
             Assert.Null(read["LivePen"]);

@@ -17,7 +17,7 @@ namespace CfmShared.Data
     }
 
     /// <summary>
-    /// A slice of a trend: per channel (e.g. "CrossCfm", "LeftCfm", "RightCfm") a histogram of
+    /// A slice of a trend: per channel (e.g. "CrossCfmHistogram", "LeftCfmHistogram") a histogram of
     /// HistogramSize buckets over the slice's time frame.
     /// </summary>
     [DataContract]

@@ -23,7 +23,10 @@ namespace CfmShared.Data
         [EnumMember] Dismissed
     }
 
-    /// <summary>What the recording station is doing, as its operation mode alert tells.</summary>
+    /// <summary>
+    /// What the recording station is doing, as its operation mode alert tells; while the first
+    /// slice is in progress the operation mode LED shows its animated (initializing) image.
+    /// </summary>
     [DataContract]
     public enum ECfmOperationModeSubstage
     {
@@ -32,8 +35,7 @@ namespace CfmShared.Data
         [EnumMember] Live,
         [EnumMember] NavigationMode,
         [EnumMember] PlaybackUser,
-        [EnumMember] ViewerModeRecording,
-        [EnumMember] cfmOperationModeSubstage_Animating
+        [EnumMember] ViewerModeRecording
     }
 
     /// <summary>How the EEG amplitude is shown: relative (scaled to the view) or in microvolts.</summary>

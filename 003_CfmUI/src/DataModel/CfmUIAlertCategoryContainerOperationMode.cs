@@ -60,7 +60,7 @@ namespace CfmUI.DataModel
 
           case ECfmAlertLevel.cfmAlertLevel_Medium:
             {
-              if (operationModeAlert.OperationModeSubstage == ECfmOperationModeSubstage.cfmOperationModeSubstage_Animating)
+              if (operationModeAlert.OperationModeSubstage == ECfmOperationModeSubstage.FirstSliceInProgress)
               {
                 cfmStatusLed.ImageIndex = this.NumberOfExternalConnections == 0 ? 0 : 4;
               }
