@@ -31,8 +31,8 @@ namespace CfmShared.SharedSettings
         /// <summary>Minutes an alert stays snoozed.</summary>
         public static double AlertsSnoozeTime { get { return file.Get("AlertsSnoozeTime", 2.0); } set { file.Set("AlertsSnoozeTime", value); } }
 
-        // Patient display
-        public static StringCollection DisplayFieldsAll { get { return file.Get("DisplayFieldsAll", Strings("PatientID", "PatientName", "PatientBirth", "StudyID", "Comment")); } set { file.Set("DisplayFieldsAll", value); } }
+        // Patient display: the fields the status bar shows (at most two) and the others offered
+        public static StringCollection DisplayFieldsAll { get { return file.Get("DisplayFieldsAll", Strings("PatientBirth", "StudyID", "Comment")); } set { file.Set("DisplayFieldsAll", value); } }
         public static StringCollection DisplayFieldsSelected { get { return file.Get("DisplayFieldsSelected", Strings("PatientName", "PatientID")); } set { file.Set("DisplayFieldsSelected", value); } }
         /// <summary>Patient identity is hidden (masked) on screen.</summary>
         public static bool PatientIdentity { get { return file.Get("PatientIdentity", false); } set { file.Set("PatientIdentity", value); } }
