@@ -18,7 +18,7 @@ namespace CfmUI.Dialogs
         }
         protected override ECfmEventSource EventSource
         {
-            get { return ECfmEventSource.BEDSIDE; }
+            get { return ECfmEventSource.BesideMachine; }
         }
     }
 
@@ -33,7 +33,7 @@ namespace CfmUI.Dialogs
         }
         protected override ECfmEventSource EventSource
         {
-            get { return ECfmEventSource.VIEWER; }
+            get { return ECfmEventSource.Viewer; }
         }
     }
 }

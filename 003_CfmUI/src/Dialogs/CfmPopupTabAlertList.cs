@@ -134,7 +134,7 @@ namespace CfmUI.Dialogs
             {
                 // Clinical alerts of Info or Status level are skipped once latched to Status.
                 // Snoozing or dismissing sets that latch, so they drop out on the next reload.
-                if (this.alertCategory == ECfmAlertCategory.Clinical && (alert.AlertLevel == ECfmAlertLevel.Info || alert.AlertLevel == ECfmAlertLevel.Status) && alert.CategoryLatch == ECfmAlertLevel.Status)
+                if (this.alertCategory == ECfmAlertCategory.Clinical && (alert.AlertLevel == ECfmAlertLevel.Information || alert.AlertLevel == ECfmAlertLevel.Status) && alert.CategoryLatch == ECfmAlertLevel.Status)
                 {
                     continue;
                 }
@@ -190,23 +190,23 @@ namespace CfmUI.Dialogs
                 ECfmScoringEventType eventType = (ECfmScoringEventType)Enum.Parse(typeof(ECfmScoringEventType), eventTypeString, true);
                 switch (eventType)
                 {
-                    case ECfmScoringEventType.ManualEvent_ContinuousNormalVoltage:
+                    case ECfmScoringEventType.ManualBpcNormalVoltage:
                         eventString = Resources.ManualEvent_ContinuousNormalVoltage;
                         break;
 
-                    case ECfmScoringEventType.ManualEvent_Discontinuous:
+                    case ECfmScoringEventType.ManualBpcDiscontinuous:
                         eventString = Resources.ManualEvent_Discontinuous;
                         break;
 
-                    case ECfmScoringEventType.ManualEvent_BurstSuppression:
+                    case ECfmScoringEventType.ManualBpcBurstSuppression:
                         eventString = Resources.ManualEvent_BurstSuppression;
                         break;
 
-                    case ECfmScoringEventType.ManualEvent_ContinuousLowVoltage:
+                    case ECfmScoringEventType.ManualBpcLowVoltage:
                         eventString = Resources.ManualEvent_ContinuousLowVoltage;
                         break;
 
-                    case ECfmScoringEventType.ManualEvent_Isoelectric:
+                    case ECfmScoringEventType.ManualBpcIsoelectric:
                         eventString = Resources.ManualEvent_Isoelectric;
                         break;
 

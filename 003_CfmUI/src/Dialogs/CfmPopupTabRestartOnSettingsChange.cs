@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using CfmShared.Helpers;
 using CfmUI.StateMachine;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 
 namespace CfmUI.Dialogs
 {
