@@ -34,7 +34,6 @@ namespace RENTAVIA.WinForms.MultiPanel
                 if (value == selectedPage || (value != null && !Controls.Contains(value))) return;
                 selectedPage = value;
                 foreach (Control page in Controls) page.Visible = page == selectedPage;
-                if (selectedPage != null) selectedPage.BringToFront();
                 if (SelectedPageChanged != null) SelectedPageChanged(this, EventArgs.Empty);
                 if (SelectedIndexChanged != null) SelectedIndexChanged(this, EventArgs.Empty);
             }

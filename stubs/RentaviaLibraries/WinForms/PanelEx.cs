@@ -54,16 +54,16 @@ namespace RENTAVIA.WinForms.PanelEx
         }
 
         public static void PaintCaption(Graphics g, Rectangle r, string text, Font font, Color textColor, StringAlignment alignment,
-            Color begin, Color end, LinearGradientMode mode, Image image, bool showImage, bool antialias)
+            Color begin, Color end, LinearGradientMode mode, Image image, Size imageSize, bool showImage, bool antialias)
         {
             if (r.Width <= 0 || r.Height <= 0) return;
             using (var brush = new LinearGradientBrush(r, begin, end, mode)) g.FillRectangle(brush, r);
             var textRect = Rectangle.Inflate(r, -4, 0);
             if (showImage && image != null)
             {
-                int size = Math.Min(r.Height - 2, image.Height);
-                g.DrawImage(image, new Rectangle(r.X + 2, r.Y + (r.Height - size) / 2, size, size));
-                textRect = new Rectangle(textRect.X + size + 4, textRect.Y, Math.Max(0, textRect.Width - size - 4), textRect.Height);
+                Size size = imageSize.IsEmpty ? new Size(Math.Min(r.Height - 2, image.Width), Math.Min(r.Height - 2, image.Height)) : imageSize;
+                g.DrawImage(image, new Rectangle(r.X + 2, r.Y + (r.Height - size.Height) / 2, size.Width, size.Height));
+                textRect = new Rectangle(textRect.X + size.Width + 4, textRect.Y, Math.Max(0, textRect.Width - size.Width - 4), textRect.Height);
             }
             g.TextRenderingHint = antialias ? TextRenderingHint.AntiAlias : TextRenderingHint.SystemDefault;
             using (var brush = new SolidBrush(textColor))
@@ -84,6 +84,7 @@ namespace RENTAVIA.WinForms.PanelEx
         private StringAlignment captionTextAlignment = StringAlignment.Near;
         private LinearGradientMode captionGradientDirection = LinearGradientMode.Vertical, gradientDirection = LinearGradientMode.Horizontal;
         private Image imageInCaption;
+        private Size imageSize = Size.Empty;
         private BorderStyle borderStyleEx = RENTAVIA.WinForms.PanelEx.BorderStyle.Solid;
 
         public PanelEx()
@@ -108,6 +109,8 @@ namespace RENTAVIA.WinForms.PanelEx
         public Color ColorGradientEnd { get { return colorGradientEnd; } set { colorGradientEnd = value; Invalidate(); } }
         public LinearGradientMode GradientDirection { get { return gradientDirection; } set { gradientDirection = value; Invalidate(); } }
         public Image ImageInCaption { get { return imageInCaption; } set { imageInCaption = value; Invalidate(); } }
+        /// <summary>Size the caption image is drawn at (its own size, within the caption, when empty).</summary>
+        public Size ImageSize { get { return imageSize; } set { imageSize = value; Invalidate(); } }
         public bool ImageShow { get { return imageShow; } set { imageShow = value; Invalidate(); } }
         public bool TextAntialias { get { return textAntialias; } set { textAntialias = value; Invalidate(); } }
 
@@ -128,7 +131,7 @@ namespace RENTAVIA.WinForms.PanelEx
             PanelPainter.PaintBody(e.Graphics, ClientRectangle, colorGradientBegin, colorGradientEnd, gradientDirection);
             if (caption)
                 PanelPainter.PaintCaption(e.Graphics, new Rectangle(0, 0, Width, captionHeight), captionText, Font, captionTextColor,
-                    captionTextAlignment, colorCaptionGradientBegin, colorCaptionGradientEnd, captionGradientDirection, imageInCaption, imageShow, textAntialias);
+                    captionTextAlignment, colorCaptionGradientBegin, colorCaptionGradientEnd, captionGradientDirection, imageInCaption, imageSize, imageShow, textAntialias);
             if (border) PanelPainter.PaintBorder(e.Graphics, ClientRectangle, borderStyleEx, borderColor, borderWidth);
         }
     }

@@ -29,12 +29,8 @@ namespace RENTAVIA.WinForms.VistaButton
         public Size ImageSize = Size.Empty;
         public Size ImageSizePressed = Size.Empty;
 
-        public static void Prepare(Control c)
-        {
-            typeof(Control).GetMethod("SetStyle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(c, new object[] { ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
-                    | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true });
-        }
+        public const ControlStyles Styles = ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
+            | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor;
 
         private Color Desaturate(Color c)
         {
@@ -149,7 +145,7 @@ namespace RENTAVIA.WinForms.VistaButton
         internal readonly VistaLook look = new VistaLook();
         private State state = State.None;
 
-        public VistaButton() { VistaLook.Prepare(this); }
+        public VistaButton() { SetStyle(VistaLook.Styles, true); }
 
         [Browsable(false)]
         public State ButtonState { get { return state; } }
@@ -189,7 +185,7 @@ namespace RENTAVIA.WinForms.VistaButton
         internal readonly VistaLook look = new VistaLook();
         private bool hovered, pressed;
 
-        public VistaCheckButton() { VistaLook.Prepare(this); Appearance = Appearance.Button; }
+        public VistaCheckButton() { SetStyle(VistaLook.Styles, true); Appearance = Appearance.Button; }
 
         public Color BackColorBaseline { get { return look.BackColorBaseline; } set { look.BackColorBaseline = value; Invalidate(); } }
         public Color BackColorOverlay { get { return look.BackColorOverlay; } set { look.BackColorOverlay = value; Invalidate(); } }
@@ -221,7 +217,7 @@ namespace RENTAVIA.WinForms.VistaButton
         internal readonly VistaLook look = new VistaLook();
         private bool hovered, pressed;
 
-        public VistaRadioButton() { VistaLook.Prepare(this); Appearance = Appearance.Button; }
+        public VistaRadioButton() { SetStyle(VistaLook.Styles, true); Appearance = Appearance.Button; }
 
         public Color BackColorBaseline { get { return look.BackColorBaseline; } set { look.BackColorBaseline = value; Invalidate(); } }
         public Color BackColorOverlay { get { return look.BackColorOverlay; } set { look.BackColorOverlay = value; Invalidate(); } }
