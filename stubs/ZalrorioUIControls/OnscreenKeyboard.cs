@@ -1,7 +1,10 @@
 // Stand-in for the outside UI-controls library's on-screen keyboard: a panel of key buttons that
-// never take the focus and type into whichever control of the window has it (through SendKeys).
+// never take the focus and type into whichever control of the window has it. Each key is raised
+// as that control's KeyDown/KeyPress (so its handlers can refuse it), then typed into it when it
+// is a text box.
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ZalrorioUIControls.Keyboard
@@ -67,11 +70,11 @@ namespace ZalrorioUIControls.Keyboard
             switch (k)
             {
                 case Shift: shifted = !shifted; ShowCase(this); return;
-                case Space: Send(" "); return;
-                case Back: Send("{BACKSPACE}"); return;
-                case Enter: Send("{ENTER}"); return;
+                case Space: Type(' '); return;
+                case Back: Type('\b'); return;
+                case Enter: Type('\r'); return;
             }
-            Send(Escape(shifted ? k.ToUpperInvariant() : k));
+            Type((shifted ? k.ToUpperInvariant() : k)[0]);
             if (shifted) { shifted = false; ShowCase(this); }
         }
 
@@ -85,19 +88,38 @@ namespace ZalrorioUIControls.Keyboard
             }
         }
 
-        private static string Escape(string s)
-        {
-            return "+^%~(){}[]".IndexOf(s[0]) >= 0 ? "{" + s + "}" : s;
-        }
+        private static readonly MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
 
-        private void Send(string keys)
+        private void Type(char c)
         {
             Form form = FindForm();
             Control target = form != null ? form.ActiveControl : null;
             while (target is ContainerControl && ((ContainerControl)target).ActiveControl != null) target = ((ContainerControl)target).ActiveControl;
             if (target == null) return;
             target.Focus();
-            SendKeys.Send(keys);
+            Keys code = c == '\b' ? Keys.Back : c == '\r' ? Keys.Enter : c == ' ' ? Keys.Space : Keys.None;
+            if (code != Keys.None)
+            {
+                var down = new KeyEventArgs(code);
+                onKeyDown.Invoke(target, new object[] { down });
+                if (down.Handled) return;
+            }
+            var press = new KeyPressEventArgs(c);
+            onKeyPress.Invoke(target, new object[] { press });
+            var box = target as TextBoxBase;
+            if (press.Handled || box == null || box.ReadOnly) return;
+            if (c == '\b')
+            {
+                if (box.SelectionLength == 0 && box.SelectionStart > 0) box.Select(box.SelectionStart - 1, 1);
+                box.SelectedText = string.Empty;
+            }
+            else if (c == '\r')
+            {
+                var textBox = box as TextBox;
+                if (box.Multiline && (textBox == null || textBox.AcceptsReturn)) box.SelectedText = Environment.NewLine;
+            }
+            else box.SelectedText = c.ToString();
         }
     }
 }
