@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using CfmShared.Helpers;
 using CfmUI.CustomControls;
+using CfmUI.Containers;
 using CfmUI.DataModel;
 using CfmUI.StateMachine;
 using System.ComponentModel;

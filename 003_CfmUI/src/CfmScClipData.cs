@@ -5,6 +5,4 @@ namespace CfmUI
     using CfmShared;
     using CfmShared.Data;
     using CfmShared.Streams;
-    using CfmShared.Scoring;
-    using CfmArchiver.IO;
 }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using NLog;
 
 using ZalrorioWinApiHelpers;
+using CfmUI.DataModel;
 
 namespace CfmUI
 {

@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CfmUI.Graphs;
-using CfmUI.Graphs.Base;
-using CfmUI.Graphs.Axes;
-using CfmUI.Helpers;
 using CfmUI.DataModel;
 using CfmShared.Helpers;
 using CfmUI.StateMachine;

@@ -46,7 +46,7 @@ namespace CfmUI.Containers
             this.cfmGraphCfm.CaretAlpha = ((byte)(180));
             this.cfmGraphCfm.CaretColor = System.Drawing.Color.Red;
             this.cfmGraphCfm.CaretRectangleAlpha = ((byte)(80));
-            this.cfmGraphCfm.CaretRectangleShoulder = 2D;
+            this.cfmGraphCfm.CaretRectangleShoulder = 2;
             this.cfmGraphCfm.DarkLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(169)))), ((int)(((byte)(235)))));
             this.cfmGraphCfm.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cfmGraphCfm.DrawAdditionalGridlines = false;
@@ -62,7 +62,7 @@ namespace CfmUI.Containers
             this.cfmGraphCfm.Location = new System.Drawing.Point(0, 0);
             this.cfmGraphCfm.Margin = new System.Windows.Forms.Padding(0);
             this.cfmGraphCfm.MarkersBackgroundAlpha = ((byte)(30));
-            this.cfmGraphCfm.MarkersBackgroundShoulder = 2D;
+            this.cfmGraphCfm.MarkersBackgroundShoulder = 2;
             this.cfmGraphCfm.MarkersColor = System.Drawing.Color.Green;
             this.cfmGraphCfm.MarkersDashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             this.cfmGraphCfm.MarkersLineAlpha = ((byte)(200));

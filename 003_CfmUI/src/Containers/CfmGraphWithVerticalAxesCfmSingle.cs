@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using CfmUI.StateMachine;
 using CfmUI.Graphs;
-using CfmUI.Graphs.Effects;
 
 using NLog;
 using XLTEK.Utilities.Histogram;

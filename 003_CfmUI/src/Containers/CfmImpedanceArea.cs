@@ -7,20 +7,13 @@ using XLTEK.WinForms.MultiPanel;
 
 using CfmShared;
 using CfmShared.Data;
-using CfmShared.DataModel;
-using CfmShared.Distributions;
 using CfmShared.Helpers;
-using CfmShared.IpAlerts.Criteria;
-using CfmShared.Log;
 using CfmShared.Streams;
-using CfmShared.Time;
 
 using CfmUI.CustomControls;
 using CfmUI.DataModel;
-using CfmUI.Progress;
 using CfmUI.StateMachine;
 using CfmUI.Graphs;
-using CfmUI.HelperClasses;
 
 using XLTEK.WinForms.ButtonEx;
 using XLTEK.WinForms.LabelEx;
@@ -33,8 +26,8 @@ namespace CfmUI.Containers {
         private IContainer components;
         private TableLayoutPanel eegTableLayout;
         private TableLayoutPanel tableLayoutImpedanceAndIbi;
-        private CfmTimeBarBottom timeBarBottom;
-        public CfmMarkersBarBottom cfmMarkersBarBottom;
+        private CfmGraphTime timeBarBottom;
+        public CfmGraphMarkers cfmMarkersBarBottom;
         public CfmTabControlWithSnapshot tabControl;
         private CfmControls.CfmVerticalLabel graphTypeEeg;
         private CfmGraphWithVerticalAxesEegSingle cfmGraphWithVerticalAxesEegSingle;
@@ -185,7 +178,7 @@ namespace CfmUI.Containers {
             Point targetScreen = target.Parent.PointToScreen(target.Bounds.Location);
             Rectangle dest = new Rectangle(new Point(targetScreen.X - baseScreen.X, 0), target.Size);
             dest.Offset(targetBounds.Location);
-            CfmUI.DataModel.CfmSnapshot.SnapshotOfControl(target, canvas, dest, null);
+            CfmUI.CfmSnapshot.SnapshotOfControl(target, canvas, dest, null);
         }
 
         public Size MeasureSnapshot(Object param) {
@@ -268,7 +261,7 @@ namespace CfmUI.Containers {
 			this.tabControl = new CfmUI.CustomControls.CfmTabControlWithSnapshot();
 			this.tabImpedanceAndIbi = new XLTEK.WinForms.MultiPanel.MultiPanePage();
 			this.tableLayoutImpedanceAndIbi = new System.Windows.Forms.TableLayoutPanel();
-			this.timeBarBottom = new CfmUI.Containers.CfmTimeBarBottom();
+			this.timeBarBottom = new CfmUI.Graphs.CfmGraphTime();
 			this.tabControlImpedanceAndIbi = new CfmUI.CustomControls.CfmTabControlWithSnapshot();
 			this.tabImpedanceSingle = new XLTEK.WinForms.MultiPanel.MultiPanePage();
 			this.cfmGraphWithVerticalAxesImpedanceSingle = new CfmGraphWithVerticalAxesImpedanceSingle();
@@ -281,7 +274,7 @@ namespace CfmUI.Containers {
 			this.tabIbi = new XLTEK.WinForms.MultiPanel.MultiPanePage();
 			this.cfmGraphWithVerticalAxesIBI = new CfmGraphWithVerticalAxesIBI();
 			this.graphTypeIbi = new CfmControls.CfmVerticalLabel();
-			this.cfmMarkersBarBottom = new CfmMarkersBarBottom();
+			this.cfmMarkersBarBottom = new CfmGraphMarkers();
 			this.tabEeg = new XLTEK.WinForms.MultiPanel.MultiPanePage();
 			this.eegTableLayout = new System.Windows.Forms.TableLayoutPanel();
 			this.eegNavigationBar = new CfmUI.Containers.CfmEegNavigationBar();

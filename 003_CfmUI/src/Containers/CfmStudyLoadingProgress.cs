@@ -7,7 +7,6 @@ using CfmShared.Data;
 using CfmUI.StateMachine;
 using CfmUI.DataModel;
 using CfmShared.Helpers;
-using CfmArchiver.Contents;
 
 namespace CfmUI.Containers
 {

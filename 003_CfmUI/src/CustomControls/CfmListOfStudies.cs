@@ -12,13 +12,8 @@ using System.Reflection;
 using CfmUI.Properties;
 using CfmUI.DataModel;
 using CfmUI.Containers;
-using CfmArchiver.Containers;
 using CfmArchiver;
-using CfmUI.CfmForms;
-using CfmUI.ClrHelpers;
-using CfmShared.Tools;
 using CfmShared.Data;
-using CfmShared.HospitalIntegration;
 
 namespace CfmUI.CustomControls
 {
@@ -318,7 +313,7 @@ namespace CfmUI.CustomControls
 			this.UseCompatibleStateImageBehavior = false;
 			this.View = View.Details;	// need this for Columns to be visible
 
-			StateImageList = (itemImageMode == ECfmListOfStudiesItemImageMode.Connection ? connectionStateImages : progressImages);
+			StateImageList = (itemImageMode == ECfmListOfStudiesItemImageMode.ConnectionState ? connectionStateImages : progressImages);
 
 			// Sorting starts as None, so items appear in the order added until a header is
 			// clicked.
@@ -367,7 +362,7 @@ namespace CfmUI.CustomControls
 				itemImageMode = value;
 				// Existing rows keep their old state index, so each is remapped to the newly
 				// chosen image set.
-				StateImageList = (itemImageMode == ECfmListOfStudiesItemImageMode.Connection ? connectionStateImages : progressImages);
+				StateImageList = (itemImageMode == ECfmListOfStudiesItemImageMode.ConnectionState ? connectionStateImages : progressImages);
 
 				foreach (ListViewItem item in this.Items)
 				{
@@ -385,7 +380,7 @@ namespace CfmUI.CustomControls
             if (study == null)
                 return;
 
-            if (itemImageMode == ECfmListOfStudiesItemImageMode.Connection)
+            if (itemImageMode == ECfmListOfStudiesItemImageMode.ConnectionState)
             {
                 item.StateImageIndex = connectionStateFlagsToImageMap[(int)study.StudyConnectionState];
             }

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using CfmShared.SharedSettings;
-using CfmShared.Security;
 using XLTEK.WinForms.VistaButton;
 
 namespace CfmUI.CustomControls

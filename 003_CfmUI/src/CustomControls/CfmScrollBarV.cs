@@ -1,4 +1,3 @@
-using CfmShared.Logging;
 using NLog;
 
 namespace CfmUI.CustomControls

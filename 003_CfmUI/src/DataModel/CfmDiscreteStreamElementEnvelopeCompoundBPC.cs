@@ -8,7 +8,6 @@ namespace CfmUI.DataModel
     using CfmShared;
     using CfmShared.Data;
     using CfmShared.Streams;
-    using CfmShared.Scoring;
 
     /// <summary>
     /// List box entry for one compound BPC event. The type column starts at 440 px rather than 560,

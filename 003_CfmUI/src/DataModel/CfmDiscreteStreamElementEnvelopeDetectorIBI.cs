@@ -8,7 +8,6 @@ namespace CfmUI.DataModel
     using CfmShared;
     using CfmShared.Data;
     using CfmShared.Streams;
-    using CfmShared.Scoring;
 
     /// <summary>
     /// List box entry for one IBI detector event, drawn as four columns: local start time,

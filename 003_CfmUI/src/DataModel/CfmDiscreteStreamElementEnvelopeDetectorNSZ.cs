@@ -8,7 +8,6 @@ namespace CfmUI.DataModel
     using CfmShared;
     using CfmShared.Data;
     using CfmShared.Streams;
-    using CfmShared.Scoring;
 
     /// <summary>
     /// List box entry for one NSZ detector event, using the same four-column layout as the IBI

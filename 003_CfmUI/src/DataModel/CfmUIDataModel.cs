@@ -6,19 +6,12 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using CfmClient;
 using CfmShared;
-using CfmShared.Auth;
 using CfmShared.Data;
-using CfmShared.DataAccess;
-using CfmShared.Files;
 using CfmShared.Helpers;
-using CfmShared.Hosting;
-using CfmShared.Ipp;
 using CfmShared.SharedSettings;
 using CfmShared.Streams;
-using CfmUI.Dialogs.Selection;
 using CfmUI.Forefront;
 using CfmUI.Graphs;
-using CfmUI.Helpers;
 using CfmUI.Properties;
 using NLog;
 using XLTEK.WinForms.ColorSlider;
@@ -853,11 +846,11 @@ namespace CfmUI.DataModel
         {
             var wasMmPerSec = eegTapeSpeedMmSec;
             eegTapeSpeedMmSec = newSpeed;
-            if (offsetAdjustmentType != ECfmEegOffsetAdjustmentType.ForConstantEegView)
+            if (offsetAdjustmentType != ECfmEegOffsetAdjustmentType.KeepIntact)
             {
                 // The offset is corrected only when the speed drops or stays the same. Slower
                 // speed widens the visible span, so the window could reach past the available
-                // data; a faster speed needs no correction. With ForConstantEegView nothing is
+                // data; a faster speed needs no correction. With KeepIntact nothing is
                 // adjusted.
                 if (newSpeed <= wasMmPerSec && Timeline.LastSlice != null)
                 {
@@ -1521,9 +1514,9 @@ namespace CfmUI.DataModel
                         FireEndOfPlayback();
                     }
                 }
-                else if (direction == ECfmDirection.Reverse)
+                else if (direction == ECfmDirection.Backward)
                 {
-                    // Reverse keeps the right edge at least one control width plus one, and
+                    // Backward keeps the right edge at least one control width plus one, and
                     // playback stops on reaching that bound.
                     destX = Math.Max(MainFrameControl.GetCfmGraphControl().Width + 1,
                                      RightmostVisiblePixel - numPixels);
@@ -1811,12 +1804,12 @@ namespace CfmUI.DataModel
             }
 
             // Any mode change drops the marked range. Entering Marking clears the selected event
-            // and anchors the range start at the caret; Inactive also clears the active graph and
+            // and anchors the range start at the caret; None also clears the active graph and
             // track.
             scoringMarkStartPixel = -1;
             scoringMarkEndPixel = -1;
 
-            if (newMode == ECfmScoringMode.Inactive)
+            if (newMode == ECfmScoringMode.None)
             {
                 SetScoringActiveCfmGraph(null);
             }

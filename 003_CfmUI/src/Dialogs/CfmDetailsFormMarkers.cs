@@ -12,7 +12,6 @@ using CfmShared.Streams;
 
 using CfmUI.DataModel;
 using CfmUI.Forefront;
-using CfmUI.Helpers;
 using CfmUI.StateMachine;
 using CfmUI.Graphs;
 using CfmUI.Containers;
@@ -1316,7 +1315,7 @@ namespace CfmUI.Dialogs
 
         private void buttonExport_Click(object sender, EventArgs e)
         {
-            CfmUI.Properties.Settings.Default.ReportSelect_ExportRegion = ExportRegionType.ExportGraph;
+            CfmUI.Properties.Settings.Default.ReportSelect_ExportRegion = CfmUI.Properties.ECfmExportRegionSelection.MarkedRegion;
             ((CfmMainFullFeatureset)stateController.Data.MainFrameControl).ShowReportFormFilePage();
         }
 
@@ -2095,7 +2094,7 @@ namespace CfmUI.Dialogs
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmDetailsFormMarkers));
-            this.customCfmDiscreteElementsList = new CfmUI.Containers.CfmDiscreteElementsList();
+            this.customCfmDiscreteElementsList = new CfmUI.CfmDiscreteElementsList();
             this.groupBoxEditMarker = new System.Windows.Forms.Panel();
             this.pictureBoxMarkerSource = new System.Windows.Forms.PictureBox();
             this.labelEditPageWhenCreated = new System.Windows.Forms.Label();
@@ -3264,7 +3263,7 @@ namespace CfmUI.Dialogs
         private CfmUI.CustomControls.CfmStandardMarkerButton buttonCfmStandardMarker3;
         private CfmUI.CustomControls.CfmStandardMarkerButton buttonCfmStandardMarker2;
         private CfmUI.CustomControls.CfmStandardMarkerButton buttonCfmStandardMarker1;
-        private CfmUI.Containers.CfmDiscreteElementsList customCfmDiscreteElementsList;
+        private CfmUI.CfmDiscreteElementsList customCfmDiscreteElementsList;
         private System.Windows.Forms.Label labelEditDescription;
         private System.Windows.Forms.Label labelEditPageEvent;
         private CfmUI.CustomControls.CfmTextBox textBoxEditPageDescription;

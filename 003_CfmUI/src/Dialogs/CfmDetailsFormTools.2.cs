@@ -12,8 +12,6 @@ using CfmArchiver;
 using XLTEK.Utilities.Forms;
 using System.Drawing;
 using XLTEK.WinForms.Controls;
-using CfmIpp.Algorithms;
-using CfmShared.Parsing;
 using XLTEK.WinForms.VistaButton;
 using System.IO.Ports;
 using NLog;

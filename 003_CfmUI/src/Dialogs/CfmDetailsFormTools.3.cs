@@ -5,17 +5,12 @@ using XLTEK.Utilities.Logging;
 using System.Resources;
 using XLTEK.Utilities.Miscellaneous;
 using XLTEK.NatusUIControls.Utilities;
-using CfmShared.EventSystem;
 using CfmShared;
-using CfmShared.Archiver;
-using CfmShared.SettingsControl;
-using CfmShared.EventSystem.Messages;
 using CfmUI.Containers;
 using CfmClient;
 
 namespace CfmUI.Dialogs
 {
-	using CfmShared.SharedSettings.Users;
 
 	public partial class CfmDetailsFormTools : CfmDetailsFormConnected
 	{

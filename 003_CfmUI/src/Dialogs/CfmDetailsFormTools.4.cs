@@ -17,16 +17,11 @@ using RENTAVIA.EEG.Configuration;
 using RENTAVIA.EEG.Redaction;
 
 using CfmUI.Containers;
-using CfmUI.Services;
 using CfmUI.Properties;
-using CfmUI.Configuration;
 using CfmUI.CustomControls;
-using CfmUI.PatientRecord;
-using CfmUI.ExtensionMethods;
 
 using UtilitiesNucore = Tei.Utilities;
 using RENTAVIA.WinForms.Controls;
-using CfmUI.Utilities;
 #endregion
 
 namespace CfmUI.Dialogs

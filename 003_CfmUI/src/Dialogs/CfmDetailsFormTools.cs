@@ -18,7 +18,6 @@ using CfmArchiver;
 using CfmClient;
 using CfmIpp;
 using RENTAVIA.UI.CCEP.ProcedureControls.AudioConfiguration;
-using CfmShared.Controls.DataGridViewCustomColumns;
 
 namespace CfmUI.Dialogs
 {

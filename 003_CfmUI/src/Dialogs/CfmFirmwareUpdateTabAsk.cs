@@ -4,7 +4,6 @@ using NLog;
 
 using CfmClient;
 using CfmShared.Data;
-using CfmShared.Extensions;
 
 namespace CfmUI.Dialogs
 {

@@ -6,7 +6,6 @@ using NLog;
 
 using CfmClient;
 using CfmShared.Data;
-using CfmShared.Extensions;
 
 
 namespace CfmUI.Dialogs

@@ -8,7 +8,6 @@ namespace CfmUI.Dialogs
     using System.Windows.Forms;
     using CfmShared.Data;
     using CfmUI.CustomControls;
-    using CfmUI.EOLForms;
     using CfmUI.Properties;
     using XLTEK.WinForms.Grouper;
 

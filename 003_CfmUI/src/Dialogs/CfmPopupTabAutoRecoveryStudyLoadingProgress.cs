@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using NLog;
 
 using CfmClient;
-using CfmClient.ConnectionManager;
-using CfmClient.DataModel;
-using CfmClient.Security;
 
 using CfmUI.DataModel;
 using CfmUI.Containers;
@@ -16,7 +13,6 @@ using CfmUI.StateMachine;
 using CfmShared;
 using CfmShared.Data;
 using CfmShared.Helpers;
-using CfmShared.Security;
 
 
 using XLTEK.WinForms;

@@ -227,5 +227,25 @@ namespace CfmUI.Dialogs
         }
 
         #endregion
+
+        #region Hooks of the import and export tasks
+
+        protected virtual void OnAfterSelectedLocationChanged() { }
+
+        protected virtual void AdjustToSelectedLocationState(ICfmLocationConnector selectedLocation) { }
+
+        protected virtual void OnDefaultLocationMediumStateChanged(object sender, CfmEventArgsLocationMediumState e) { }
+
+        protected virtual void OnDefaultLocationLocationInfoChanged(object sender, CfmEventArgsLocationInfo e) { }
+
+        protected virtual void OnDefaultLocationStudiesListChanged(object sender, CfmEventArgsStudiesList e) { }
+
+        protected virtual void OnContinueButtonClick(object sender, EventArgs e) { }
+
+        protected virtual void OnStudiesListClick(object sender, EventArgs e) { }
+
+        protected virtual void AdjustContinueState() { }
+
+        #endregion
     }
 }

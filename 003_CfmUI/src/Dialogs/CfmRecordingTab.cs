@@ -38,7 +38,7 @@ namespace CfmUI.Dialogs
 		protected void ShutdownComputerWithPrompt( )
 		{
 			CfmMessageBox dlg = new CfmMessageBox( Resources.ShutdownConfirmationTitle , 
-				Resources.ShutdownConfirmationText, MessageBoxButtons.YesNo, MessageBoxIcon.Warning );
+				Resources.ShutdownConfirmationText, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, this.ParentForm );
 			dlg.Font = this.Font;
 			dlg.ShowDialog();
 			// Only an explicit Yes schedules the shutdown; No or closing the dialog does nothing.

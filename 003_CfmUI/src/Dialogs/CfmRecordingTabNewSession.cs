@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using CfmShared.Configuration;
-using CfmShared.Database.DataAccess;
 using CfmShared.Helpers;
 using CfmShared.SharedSettings;
 using CfmUI.CustomControls;
@@ -13,7 +11,6 @@ using XLTEK.WinForms.MultiPanel;
 using XLTEK.WinForms.MessageBox;
 using CfmClient;
 using NLog;
-using CfmShared.Database.Model;
 
 namespace CfmUI.Dialogs
 {
@@ -25,7 +22,7 @@ namespace CfmUI.Dialogs
     {
         private System.ComponentModel.IContainer components;
         private CfmRecordingWizardButton startRecordingButton;
-        public CfmStudyInfoEdit customPatientInformationEdit;
+        public CfmStudyInfoEditExtended customPatientInformationEdit;
         private global::NatusUIControls.Keyboard.OnscreenKeyboard cfmKeyboard;
         private global::NatusUIControls.DateTimePicker.TimePicker timePicker;
         private global::NatusUIControls.DateTimePicker.DatePicker datePicker;
@@ -224,7 +221,7 @@ namespace CfmUI.Dialogs
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(CfmRecordingTabNewSession));
-            this.customPatientInformationEdit = new CfmStudyInfoEdit();
+            this.customPatientInformationEdit = new CfmStudyInfoEditExtended();
             this.startRecordingButton = new CfmRecordingWizardButton();
             this.cfmKeyboard = new global::NatusUIControls.Keyboard.OnscreenKeyboard();
             this.timePicker = new global::NatusUIControls.DateTimePicker.TimePicker();

@@ -8,10 +8,8 @@ using CfmClient;
 using CfmShared;
 using CfmShared.Data;
 using CfmShared.Helpers;
-using CfmUI.Automation;
 using CfmUI.CustomControls;
 using CfmUI.DataModel;
-using CfmUI.GuiFramework;
 using CfmUI.Properties;
 using NLog;
 

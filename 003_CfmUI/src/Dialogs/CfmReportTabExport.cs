@@ -13,12 +13,8 @@ using NLog;
 
 using CfmShared;
 using CfmShared.Data;
-using CfmShared.ServiceUtilities;
 using CfmShared.Helpers;
 using CfmClient;
-using CfmClient.ServiceUtilities;
-using CfmClient.Configuration;
-using CfmUI.Configuration;
 using CfmUI.Properties;
 using CfmUI.DataModel;
 using CfmUI.CustomControls;

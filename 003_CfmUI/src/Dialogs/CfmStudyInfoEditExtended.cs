@@ -8,7 +8,6 @@ namespace CfmUI.Dialogs {
     using CfmShared.Helpers;
     using CfmShared.SharedSettings;
     using CfmUI.CustomControls;
-    using CfmUI.Helpers;
 
     #endregion
 

@@ -13,7 +13,6 @@ using CfmUI.Dialogs;
 using CfmUI.StateMachine;
 using CfmShared.Helpers;
 using CfmShared.Data;
-using CfmShared.Events;
 
 namespace CfmUI.Forefront
 {

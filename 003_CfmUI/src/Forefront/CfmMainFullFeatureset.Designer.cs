@@ -11,10 +11,10 @@ namespace CfmUI.Forefront
         /// UI Tablelayout
         /// </summary>        
         public System.Windows.Forms.TableLayoutPanel tablelayoutMain;
-        public CfmUI.Containers.CfmMarkersBar containersMarkersBarTop;
+        public CfmUI.Graphs.CfmGraphMarkers containersMarkersBarTop;
         public CfmUI.Containers.CfmCfmArea containersCfmArea;
         public CfmUI.Containers.CfmImpedanceArea containersImpedanceArea;
-        public CfmUI.Containers.CfmTimeBarTop containersTimeBarTop;
+        public CfmUI.Graphs.CfmGraphTime containersTimeBarTop;
 
         public CfmUI.SideBars.CfmSideBar sidebarCfmAreaRight;
         public CfmUI.CustomControls.CfmTaskButton buttonCfmAreaSingleSelector;
@@ -72,10 +72,10 @@ namespace CfmUI.Forefront
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CfmMainFullFeatureset));
             this.tablelayoutMain = new System.Windows.Forms.TableLayoutPanel();
             this.sidebarLeftImpedanceArea = new CfmUI.SideBars.CfmLeftSideBarImpedanceArea();
-            this.containersMarkersBarTop = new CfmUI.Containers.CfmMarkersBar();
+            this.containersMarkersBarTop = new CfmUI.Graphs.CfmGraphMarkers();
             this.containersCfmArea = new CfmUI.Containers.CfmCfmArea();
             this.containersImpedanceArea = new CfmUI.Containers.CfmImpedanceArea();
-            this.containersTimeBarTop = new CfmUI.Containers.CfmTimeBarTop();
+            this.containersTimeBarTop = new CfmUI.Graphs.CfmGraphTime();
             this.sidebarCfmImpedanceAreaRight = new CfmUI.SideBars.CfmSideBar();
             this.buttonImpedanceAreaSelector = new CfmUI.CustomControls.CfmTaskButton();
             this.buttonEegAreaSelector = new CfmUI.CustomControls.CfmTaskButton();

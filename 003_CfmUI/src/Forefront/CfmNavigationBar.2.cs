@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
 using CfmArchiver;
-using CfmArchiver.IO;
-using CfmClient.Clients;
-using CfmClient.Model;
 using CfmShared.Data;
 using CfmUI.CustomControls;
 using CfmUI.Properties;
 using CfmUI.StateMachine;
-using CfmUI.Views;
 using XLTEK.Common;
 using XLTEK.Common.Resources;
 using XLTEK.ImageCapture;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZalrorioWinApiHelpers;
-using CfmGraph.CfmDrivenComponents;
 using CfmShared.Helpers;
 using CfmUI.DataModel;
 

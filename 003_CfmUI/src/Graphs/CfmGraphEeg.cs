@@ -212,7 +212,7 @@ namespace CfmUI.Graphs
             {
                 // Borders not covered by the event get zero height, so they still split the strip
                 // into segments but paint nothing.
-                if (border.Value.LineType == CfmEegStreamVerticalLine.EVerticalLineType.Border)
+                if (border.Value.LineType == CfmEegStreamVerticalLine.EVerticalLineType.SliceBorder)
                     NSZBorders.Add(new Rectangle(border.Key, NSZ_STRIPE_OFFSET_TOP_PIXELS, 0, border.Value.IsCoveredByNSZEvent? NSZ_STRIPE_HEIGHT_PIXELS : 0));
             }
             // Each segment reaches to the next border; for example, borders at x=10 and x=50 with
@@ -414,7 +414,7 @@ namespace CfmUI.Graphs
                     // checked because the loop starts at 1.
                     if (eegAccessor.Count > 0 && eegAccessor.SliceBorders.TryGetValue(i, out line))
                     {
-                        if (line.LineType == CfmEegStreamVerticalLine.EVerticalLineType.Border)
+                        if (line.LineType == CfmEegStreamVerticalLine.EVerticalLineType.SliceBorder)
                         {
                             DrawBorderRectangle(pe, i, (float) maxY);
                         }

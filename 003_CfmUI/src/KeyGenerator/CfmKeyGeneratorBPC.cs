@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 
 using CfmShared.Helpers;
-using CfmUI.AppHelpers;
 
 using NLog;
 

@@ -3,8 +3,6 @@ using CfmShared.LocationConfiguration;
 using CfmShared.SharedSettings;
 using System.Windows.Forms;
 using CfmShared;
-using CfmShared.Settings;
-using CfmShared.Settings.Fields;
 using System.ServiceProcess;
 using CfmUI.Properties;
 using CfmUI.MaintanceMain;

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 using CfmShared;
-using CfmShared.Settings;
-using CfmShared.Settings.Fields;
 using System.ServiceProcess;
 using System.Reflection;
 using CfmUI.Properties;

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using CfmShared;
-using CfmShared.Settings;
-using CfmShared.Settings.Fields;
 using CfmShared.LocationConfiguration;
 using CfmShared.SharedSettings;
 using CfmShared.Environment;

@@ -4,8 +4,6 @@ using CfmShared.SharedSettings;
 using CfmShared.Environment;
 using System.Windows.Forms;
 using CfmShared;
-using CfmShared.Settings;
-using CfmShared.Settings.Fields;
 using System.ServiceProcess;
 using CfmUI.Properties;
 using CfmUI.MaintanceMain;

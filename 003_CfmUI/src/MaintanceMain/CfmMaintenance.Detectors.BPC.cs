@@ -6,7 +6,6 @@ using NatusUIControls.Keyboard;
 using CfmShared.SharedSettings;
 using CfmUI.CustomControls;
 using System.Globalization;
-using CfmShared.Pahdo;
 using CfmShared.Helpers;
 using NLog;
 using CfmShared.Environment;

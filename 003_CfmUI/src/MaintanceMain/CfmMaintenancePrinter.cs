@@ -215,7 +215,7 @@ namespace CfmUI.MaintanceMain
             {
                 if(!configSucceeded)
                 {
-                    CfmMessageBox.Show(this.ParentForm.Text, CfmUI.Properties.Resources.Printer_ConnectionConfigFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    CfmMessageBox.Show(this.ParentForm.Text, CfmUI.Properties.Resources.Printer_ConnectionConfigFailed, MessageBoxButtons.OK, MessageBoxIcon.Error, this.ParentForm);
                 }
             }
         }

@@ -8,7 +8,6 @@ using NLog;
 
 using CfmShared;
 using CfmClient;
-using CfmClient.CfmSession;
 
 namespace CfmUI.MaintanceMain
 {

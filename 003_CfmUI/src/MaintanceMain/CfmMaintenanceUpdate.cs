@@ -8,7 +8,6 @@ using NLog;
 
 using CfmShared;
 using CfmShared.Helpers;
-using CfmShared.DeviceUsbSupport;
 using NatusUIControls.DriveMonitor;
 
 namespace CfmUI.MaintanceMain

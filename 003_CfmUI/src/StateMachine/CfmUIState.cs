@@ -11,7 +11,6 @@ using CfmUI.DataModel;
 using CfmUI.Dialogs;
 using CfmUI.Graphs;
 using CfmUI.Properties;
-using CfmUI.StateMachine.StateControllers;
 using NLog;
 
 namespace CfmUI.StateMachine
@@ -199,7 +198,7 @@ namespace CfmUI.StateMachine
         /// Attempts to create a study, and if successfully, return the new study object.
         /// </summary>
         protected internal static CfmStudyInfo HelperCreateStudy(
-            CfmUIStateController stateController, ICfmStudyWrapper studyClient, CfmStudyInfoEdit customPatientInformationEdit)
+            CfmUIStateController stateController, ICfmStudyWrapper studyClient, CfmStudyInfoEditExtended customPatientInformationEdit)
         {
             // Stays null only when an exception occurs, and that exception is rethrown. Otherwise
             // the return value is whatever CreateStudy returned.

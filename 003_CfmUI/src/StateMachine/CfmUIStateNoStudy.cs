@@ -188,9 +188,9 @@ namespace CfmUI.StateMachine {
         }
 
         internal override void SetScoringMode(CfmUIStateController cfmUIStateController, ECfmScoringMode newMode) {
-            // Only Full mode is passed on; other modes are ignored silently because they do not
+            // Only None is passed on; other modes are ignored silently because they do not
             // apply without a study.
-            if (newMode == ECfmScoringMode.Full) { // not relevant for this state, but we shouldn't throw an exception
+            if (newMode == ECfmScoringMode.None) { // not relevant for this state, but we shouldn't throw an exception
                 cfmUIStateController.DataModelControl.SetScoringMode(newMode);
             }
         }

@@ -1,4 +1,3 @@
-using CfmUI.Settings;
 using System;
 
 namespace CfmUI.StateMachine
@@ -24,7 +23,7 @@ namespace CfmUI.StateMachine
 
                 // A communication failure while clearing the alert goes to the shared handler, and
                 // the state change after it is skipped.
-                if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
                     studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlerts,
                         CfmShared.Data.ECfmOperationModeSubstage.None));

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CfmUI.Settings;
 using NLog;
 
 namespace CfmUI.StateMachine
@@ -41,7 +40,7 @@ namespace CfmUI.StateMachine
         {
             try
             {
-                if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
                     studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information,
                         CfmShared.Data.ECfmOperationModeSubstage.NavigationMode));
@@ -82,7 +81,7 @@ namespace CfmUI.StateMachine
                 pixelsPerStepOfCfmPlayback = CfmUI.Properties.Settings.Default.CfmPlaybackPixelsPerStep;
                 try
                 {
-                    if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                    if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                     {
                         studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information,
                             CfmShared.Data.ECfmOperationModeSubstage.NavigationMode));

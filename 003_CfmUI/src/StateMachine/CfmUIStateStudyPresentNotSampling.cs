@@ -1,4 +1,3 @@
-using CfmUI.Settings;
 using System;
 using System.Drawing.Drawing2D;
 
@@ -158,7 +157,7 @@ namespace CfmUI.StateMachine
                 {
                     // The operation-mode alert is only sent to the server when the app is
                     // connected to an amplifier.
-                    if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                    if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                     {
                         studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information, CfmShared.Data.ECfmOperationModeSubstage.FirstSliceInProgress));
                     }
@@ -205,7 +204,7 @@ namespace CfmUI.StateMachine
         {
             // When the EEG view is active, a speed change refreshes the static EEG. Otherwise the
             // view is not refreshed.
-            cfmUIStateController.DataModelControl.SetEegTapeSpeed(eCfmAllowedEegSpeedMmSec, cfmUIStateController.Data.MainFrameControl.IsEegActive ? DataModel.ECfmEegOffsetAdjustmentType.OnSpeedChangeToStaticRefreshEeg : DataModel.ECfmEegOffsetAdjustmentType.OnSpeedChangeNoRefreshEeg);
+            cfmUIStateController.DataModelControl.SetEegTapeSpeed(eCfmAllowedEegSpeedMmSec, cfmUIStateController.Data.MainFrameControl.IsEegActive ? DataModel.ECfmEegOffsetAdjustmentType.ToEndOfData : DataModel.ECfmEegOffsetAdjustmentType.KeepIntact);
         }
 
         internal override void SetEegSmoothingMode(CfmUIStateController cfmUIStateController, SmoothingMode newEegSmoothingMode)

@@ -1,4 +1,3 @@
-using CfmUI.Settings;
 using System;
 using System.Linq;
 
@@ -63,7 +62,7 @@ namespace CfmUI.StateMachine
 
             try
             {
-                if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
                     studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlerts,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
@@ -83,7 +82,7 @@ namespace CfmUI.StateMachine
                 {
                     try
                     {
-                        if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                        if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                         {
                             studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information,
                                 CfmShared.Data.ECfmOperationModeSubstage.FirstSliceInProgress));
@@ -170,7 +169,7 @@ namespace CfmUI.StateMachine
             try
             {
                 cfmUIStateController.Data.MainFrameControl.CancelLiveEegLatencyTimer();
-                if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
                     studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlerts,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
@@ -204,7 +203,7 @@ namespace CfmUI.StateMachine
 
                     if (dialogResult == System.Windows.Forms.DialogResult.OK)
                     {
-                        if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                        if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                         {
                             study.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information,
                                 CfmShared.Data.ECfmOperationModeSubstage.FirstSliceInProgress));
@@ -249,7 +248,7 @@ namespace CfmUI.StateMachine
 
         internal override void SetEegSpeed(CfmUIStateController cfmUIStateController, DataModel.ECfmAllowedEegSpeedMmSec eCfmAllowedEegSpeedMmSec)
         {
-            cfmUIStateController.DataModelControl.SetEegTapeSpeed(eCfmAllowedEegSpeedMmSec, cfmUIStateController.Data.MainFrameControl.IsEegActive ? DataModel.ECfmEegOffsetAdjustmentType.OnSpeedChangeToLiveRefreshEeg : DataModel.ECfmEegOffsetAdjustmentType.OnSpeedChangeNoRefreshEeg);
+            cfmUIStateController.DataModelControl.SetEegTapeSpeed(eCfmAllowedEegSpeedMmSec, cfmUIStateController.Data.MainFrameControl.IsEegActive ? DataModel.ECfmEegOffsetAdjustmentType.ToLiveEegLatency : DataModel.ECfmEegOffsetAdjustmentType.KeepIntact);
         }
 
         internal override void SetEegSmoothingMode(CfmUIStateController cfmUIStateController, System.Drawing.Drawing2D.SmoothingMode newEegSmoothingMode)

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace CfmUI.CustomControls
+{
+    /// <summary>
+    /// Field caption of the details windows.
+    /// </summary>
+    public class CfmDetailsFormLabel : Label
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using RENTAVIA.WinForms.VistaButton;
+
+namespace CfmUI.CustomControls
+{
+    /// <summary>
+    /// Action button of the wizard steps.
+    /// </summary>
+    public class CfmRecordingWizardButton : VistaButton
+    {
+    }
+}
