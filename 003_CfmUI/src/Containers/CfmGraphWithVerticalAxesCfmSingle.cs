@@ -9,7 +9,7 @@ using CfmUI.StateMachine;
 using CfmUI.Graphs;
 
 using NLog;
-using XLTEK.Utilities.Histogram;
+using RENTAVIA.Utilities.Histogram;
 
 namespace CfmUI.Containers
 {

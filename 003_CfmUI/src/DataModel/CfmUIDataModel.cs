@@ -6,6 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using CfmClient;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Data;
 using CfmShared.Helpers;
 using CfmShared.SharedSettings;
@@ -14,7 +15,7 @@ using CfmUI.Forefront;
 using CfmUI.Graphs;
 using CfmUI.Properties;
 using NLog;
-using XLTEK.WinForms.ColorSlider;
+using RENTAVIA.WinForms.ColorSlider;
 
 namespace CfmUI.DataModel
 {

@@ -1,5 +1,3 @@
-using XLTEK.Forms;
-using XLTEK.Localization;
 
 using CfmShared.Data;
 
@@ -20,7 +18,7 @@ namespace CfmUI.Dialogs
         }
         protected override ECfmEventSource EventSource
         {
-            get { return ECfmEventSource.BEDSIDE; }
+            get { return ECfmEventSource.BesideMachine; }
         }
     }
 
@@ -35,7 +33,7 @@ namespace CfmUI.Dialogs
         }
         protected override ECfmEventSource EventSource
         {
-            get { return ECfmEventSource.VIEWER; }
+            get { return ECfmEventSource.Viewer; }
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Data;
 using CfmUI.Containers;
 using CfmUI.Properties;
@@ -9,10 +10,8 @@ using CfmClient;
 using CfmShared.Exceptions;
 using CfmUI.StateMachine;
 using CfmArchiver;
-using XLTEK.Utilities.Forms;
 using System.Drawing;
-using XLTEK.WinForms.Controls;
-using XLTEK.WinForms.VistaButton;
+using RENTAVIA.WinForms.VistaButton;
 using System.IO.Ports;
 using NLog;
 
@@ -917,17 +916,17 @@ namespace CfmUI.Dialogs
 		{
 			string szMmDeviceID = mmID_obm;
 
-			bool? bMuted = XLTEK.Utilities.Miscellaneous.WMI.GetApplicationMute(szMmDeviceID);
+			bool? bMuted = RENTAVIA.Utilities.Miscellaneous.WMI.GetApplicationMute(szMmDeviceID);
 			if (bMuted == null)
 			{
 				szMmDeviceID = mmID_system;
-				bMuted = XLTEK.Utilities.Miscellaneous.WMI.GetApplicationMute(szMmDeviceID);
+				bMuted = RENTAVIA.Utilities.Miscellaneous.WMI.GetApplicationMute(szMmDeviceID);
 			}
 			if (bMuted != null)
 			{
 				RefreshMuteImage((bool)bMuted == true);
 			}
-			float? flVol = XLTEK.Utilities.Miscellaneous.WMI.GetApplicationVolume(szMmDeviceID);
+			float? flVol = RENTAVIA.Utilities.Miscellaneous.WMI.GetApplicationVolume(szMmDeviceID);
 			if (flVol != null)
 			{
 				// The volume is truncated to an int for the slider, so the slider's range must

@@ -3,11 +3,12 @@ using System.Threading;
 using System.Windows.Forms;
 using CfmClient;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Helpers;
 using CfmUI.Containers;
 using CfmUI.StateMachine;
 using NLog;
-using NatusWinApiHelpers;
+using ZalrorioWinApiHelpers;
 
 namespace CfmUI.Dialogs
 {

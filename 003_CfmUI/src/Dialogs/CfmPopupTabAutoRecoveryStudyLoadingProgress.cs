@@ -15,7 +15,7 @@ using CfmShared.Data;
 using CfmShared.Helpers;
 
 
-using XLTEK.WinForms;
+using RENTAVIA.WinForms;
 
 namespace CfmUI.Dialogs
 {

@@ -5,9 +5,6 @@ using CfmShared.Data;
 using CfmUI.CustomControls;
 using CfmUI.Properties;
 using CfmUI.StateMachine;
-using XLTEK.Common;
-using XLTEK.Common.Resources;
-using XLTEK.ImageCapture;
 
 namespace CfmUI.Forefront
 {

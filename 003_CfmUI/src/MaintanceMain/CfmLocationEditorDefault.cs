@@ -6,7 +6,6 @@ using CfmShared;
 using System.ServiceProcess;
 using CfmUI.Properties;
 using CfmUI.MaintanceMain;
-using XLTEK.Utilities.Extensions;
 using NLog;
 
 namespace CfmUI.MaintanceMain

@@ -7,8 +7,9 @@ using System.Windows.Forms;
 using NLog;
 
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Helpers;
-using NatusUIControls.DriveMonitor;
+using ZalrorioUIControls.DriveMonitor;
 
 namespace CfmUI.MaintanceMain
 {

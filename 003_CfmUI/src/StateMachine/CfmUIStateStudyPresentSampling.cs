@@ -64,7 +64,7 @@ namespace CfmUI.StateMachine
             {
                 if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
-                    studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlerts,
+                    studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlert,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
                 }
                 // The app is put in navigation before the dialog opens, so cancelling or an
@@ -171,7 +171,7 @@ namespace CfmUI.StateMachine
                 cfmUIStateController.Data.MainFrameControl.CancelLiveEegLatencyTimer();
                 if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
-                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlerts,
+                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlert,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
                 }
                 cfmUIStateController.ChangeState(ECfmUIStateTag.NotSamplingNavigation);
