@@ -13,7 +13,7 @@ namespace CfmShared.StateMachine
 
         public TData Data { get; private set; }
 
-        protected TState CurrentState { get; private set; }
+        public TState CurrentState { get; private set; }
 
         public TTag CurrentStateTag
         {

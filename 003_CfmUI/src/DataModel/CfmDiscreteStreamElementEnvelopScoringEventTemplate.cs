@@ -11,7 +11,7 @@ namespace CfmUI.DataModel
         /// Set-only: this hides the base Data for writing, while reads still go through the base
         /// member.
         /// </summary>
-        public new TStream Data { set { base.Data = value; } }
+        public new TStream Data { get { return (TStream)base.Data; } set { base.Data = value; } }
 
         public CfmDiscreteStreamElementEnvelopScoringEventTemplate(TStream scoringEvent, CfmTimelineSliceEnvelope timelineSliceEnvelope, CfmTimelineDataStorage timelineStorage)
             : base(scoringEvent, timelineSliceEnvelope, timelineStorage)

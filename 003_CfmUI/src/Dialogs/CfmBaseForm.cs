@@ -179,7 +179,7 @@ namespace CfmUI.Dialogs
                 Owner = parentControl.ParentForm;
             ChangeSize();
             if (stateController != null)
-                AdjustToCurrentUIState(stateController.CurrentState.StateTag);
+                AdjustToCurrentUIState(stateController.CurrentStateTag);
         }
 
         private void StateController_UIStateChanged(object sender, CfmSingleParameterEventArgs<ECfmUIStateTag> e)

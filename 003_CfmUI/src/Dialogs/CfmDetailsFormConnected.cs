@@ -54,16 +54,16 @@ namespace CfmUI.Dialogs
       }
       switch (e.Parameter)
       {
-        case CfmClient.ECfmLocationConnectorStateTag.Undefined:
+        case CfmClient.ECfmLocationConnectorStateTag.Disconnected:
           OnConnectorStateDisconnected();
           break;
-        case CfmClient.ECfmLocationConnectorStateTag.Disconnected:
+        case CfmClient.ECfmLocationConnectorStateTag.Connecting:
           OnConnectorStateConnecting(GetCloseStudyDelegate());
           break;
-        case CfmClient.ECfmLocationConnectorStateTag.Connected:
+        case CfmClient.ECfmLocationConnectorStateTag.ConnectedMediumAbsent:
           OnConnectorStateMediumAbscent(GetCloseStudyDelegate());
           break;
-        case CfmClient.ECfmLocationConnectorStateTag.MediumPresent:
+        case CfmClient.ECfmLocationConnectorStateTag.ConnectedMediumPresent:
           OnConnectorStateMediumPresent();
           break;
       }

@@ -346,7 +346,7 @@ namespace CfmUI.Dialogs
             // logical one. The EEG snapshot below follows the same rule.
             CfmCfmArea cfmArea = cfmCfmArea as CfmCfmArea;
             bool isStandard = cfmArea.tabControl.SelectedTab == cfmArea.standard;
-            return GetSnapshotOfControl(cfmImpedanceArea, isStandard ? CfmImpedanceArea.SnapshotTarget.Impedance : CfmImpedanceArea.SnapshotTarget.LogicalImpedance);
+            return GetSnapshotOfControl(cfmImpedanceArea, isStandard ? CfmImpedanceArea.SnapshotTarget.ImpedanceSingle : CfmImpedanceArea.SnapshotTarget.ImpedanceBilateral);
         }
 
         private Bitmap GetEegSnapshot()
@@ -356,7 +356,7 @@ namespace CfmUI.Dialogs
 
             CfmCfmArea cfmArea = cfmCfmArea as CfmCfmArea;
             bool isStandard = cfmArea.tabControl.SelectedTab == cfmArea.standard;
-            return GetSnapshotOfControl(cfmImpedanceArea, isStandard ? CfmImpedanceArea.SnapshotTarget.StandardEeg : CfmImpedanceArea.SnapshotTarget.ExtendedEeg);
+            return GetSnapshotOfControl(cfmImpedanceArea, isStandard ? CfmImpedanceArea.SnapshotTarget.EegSingle : CfmImpedanceArea.SnapshotTarget.EegBilateral);
         }
 
         private Bitmap GetIbiSnapshot()
@@ -507,8 +507,8 @@ namespace CfmUI.Dialogs
             // null here.
             CfmCfmArea cfmArea = cfmCfmArea as CfmCfmArea;
             bool isStandardTab = cfmArea.tabControl.SelectedTab == cfmArea.standard;
-            buttonSnapshotPageEegGraph.Enabled = CfmSnapshot.CanTakeSnapshot(cfmImpedanceArea, isStandardTab ? CfmImpedanceArea.SnapshotTarget.StandardEeg : CfmImpedanceArea.SnapshotTarget.ExtendedEeg);
-            buttonSnapshotPageImpedanceGraph.Enabled = CfmSnapshot.CanTakeSnapshot(cfmImpedanceArea, isStandardTab ? CfmImpedanceArea.SnapshotTarget.Impedance : CfmImpedanceArea.SnapshotTarget.LogicalImpedance);
+            buttonSnapshotPageEegGraph.Enabled = CfmSnapshot.CanTakeSnapshot(cfmImpedanceArea, isStandardTab ? CfmImpedanceArea.SnapshotTarget.EegSingle : CfmImpedanceArea.SnapshotTarget.EegBilateral);
+            buttonSnapshotPageImpedanceGraph.Enabled = CfmSnapshot.CanTakeSnapshot(cfmImpedanceArea, isStandardTab ? CfmImpedanceArea.SnapshotTarget.ImpedanceSingle : CfmImpedanceArea.SnapshotTarget.ImpedanceBilateral);
 
             buttonSnapshotPageCfmGraph.Checked = buttonSnapshotPageCfmGraph.Enabled && Properties.Settings.Default.SnapshotSelect_Cfm;
             buttonSnapshotPageEegGraph.Checked = buttonSnapshotPageEegGraph.Enabled && Properties.Settings.Default.SnapshotSelect_Eeg;

@@ -73,11 +73,11 @@ namespace CfmUI.Dialogs
         {
             switch (selectedLocation.StateTag)
             {
-                case ECfmLocationConnectorStateTag.Busy:
+                case ECfmLocationConnectorStateTag.ConnectedMediumLoading:
                     SpaceAvailable = null;
                     break;
 
-                case ECfmLocationConnectorStateTag.NoMedium:
+                case ECfmLocationConnectorStateTag.ConnectedMediumAbsent:
                     SpaceAvailable = null;
                     break;
 
@@ -85,7 +85,7 @@ namespace CfmUI.Dialogs
                     SpaceAvailable = null;
                     break;
 
-                case ECfmLocationConnectorStateTag.MediumPresent:
+                case ECfmLocationConnectorStateTag.ConnectedMediumPresent:
                     SpaceAvailable = ((ICfmLocationFunctionality)locationSelector.SelectedLocation).GetFreeSpaceBytes();
                     break;
             }
@@ -94,7 +94,7 @@ namespace CfmUI.Dialogs
 
             // Runs after AdjustContinueState so a read-only medium overrides the space check; if
             // location info cannot be read, the space-based state stands.
-            if (selectedLocation.StateTag == ECfmLocationConnectorStateTag.MediumPresent)
+            if (selectedLocation.StateTag == ECfmLocationConnectorStateTag.ConnectedMediumPresent)
             {
                 try
                 {

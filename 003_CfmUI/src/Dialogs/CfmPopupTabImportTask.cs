@@ -63,7 +63,7 @@ namespace CfmUI.Dialogs
 
         protected override void OnDefaultLocationMediumStateChanged(object sender, CfmEventArgsLocationMediumState e)
         {
-            SpaceAvailable = e.MediumState == ECfmLocationMediumState.MediumNotPresent ? (long?)null :
+            SpaceAvailable = e.MediumState == ECfmLocationMediumState.MediumAbsent ? (long?)null :
                 ((ICfmLocationFunctionality)defaultLocation).GetFreeSpaceBytes();
             AdjustContinueState();
         }

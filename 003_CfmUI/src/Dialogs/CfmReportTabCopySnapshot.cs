@@ -114,22 +114,22 @@ namespace CfmUI.Dialogs
         {
             switch (eCfmLocationConnectorStateTag)
             {
-                case ECfmLocationConnectorStateTag.Undiscovered:
+                case ECfmLocationConnectorStateTag.Disconnected:
                     {
                         SpaceAvailable = null;
                     }
                     break;
-                case ECfmLocationConnectorStateTag.Unavailable:
+                case ECfmLocationConnectorStateTag.ConnectedMediumAbsent:
                     {
                         SpaceAvailable = null;
                     }
                     break;
-                case ECfmLocationConnectorStateTag.AvailableUnconnected:
+                case ECfmLocationConnectorStateTag.ConnectedMediumLoading:
                     {
                         SpaceAvailable = null;
                     }
                     break;
-                case ECfmLocationConnectorStateTag.AvailableConnected:
+                case ECfmLocationConnectorStateTag.ConnectedMediumPresent:
                     {
                         // Free space is only queried from a connected location; every other state
                         // shows unknown space, which also keeps the copy button disabled.
@@ -215,7 +215,7 @@ namespace CfmUI.Dialogs
             ICfmLocationConnector selectedLocation = locationSelector.SelectedLocation;
             // Rechecks the state, since the location may have disconnected after the button was
             // enabled.
-            if (selectedLocation == null || selectedLocation.StateTag != ECfmLocationConnectorStateTag.AvailableConnected)
+            if (selectedLocation == null || selectedLocation.StateTag != ECfmLocationConnectorStateTag.ConnectedMediumPresent)
             {
                 return;
             }
@@ -343,7 +343,7 @@ namespace CfmUI.Dialogs
         {
             buttonCopy.Enabled =
                 locationSelector.SelectedLocation != null &&
-                locationSelector.SelectedLocation.StateTag == ECfmLocationConnectorStateTag.AvailableConnected &&
+                locationSelector.SelectedLocation.StateTag == ECfmLocationConnectorStateTag.ConnectedMediumPresent &&
                 spaceRequired != null &&
                 spaceAvailable != null &&
                 spaceRequired < spaceAvailable &&

@@ -206,16 +206,16 @@ namespace CfmUI.Dialogs
 
             switch (stateTag)
             {
-                case ECfmLocationConnectorStateTag.Unknown:
+                case ECfmLocationConnectorStateTag.Disconnected:
                     SetSpaceAvailable(null);
                     break;
                 case ECfmLocationConnectorStateTag.Connecting:
                     SetSpaceAvailable(null);
                     break;
-                case ECfmLocationConnectorStateTag.Disconnecting:
+                case ECfmLocationConnectorStateTag.ConnectedMediumAbsent:
                     SetSpaceAvailable(null);
                     break;
-                case ECfmLocationConnectorStateTag.Connected:
+                case ECfmLocationConnectorStateTag.ConnectedMediumPresent:
                     // -- Make sure location contract is capable of EDF reporting.
                     if (this.reportFileType == ECfmReportFileType.European_Data_Format)
                     {
@@ -383,7 +383,7 @@ namespace CfmUI.Dialogs
         private bool CanExport()
         {
             bool isNotReadOnly = false;
-            if (locationSelector.SelectedLocation != null && locationSelector.SelectedLocation.StateTag == ECfmLocationConnectorStateTag.Connected)
+            if (locationSelector.SelectedLocation != null && locationSelector.SelectedLocation.StateTag == ECfmLocationConnectorStateTag.ConnectedMediumPresent)
             {
                 try
                 {
@@ -396,7 +396,7 @@ namespace CfmUI.Dialogs
             // Requires a connected, writable location, a non-zero requirement and free space
             // exceeding it by more than 1 MB.
             return (locationSelector.SelectedLocation != null &&
-                    locationSelector.SelectedLocation.StateTag == ECfmLocationConnectorStateTag.Connected &&
+                    locationSelector.SelectedLocation.StateTag == ECfmLocationConnectorStateTag.ConnectedMediumPresent &&
                     spaceRequired.HasValue &&
                     spaceAvailable.HasValue &&
                     spaceRequired > 0 &&
@@ -488,7 +488,7 @@ namespace CfmUI.Dialogs
         private string SaveDataToLocation(byte[] data, string description, int startIndex, int count, bool newFile, ECfmReportFileType fileType)
         {
             ICfmLocationConnector currentLocation = locationSelector.SelectedLocation;
-            if (currentLocation == null || currentLocation.StateTag != ECfmLocationConnectorStateTag.Connected)
+            if (currentLocation == null || currentLocation.StateTag != ECfmLocationConnectorStateTag.ConnectedMediumPresent)
                 return string.Empty;
 
             if (exportStartTime == null)

@@ -249,7 +249,7 @@ namespace CfmUI.Forefront
 				if (certificate == String.Empty)
 				{
 					CfmMessageBox confirmBox = new CfmMessageBox(Properties.Resources.DisableAlertsConfirmationTitle,
-							Properties.Resources.DisableAlertsConfirmationText, MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+							Properties.Resources.DisableAlertsConfirmationText, MessageBoxButtons.YesNo, MessageBoxIcon.Error, this.ParentForm);
 					confirmBox.ShowDialog();
 
 					if (confirmBox.DialogResult == DialogResult.Yes)
@@ -326,7 +326,7 @@ namespace CfmUI.Forefront
 		protected void ShutdownComputerWithPrompt()
 		{
 			CfmMessageBox confirmBox = new CfmMessageBox(Properties.Resources.ShutdownConfirmationTitle,
-					Properties.Resources.ShutdownConfirmationText, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+					Properties.Resources.ShutdownConfirmationText, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, this.ParentForm);
 			confirmBox.ShowDialog();
 
 			if(confirmBox.DialogResult == DialogResult.Yes)
