@@ -10,8 +10,6 @@ namespace RENTAVIA.WinForms.MultiPanel
     /// <summary>One page of a MultiPaneControl.</summary>
     public class MultiPanePage : RENTAVIA.WinForms.PanelEx.PanelEx
     {
-        /// <summary>Size of the page's caption image.</summary>
-        public System.Drawing.Size ImageSize { get; set; }
     }
 
     /// <summary>Shows the selected page and hides the others.</summary>
