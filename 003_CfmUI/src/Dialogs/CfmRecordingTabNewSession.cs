@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using CfmShared.Configuration;
-using CfmShared.Database.DataAccess;
 using CfmShared.Helpers;
 using CfmShared.SharedSettings;
 using CfmUI.CustomControls;
@@ -12,7 +10,6 @@ using CfmUI.StateMachine;
 using RENTAVIA.WinForms.MultiPanel;
 using CfmClient;
 using NLog;
-using CfmShared.Database.Model;
 
 namespace CfmUI.Dialogs
 {
@@ -24,7 +21,7 @@ namespace CfmUI.Dialogs
     {
         private System.ComponentModel.IContainer components;
         private CfmRecordingWizardButton startRecordingButton;
-        public CfmStudyInfoEdit customPatientInformationEdit;
+        public CfmStudyInfoEditExtended customPatientInformationEdit;
         private global::ZalrorioUIControls.Keyboard.OnscreenKeyboard cfmKeyboard;
         private global::ZalrorioUIControls.DateTimePicker.TimePicker timePicker;
         private global::ZalrorioUIControls.DateTimePicker.DatePicker datePicker;
@@ -223,7 +220,7 @@ namespace CfmUI.Dialogs
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(CfmRecordingTabNewSession));
-            this.customPatientInformationEdit = new CfmStudyInfoEdit();
+            this.customPatientInformationEdit = new CfmStudyInfoEditExtended();
             this.startRecordingButton = new CfmRecordingWizardButton();
             this.cfmKeyboard = new global::ZalrorioUIControls.Keyboard.OnscreenKeyboard();
             this.timePicker = new global::ZalrorioUIControls.DateTimePicker.TimePicker();
