@@ -41,7 +41,7 @@ namespace CfmShared.SharedSettings
         public static int DisplayBrightness { get { return file.Get("DisplayBrightness", 80); } set { file.Set("DisplayBrightness", value); } }
         public static double DisplayDotPitchMmPixel { get { return file.Get("DisplayDotPitchMmPixel", 0.264); } set { file.Set("DisplayDotPitchMmPixel", value); } }
         public static int RulerPosition { get { return file.Get("RulerPosition", 0); } set { file.Set("RulerPosition", value); } }
-        public static int RulerUnits { get { return file.Get("RulerUnits", 0); } set { file.Set("RulerUnits", value); } }
+        public static string RulerUnits { get { return file.Get("RulerUnits", "Inches"); } set { file.Set("RulerUnits", value); } }
         public static int HistogramContrast { get { return file.Get("HistogramContrast", 0); } set { file.Set("HistogramContrast", value); } }
         public static bool EnableInsight { get { return file.Get("EnableInsight", false); } set { file.Set("EnableInsight", value); } }
         public static bool BlindaEEGDisplay { get { return file.Get("BlindaEEGDisplay", false); } set { file.Set("BlindaEEGDisplay", value); } }

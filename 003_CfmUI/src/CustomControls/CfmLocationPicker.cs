@@ -278,7 +278,7 @@ namespace CfmUI.CustomControls
                         {
                             // Update state based on connector's state
                             Items[i].StateImageIndex = GetCorrespondingImageIndex(e.Parameter, Items[i].StateImageIndex, null);
-                            if (e.Parameter == ECfmLocationConnectorStateTag.Ready || e.Parameter == ECfmLocationConnectorStateTag.NoMedium)
+                            if (e.Parameter == ECfmLocationConnectorStateTag.ConnectedMediumPresent || e.Parameter == ECfmLocationConnectorStateTag.ConnectedMediumAbsent)
                             {
                                 CfmLocationInfo info = ((ICfmLocationConnector)sender).GetLocationInfo();
                                 if (info != null)
@@ -305,7 +305,7 @@ namespace CfmUI.CustomControls
                         {
                             // Update state based on connector's state
                             item.StateImageIndex = GetCorrespondingImageIndex(e.Parameter, item.StateImageIndex, null);
-                            if (e.Parameter == ECfmLocationConnectorStateTag.Ready || e.Parameter == ECfmLocationConnectorStateTag.NoMedium)
+                            if (e.Parameter == ECfmLocationConnectorStateTag.ConnectedMediumPresent || e.Parameter == ECfmLocationConnectorStateTag.ConnectedMediumAbsent)
                             {
                                 CfmLocationInfo locationInfo = ((ICfmLocationConnector)sender).GetLocationInfo();
                                 if (locationInfo != null)
@@ -317,7 +317,7 @@ namespace CfmUI.CustomControls
                             // Free space is asked for only in the Ready state. A result of -1
                             // leaves the old text as it is, and an exception is logged and
                             // ignored.
-                            if (e.Parameter == ECfmLocationConnectorStateTag.Ready)
+                            if (e.Parameter == ECfmLocationConnectorStateTag.ConnectedMediumPresent)
                             {
                                 try
                                 {
@@ -364,11 +364,11 @@ namespace CfmUI.CustomControls
                     imageIndex = (oldImageIndex >= 8 ? 1 : oldImageIndex + 1);
                     break;
 
-                case ECfmLocationConnectorStateTag.NoMedium:
+                case ECfmLocationConnectorStateTag.ConnectedMediumAbsent:
                     imageIndex = 9;
                     break;
 
-                case ECfmLocationConnectorStateTag.Ready:
+                case ECfmLocationConnectorStateTag.ConnectedMediumPresent:
                     if (locationInfo == null)
                     {
                         imageIndex = 10;
@@ -396,8 +396,8 @@ namespace CfmUI.CustomControls
                     }
                     break;
 
-                case ECfmLocationConnectorStateTag.Error:
-                    // An error shows the same animation as connecting.
+                case ECfmLocationConnectorStateTag.ConnectedMediumLoading:
+                    // A loading medium shows the same animation as connecting.
                     imageIndex = (oldImageIndex >= 8 ? 1 : oldImageIndex + 1);
                     break;
             }
@@ -485,7 +485,7 @@ namespace CfmUI.CustomControls
                 {
                     connector.StartConnecting();
                 }
-                else if (connector.StateTag == ECfmLocationConnectorStateTag.Ready)
+                else if (connector.StateTag == ECfmLocationConnectorStateTag.ConnectedMediumPresent)
                 {
                     try
                     {
