@@ -9,19 +9,7 @@ namespace CfmShared.Environment
         Universal,
         Bedside,
         Viewer,
-        Server,
-        Hosted,
-        BedsideComputer,
-        ExportComputer,
-        CfmClient,
-        CfmViewer,
-        Upstream,
-        Downstream,
-        Console,
-        StandaloneMaintenance,
-        CenterConfigCodeMaintenance,
-        EEG,
-        EMG
+        Console
     }
 
     /// <summary>The context the program was started in; set once at the start.</summary>

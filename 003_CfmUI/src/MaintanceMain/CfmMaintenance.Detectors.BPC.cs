@@ -69,11 +69,11 @@ namespace CfmUI.MaintanceMain
 
             switch (maintenanceContext)
             {
-                case ECfmApplicationContext.EEG:
+                case ECfmApplicationContext.Bedside:
                     /* The user is coming from EEG mode. Show the on-screen-keyboard if necessary */
                     onscreenKeyboardDetectors.Visible = CommonGlobalSettings.TouchScreenKeyboard;
                     break;
-                case ECfmApplicationContext.EMG:
+                case ECfmApplicationContext.Viewer:
                     /* The user is coming from EMG mode. Show the on-screen-keyboard if necessary */
                     onscreenKeyboardDetectors.Visible = CommonGlobalSettings.TouchScreenKeyboard;
                     break;

@@ -76,10 +76,10 @@ namespace CfmUI.MaintanceMain {
 			LoadGeneralDetectorSettings();
 
 			switch (maintenanceContext) {
-				case ECfmApplicationContext.StandaloneMaintenance:
+				case ECfmApplicationContext.Bedside:
 					this.onscreenKeyboardDetectors.Visible = CommonGlobalSettings.TouchScreenKeyboard;
 					break;
-				case ECfmApplicationContext.CenterConfigCodeMaintenance:
+				case ECfmApplicationContext.Viewer:
 					this.onscreenKeyboardDetectors.Visible = CommonGlobalSettings.TouchScreenKeyboard;
 					break;
 				default:

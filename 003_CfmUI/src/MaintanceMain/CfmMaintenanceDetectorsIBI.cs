@@ -72,8 +72,8 @@ namespace CfmUI.MaintanceMain
 
             switch (maintenanceContext)
             {
-                case ECfmApplicationContext.Upstream:
-                case ECfmApplicationContext.Downstream:
+                case ECfmApplicationContext.Bedside:
+                case ECfmApplicationContext.Viewer:
                     this.onscreenKeyboardDetectors.Visible = CommonGlobalSettings.TouchScreenKeyboard;
                     break;
 

@@ -95,11 +95,11 @@ namespace CfmUI.MaintanceMain
         }
         public void OnControlSelected(ECfmApplicationContext context)
         {
-            if (context == ECfmApplicationContext.CfmClient)
+            if (context == ECfmApplicationContext.Bedside)
             {
                 logname = bedsname;
             }
-            if (context == ECfmApplicationContext.CfmViewer)
+            if (context == ECfmApplicationContext.Viewer)
             {
                 logname = viewname;
             }

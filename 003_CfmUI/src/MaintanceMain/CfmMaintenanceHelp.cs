@@ -47,11 +47,11 @@ namespace CfmUI.MaintanceMain
                 string fileUri;
                 switch (maintenanceContext)
                 {
-                    case ECfmApplicationContext.BedsideComputer:
+                    case ECfmApplicationContext.Bedside:
                         buttonKbd.Visible = true;
                         break;
-                    case ECfmApplicationContext.ExportComputer:
-                        // Only the export computer lets a setting hide the keyboard button;
+                    case ECfmApplicationContext.Viewer:
+                        // Only the viewer lets a setting hide the keyboard button;
                         // bedside and every other context always show it.
                         buttonKbd.Visible = CommonGlobalSettings.TouchScreenKeyboard;
                         break;

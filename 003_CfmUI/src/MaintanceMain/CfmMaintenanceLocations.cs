@@ -90,14 +90,14 @@ namespace CfmUI.MaintanceMain {
             }
 
             switch (maintenanceContext) {
-                case ECfmApplicationContext.Hosted:
+                case ECfmApplicationContext.Bedside:
                     this.onscreenKeyboard1.Visible = CommonGlobalSettings.TouchScreenKeyboard;
                     break;
-                case ECfmApplicationContext.Server:
+                case ECfmApplicationContext.Viewer:
                     this.onscreenKeyboard1.Visible = CommonGlobalSettings.TouchScreenKeyboard;
                     break;
                 default:
-                    // Contexts other than Hosted and Server always show the on-screen keyboard.
+                    // Contexts other than Bedside and Viewer always show the on-screen keyboard.
                     this.onscreenKeyboard1.Visible = true;
                     break;
             }

@@ -648,6 +648,9 @@ namespace CfmUI.MaintanceMain
             this.comboBoxPrinterPort.SelectedIndexChanged += new System.EventHandler(this.comboBoxPrinterPort_SelectedIndexChanged);
             this.comboBoxPrinterPort.TextUpdate += new System.EventHandler(this.comboBoxPrinterPort_TextUpdate);
             this.comboBoxPrinterPort.Click += new System.EventHandler(this.comboBoxPrinterPort_Click);
+            this.comboBoxPrinterPort.Enter += new System.EventHandler(this.comboBoxPrinterPort_Enter);
+            this.comboBoxPrinterPort.Leave += new System.EventHandler(this.comboBoxPrinterPort_Leave);
+            this.comboBoxPrinterPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBoxPrinterPort_KeyPress);
             // 
             // groupBoxPrinterConfiguration
             // 

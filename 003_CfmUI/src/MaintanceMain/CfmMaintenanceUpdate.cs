@@ -36,7 +36,6 @@ namespace CfmUI.MaintanceMain
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            this.usbDriveMonitor = new UsbDriveMonitor();
             this.usbDriveMonitor.Start();
             this.usbDriveMonitor.UsbDeviceListChanged += usbDriveMonitor_UsbDeviceListChanged;
         }
@@ -227,7 +226,8 @@ namespace CfmUI.MaintanceMain
         #region Properties and Fields
 
         #region Drive
-        private UsbDriveMonitor usbDriveMonitor;
+        // Made with the page: the main window can select this page (after an update) before it loads.
+        private UsbDriveMonitor usbDriveMonitor = new UsbDriveMonitor();
         #endregion
         #region Logging
 
