@@ -11,8 +11,6 @@ using CfmShared.Exceptions;
 using CfmUI.StateMachine;
 using CfmArchiver;
 using System.Drawing;
-using CfmIpp.Algorithms;
-using CfmShared.Parsing;
 using RENTAVIA.WinForms.VistaButton;
 using System.IO.Ports;
 using NLog;

@@ -11,14 +11,9 @@ using RENTAVIA.Utilities;
 using RENTAVIA.WinForms;
 
 using CfmUI.Containers;
-using CfmUI.Services;
 using CfmUI.Properties;
-using CfmUI.Configuration;
 using CfmUI.CustomControls;
-using CfmUI.PatientRecord;
-using CfmUI.ExtensionMethods;
 
-using CfmUI.Utilities;
 #endregion
 
 namespace CfmUI.Dialogs

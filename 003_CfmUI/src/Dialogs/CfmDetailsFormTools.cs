@@ -12,7 +12,6 @@ using RENTAVIA.WinForms.MultiPanel;
 using CfmArchiver;
 using CfmClient;
 using CfmIpp;
-using CfmShared.Controls.DataGridViewCustomColumns;
 
 namespace CfmUI.Dialogs
 {

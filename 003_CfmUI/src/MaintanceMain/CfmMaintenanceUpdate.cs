@@ -9,7 +9,6 @@ using NLog;
 using CfmShared;
 using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Helpers;
-using CfmShared.DeviceUsbSupport;
 using ZalrorioUIControls.DriveMonitor;
 
 namespace CfmUI.MaintanceMain
