@@ -397,7 +397,7 @@ namespace CfmUI.CustomControls
                     break;
 
                 case ECfmLocationConnectorStateTag.ConnectedMediumLoading:
-                    // An error shows the same animation as connecting.
+                    // A loading medium shows the same animation as connecting.
                     imageIndex = (oldImageIndex >= 8 ? 1 : oldImageIndex + 1);
                     break;
             }
