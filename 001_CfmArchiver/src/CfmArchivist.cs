@@ -174,7 +174,7 @@ namespace CfmArchiver
 				}
 			}
 		}
-		private CfmAlertItemArchivist alert = new CfmAlertItemArchivist(ECfmAlertLevel.NoAlert, ECfmArchivistAlertReason.NoAlert, "");
+		private CfmAlertItemArchivist alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_None, ECfmArchivistAlertReason.NoAlert, "");
 
 		// Progress
 		public CfmArchivistProgress Progress

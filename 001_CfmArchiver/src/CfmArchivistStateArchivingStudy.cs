@@ -302,7 +302,7 @@ namespace CfmArchiver
 
                         // Only unexpected exceptions raise an alert; read and write file errors
                         // are just logged before the retry.
-                        cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.Error,
+                        cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_High,
                             ECfmArchivistAlertReason.FailedToWriteOutput, cfmArchivist.Data.DestinationLocationAddressAndPort);
 
 

@@ -77,7 +77,7 @@ namespace CfmArchiver
                 catch (Exception ex)
 
                 {
-                    cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.Error, ECfmArchivistAlertReason.FailedToReadInput, cfmArchivist.Data.SourceLocationAddressAndPort);
+                    cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_High, ECfmArchivistAlertReason.FailedToReadInput, cfmArchivist.Data.SourceLocationAddressAndPort);
 
                     log.Error("Exception thrown while obtaining archive queue. Message: \n {0}", ex.Message);
 
@@ -93,9 +93,9 @@ namespace CfmArchiver
             } while (cfmArchivist.Data.SourceStudyInfo == null && !stopEventSignalled && !wwdActivated);
 
 
-            // An Info alert with DontReport is set on every exit from the loop, including stop and
+            // A Low alert with DontReport is set on every exit from the loop, including stop and
             // failure.
-            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.Information, ECfmArchivistAlertReason.DontReport, cfmArchivist.Data.DestinationLocationAddressAndPort);
+            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_Low, ECfmArchivistAlertReason.DontReport, cfmArchivist.Data.DestinationLocationAddressAndPort);
 
 
             // The order matters: a stop wins over a failed queue read, because both flags can be

@@ -74,7 +74,7 @@ namespace CfmArchiver
                     cfmArchivist.CreateDestinationLocationConnection();
                     cfmArchivist.DestinationLocationInfo = new CfmLocationInfo(Properties.Resources.DisconnectedLocation);
                     // inform UI that we are waiting for the destination
-                    cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.Error,
+                    cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_High,
                                                                     ECfmArchivistAlertReason.CoulndNotConnectToArchiveDestination,
                                                                     cfmArchivist.Data.DestinationLocationAddressAndPort);
                     log.Trace("Archivist couln't connect to archive location: {0} Message: \n {1}", cfmArchivist.Data.DestinationLocationAddressAndPort, e.Message);
@@ -86,7 +86,7 @@ namespace CfmArchiver
             while (!bSuccess && !bStopArchivist);
 
             // delete any alert messages
-            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.NoAlert, ECfmArchivistAlertReason.NoAlert, cfmArchivist.Data.DestinationLocationAddressAndPort);
+            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_None, ECfmArchivistAlertReason.NoAlert, cfmArchivist.Data.DestinationLocationAddressAndPort);
 
             // If the loop ended without stop and without success no state change happens, but the
             // loop condition rules that out.

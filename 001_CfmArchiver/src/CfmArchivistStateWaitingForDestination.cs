@@ -86,7 +86,7 @@ namespace CfmArchiver
                     if (!bSuccess)
                     {
                         // inform UI that we are waiting for the destination
-                        cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.Error,
+                        cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_High,
                                                                         ECfmArchivistAlertReason.WaitingForArchiveDestination,
                                                                        cfmArchivist.Data.DestinationLocationAddressAndPort);
                     }
@@ -98,7 +98,7 @@ namespace CfmArchiver
                             // The size check only runs when the medium is ready and the source
                             // reports an approximate size; with no size value the study goes on to
                             // archiving unchecked.
-                            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.Error,
+                            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_High,
                                                                             ECfmArchivistAlertReason.StudyTooBigForDestination,
                                                                             cfmArchivist.Data.DestinationLocationAddressAndPort);
                             // Cancelling here sends the worker back to checking tasks rather than
@@ -120,7 +120,7 @@ namespace CfmArchiver
                     cfmArchivist.CreateDestinationLocationConnection();
                     // mark destination location as disconnected
                     cfmArchivist.DestinationLocationInfo = new CfmLocationInfo(Properties.Resources.DisconnectedLocation);
-                    cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.Error,
+                    cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_High,
                                                                     ECfmArchivistAlertReason.CoulndNotConnectToArchiveDestination,
                                                                     cfmArchivist.Data.DestinationLocationAddressAndPort);
                     log.Trace("Archivist couln't connect to archive location: {0} <<{1}>>", cfmArchivist.Data.DestinationLocationAddressAndPort, e.Message);
@@ -132,7 +132,7 @@ namespace CfmArchiver
             while (!bSuccess && !bStopArchivist && !bArchivingCancled);
 
             // delete any alert messages
-            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.NoAlert, ECfmArchivistAlertReason.NoAlert, cfmArchivist.Data.DestinationLocationAddressAndPort);
+            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_None, ECfmArchivistAlertReason.NoAlert, cfmArchivist.Data.DestinationLocationAddressAndPort);
 
             // Stop takes priority over a ready medium, so a stop signalled during the final wait
             // exits even if archiving could start; the alert is cleared on every exit path first.

@@ -65,7 +65,7 @@ namespace CfmArchiver
                     cfmArchivist.Data.SourceLocation = CfmClientClassFactory.CreateLocationWrapper(locationOpenTimeoutSec,locationSendReceiveTimeoutSec);
                     // The alert stays raised across retries and is cleared only once the loop
                     // ends.
-                    cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.Error, ECfmArchivistAlertReason.CouldnNotConnectToArchiveSource,cfmArchivist.Data.SourceLocationAddressAndPort);
+                    cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_High, ECfmArchivistAlertReason.CouldnNotConnectToArchiveSource,cfmArchivist.Data.SourceLocationAddressAndPort);
                     log.Trace("Archivist couln't connect to source location: {0} Message: \n {1}", cfmArchivist.Data.SourceLocationAddressAndPort, e.Message);
                 }
 
@@ -81,7 +81,7 @@ namespace CfmArchiver
             } while (!bStopArchivist && !bSuccess);
 
             // delete any alert messages
-            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.NoAlert, ECfmArchivistAlertReason.NoAlert, "");
+            cfmArchivist.Alert = new CfmAlertItemArchivist(ECfmAlertLevel.cfmAlertLevel_None, ECfmArchivistAlertReason.NoAlert, "");
 
             // Only this state closes connections before exiting; the other states shown go to
             // Exiting directly.

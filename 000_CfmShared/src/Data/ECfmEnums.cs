@@ -81,20 +81,12 @@ namespace CfmShared.Data
     }
 
     /// <summary>
-    /// Alert levels, from none to the most severe; the cfmAlertLevel_ values grade alert categories.
+    /// Alert levels, from none to the most severe, in the order of the status LED's colours
+    /// (grey, green, yellow, red): a LED indexes its appearances by the level's value 0..3.
     /// </summary>
     [DataContract]
     public enum ECfmAlertLevel
     {
-        [EnumMember] NoAlert,
-        [EnumMember] AllOK,
-        [EnumMember] Unknown,
-        [EnumMember] Information,
-        [EnumMember] Status,
-        [EnumMember] Warning,
-        [EnumMember] Error,
-        [EnumMember] OffSessionError,
-        [EnumMember] Severe,
         [EnumMember] cfmAlertLevel_None,
         [EnumMember] cfmAlertLevel_Low,
         [EnumMember] cfmAlertLevel_Medium,

@@ -225,13 +225,13 @@ namespace CfmUI.CustomControls
         private void AdjustVisibility()
         {
             // hide the control according to settings
-            if (alertLevel == ECfmAlertLevel.Unknown && HideWhenUnknown)
+            if (alertLevel == ECfmAlertLevel.cfmAlertLevel_None && HideWhenUnknown)
             {
                 Visible = false;
                 return;
             }
 
-            if (alertLevel == ECfmAlertLevel.AllOK && HideWhenOk)
+            if (alertLevel == ECfmAlertLevel.cfmAlertLevel_Low && HideWhenOk)
             {
                 Visible = false;
                 return;

@@ -819,7 +819,7 @@ namespace CfmUI.DataModel
                 {
                     // When the registry holds several storage-quota alerts, the last one decides
                     // the flag.
-                    IsSpaceWarningThresholdReached = alert.AlertLevel == ECfmAlertLevel.Severe;
+                    IsSpaceWarningThresholdReached = alert.AlertLevel == ECfmAlertLevel.cfmAlertLevel_Medium;
                 }
             }
 
@@ -1173,9 +1173,9 @@ namespace CfmUI.DataModel
             {
                 if (e.EventPayload is CfmAlertItemStorageQuota)
                 {
-                    // Only a storage-quota alert changes the space warning flag: true at Severe
+                    // Only a storage-quota alert changes the space warning flag: true at Medium
                     // and false at any other level.
-                    IsSpaceWarningThresholdReached = e.EventPayload.AlertLevel == ECfmAlertLevel.Severe;
+                    IsSpaceWarningThresholdReached = e.EventPayload.AlertLevel == ECfmAlertLevel.cfmAlertLevel_Medium;
                     Trace.TraceInformation(
                         "%%%%%%%%%%%%%%%%%%%%%%%%%%% alert changed to {0} %%%%%%%%%%%%%%%%%%%%%%%%%%",
                         e.EventPayload.AlertLevel);

@@ -132,9 +132,9 @@ namespace CfmUI.Dialogs
 
             foreach (CfmAlertItem alert in alerts)
             {
-                // Clinical alerts of Info or Status level are skipped once latched to Status.
+                // Clinical alerts of Low level are skipped once their latch is down to Low.
                 // Snoozing or dismissing sets that latch, so they drop out on the next reload.
-                if (this.alertCategory == ECfmAlertCategory.Clinical && (alert.AlertLevel == ECfmAlertLevel.Information || alert.AlertLevel == ECfmAlertLevel.Status) && alert.CategoryLatch == ECfmAlertLevel.Status)
+                if (this.alertCategory == ECfmAlertCategory.Clinical && alert.AlertLevel == ECfmAlertLevel.cfmAlertLevel_Low && alert.CategoryLatch == ECfmAlertLevel.cfmAlertLevel_Low)
                 {
                     continue;
                 }
@@ -235,7 +235,7 @@ namespace CfmUI.Dialogs
                 // dismissed.
                 alert.AlertDisposition = sender == this.buttonSnooze ? ECfmAlertDisposition.Snoozed : ECfmAlertDisposition.Dismissed;
                 // This latch is what makes LoadList hide low-level clinical alerts.
-                alert.CategoryLatch = ECfmAlertLevel.Status;
+                alert.CategoryLatch = ECfmAlertLevel.cfmAlertLevel_Low;
 
                 if (alert.AlertDisposition == ECfmAlertDisposition.Snoozed)
                 {

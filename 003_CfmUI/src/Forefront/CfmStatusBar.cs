@@ -373,9 +373,9 @@ namespace CfmUI.Forefront
                     break;
                 default:
                     // the rest are error conditions or not applicable states and all should reset the led states
-                    clinicalLed.AlertLevel = ECfmAlertLevel.NoAlert;
-                    acquisitionLed.AlertLevel = ECfmAlertLevel.NoAlert;
-                    systemStatusLed.AlertLevel = ECfmAlertLevel.NoAlert;
+                    clinicalLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
+                    acquisitionLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
+                    systemStatusLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
                     break;
             }
         }
@@ -515,7 +515,7 @@ namespace CfmUI.Forefront
             // 
             // systemStatusLed
             // 
-            this.systemStatusLed.AlertLevel = ECfmAlertLevel.Unknown;
+            this.systemStatusLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
             resources.ApplyResources(this.systemStatusLed, "systemStatusLed");
             this.systemStatusLed.HideWhenUnknown = false;
             this.systemStatusLed.ImageIndex = -1;
@@ -526,7 +526,7 @@ namespace CfmUI.Forefront
             // 
             // clinicalLed
             // 
-            this.clinicalLed.AlertLevel = ECfmAlertLevel.Unknown;
+            this.clinicalLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
             resources.ApplyResources(this.clinicalLed, "clinicalLed");
             this.clinicalLed.HideWhenUnknown = false;
             this.clinicalLed.ImageIndex = -1;
@@ -549,7 +549,7 @@ namespace CfmUI.Forefront
             // 
             // acquisitionLed
             // 
-            this.acquisitionLed.AlertLevel = ECfmAlertLevel.Unknown;
+            this.acquisitionLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
             resources.ApplyResources(this.acquisitionLed, "acquisitionLed");
             this.acquisitionLed.HideWhenUnknown = false;
             this.acquisitionLed.ImageIndex = -1;
@@ -566,7 +566,7 @@ namespace CfmUI.Forefront
             // 
             // operationModeLed
             // 
-            this.operationModeLed.AlertLevel = ECfmAlertLevel.Unknown;
+            this.operationModeLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
             this.operationModeLed.BackColor = System.Drawing.Color.Transparent;
             this.operationModeLed.HideWhenUnknown = false;
             this.operationModeLed.ImageIndex = 3;

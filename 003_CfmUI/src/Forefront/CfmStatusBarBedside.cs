@@ -302,9 +302,9 @@ namespace CfmUI.Forefront
 			if (alertTab == null && !category.IsEmpty)
 			{
 				// Only show the log if there is a warning or error present, or if a latch is present for clinical:
-				if (category.GetMaxLevel() > ECfmAlertLevel.Information || 
-					(category.AlertCategory == ECfmAlertCategory.Clinical && category.GetMaxLevel() == ECfmAlertLevel.Information &&
-					category.GetMaxLatchLevel() > ECfmAlertLevel.Information))
+				if (category.GetMaxLevel() > ECfmAlertLevel.cfmAlertLevel_Low || 
+					(category.AlertCategory == ECfmAlertCategory.Clinical && category.GetMaxLevel() == ECfmAlertLevel.cfmAlertLevel_Low &&
+					category.GetMaxLatchLevel() > ECfmAlertLevel.cfmAlertLevel_Low))
 				{
 					alertTab = new CfmPopupTabAlertList(stateController, category.AlertCategory, needsSnooseDismiss);
 

@@ -80,7 +80,7 @@ namespace CfmUI.StateMachine {
                                 // The recording alert is raised only when running as a viewer.
                                 studyClient.SetAlert(
                                     new CfmAlertItemOperationMode(
-                                        ECfmAlertLevel.Information,
+                                        ECfmAlertLevel.cfmAlertLevel_Medium,
                                         ECfmOperationModeSubstage.ViewerModeRecording
                                     ));
                             }

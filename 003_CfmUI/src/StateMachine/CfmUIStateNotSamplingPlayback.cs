@@ -25,7 +25,7 @@ namespace CfmUI.StateMachine
                 // the state change after it is skipped.
                 if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
-                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlert,
+                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_None,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
                 }
                 cfmUIStateController.ChangeState(ECfmUIStateTag.NotSamplingNavigation);

@@ -42,7 +42,7 @@ namespace CfmUI.StateMachine
             {
                 if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
-                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information,
+                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_Medium,
                         CfmShared.Data.ECfmOperationModeSubstage.NavigationMode));
                 }
 
@@ -83,7 +83,7 @@ namespace CfmUI.StateMachine
                 {
                     if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                     {
-                        studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information,
+                        studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_Medium,
                             CfmShared.Data.ECfmOperationModeSubstage.NavigationMode));
                     }
                     cfmUIStateController.ChangeState(ECfmUIStateTag.SamplingPlayback);

@@ -55,7 +55,7 @@ namespace CfmUI.StateMachine
                     if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                     {
                         // play back state - user control
-                        studyWrapper.SetAlert(new CfmAlertItemOperationMode(ECfmAlertLevel.Warning, ECfmOperationModeSubstage.PlaybackUser));
+                        studyWrapper.SetAlert(new CfmAlertItemOperationMode(ECfmAlertLevel.cfmAlertLevel_Medium, ECfmOperationModeSubstage.PlaybackUser));
                     }
 
                     // The state changes before the timer starts, so the first tick is handled by
@@ -104,7 +104,7 @@ namespace CfmUI.StateMachine
                 if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
                     // coming out of nav state to Live
-                    studyConnection.SetAlert(new CfmAlertItemOperationMode(ECfmAlertLevel.AllOK, ECfmOperationModeSubstage.Live));
+                    studyConnection.SetAlert(new CfmAlertItemOperationMode(ECfmAlertLevel.cfmAlertLevel_Low, ECfmOperationModeSubstage.Live));
                 }
 
                 // Ordered after the alert, so a server failure leaves the screen in navigation.

@@ -33,7 +33,7 @@ namespace CfmUI.StateMachine
                 if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
                     // user control, play back state
-                    studyConnection.SetAlert(new CfmAlertItemOperationMode(ECfmAlertLevel.Warning, ECfmOperationModeSubstage.PlaybackUser));
+                    studyConnection.SetAlert(new CfmAlertItemOperationMode(ECfmAlertLevel.cfmAlertLevel_Medium, ECfmOperationModeSubstage.PlaybackUser));
                 }
 
                 // Skipped when the alert throws, so the screen stays in playback with the timer
@@ -77,7 +77,7 @@ namespace CfmUI.StateMachine
                 if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
                     // coming out of pB mode to Live
-                    studyConnection.SetAlert(new CfmAlertItemOperationMode(ECfmAlertLevel.AllOK, ECfmOperationModeSubstage.Live));
+                    studyConnection.SetAlert(new CfmAlertItemOperationMode(ECfmAlertLevel.cfmAlertLevel_Low, ECfmOperationModeSubstage.Live));
                 }
 
                 // Unlike navigation, the timer is not restarted here because it is still running

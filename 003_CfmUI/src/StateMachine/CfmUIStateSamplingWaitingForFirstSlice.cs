@@ -55,7 +55,7 @@ namespace CfmUI.StateMachine
                 // let the server know that we're going live
                 if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
-                    studyConnection.SetAlert(new CfmAlertItemOperationMode(ECfmAlertLevel.AllOK, ECfmOperationModeSubstage.Live));
+                    studyConnection.SetAlert(new CfmAlertItemOperationMode(ECfmAlertLevel.cfmAlertLevel_Low, ECfmOperationModeSubstage.Live));
                 }
 
                 // Entered only after the EEG offsets were reset to live data.

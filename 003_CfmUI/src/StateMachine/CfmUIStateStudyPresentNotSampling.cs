@@ -159,7 +159,7 @@ namespace CfmUI.StateMachine
                     // connected to an amplifier.
                     if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                     {
-                        studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information, CfmShared.Data.ECfmOperationModeSubstage.FirstSliceInProgress));
+                        studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_Medium, CfmShared.Data.ECfmOperationModeSubstage.FirstSliceInProgress));
                     }
 
                     // The watchdog flag is reset before entering the first-slice state, so the

@@ -32,7 +32,7 @@ namespace CfmUI.StateMachine
             {
                 // Running out of storage during a session stops the recording and closes the
                 // headbox before the operator is told.
-                if (e.EventPayload.AlertLevel == CfmShared.Data.ECfmAlertLevel.OffSessionError)
+                if (e.EventPayload.AlertLevel == CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_High)
                 {
                     study.StopSampling();
                     study.CloseHeadbox();
@@ -64,7 +64,7 @@ namespace CfmUI.StateMachine
             {
                 if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
-                    studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlert,
+                    studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_None,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
                 }
                 // The app is put in navigation before the dialog opens, so cancelling or an
@@ -84,7 +84,7 @@ namespace CfmUI.StateMachine
                     {
                         if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                         {
-                            studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information,
+                            studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_Medium,
                                 CfmShared.Data.ECfmOperationModeSubstage.FirstSliceInProgress));
                         }
                         cfmUIStateController.ResetRecordingWatchdogFlag();
@@ -171,7 +171,7 @@ namespace CfmUI.StateMachine
                 cfmUIStateController.Data.MainFrameControl.CancelLiveEegLatencyTimer();
                 if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
-                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlert,
+                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_None,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
                 }
                 cfmUIStateController.ChangeState(ECfmUIStateTag.NotSamplingNavigation);
@@ -205,7 +205,7 @@ namespace CfmUI.StateMachine
                     {
                         if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                         {
-                            study.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information,
+                            study.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_Medium,
                                 CfmShared.Data.ECfmOperationModeSubstage.FirstSliceInProgress));
                         }
                         cfmUIStateController.ResetRecordingWatchdogFlag();
