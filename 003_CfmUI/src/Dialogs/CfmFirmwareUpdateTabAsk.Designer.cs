@@ -45,7 +45,6 @@ namespace CfmUI.Dialogs
 			this.okOrCancelButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
 			this.okOrCancelButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
 			resources.ApplyResources(this.okOrCancelButton, "okOrCancelButton");
-			this.okOrCancelButton.Click += new System.EventHandler(this.okOrCancelButton_Click);
 			// 
 			// headerLabel
 			// 

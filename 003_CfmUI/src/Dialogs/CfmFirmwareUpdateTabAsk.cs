@@ -45,7 +45,7 @@ namespace CfmUI.Dialogs
 			FireNextTabSelected("CfmFirmwareUpdateTabDo", this, null);
 		}
 
-		private void okOrCancelButton_Click(object sender, EventArgs e)
+		protected override void OkOrCancelButton_Click(object sender, EventArgs e)
 		{
 			base.OkOrCancelButton_Click(sender, e);
 		}

@@ -80,7 +80,7 @@ namespace CfmUI.Dialogs
 			}
 		}
 
-		private void okOrCancelButton_Click(object sender, EventArgs e)
+		protected override void OkOrCancelButton_Click(object sender, EventArgs e)
 		{
 			FireOkClick(this);
 		}

@@ -36,7 +36,6 @@ namespace CfmUI.Dialogs
             this.okOrCancelButton.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
             this.okOrCancelButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
             this.okOrCancelButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
-            this.okOrCancelButton.Click += new System.EventHandler(this.okOrCancelButton_Click);
             // 
             // headerLabel
             // 

@@ -107,7 +107,7 @@ namespace CfmUI.Dialogs
             soundPlayer.Stop();
         }
 
-        private void okOrCancelButton_Click(object sender, EventArgs e)
+        protected override void OkOrCancelButton_Click(object sender, EventArgs e)
         {
             backgroundWorker.CancelAsync();
         }

@@ -17,6 +17,7 @@ namespace CfmUI.Dialogs
         private readonly CfmUIStateController stateController;
         private readonly Stack<CfmBaseTab> history = new Stack<CfmBaseTab>();
         private CfmBaseTab currentTab;
+        private bool finished;
         private Panel tabPanel;
         private Panel navigationPanel;
         private Button backButton;
@@ -159,9 +160,11 @@ namespace CfmUI.Dialogs
 
         private void Finish(DialogResult result)
         {
-            // A step may ask twice (two handlers on one button); the first answer stands.
-            if (!Visible || IsDisposed)
+            // Only the first answer counts: a step's background work may still report after the
+            // wizard was asked to close.
+            if (finished || IsDisposed)
                 return;
+            finished = true;
             DialogResult = result;
             Close();
         }
