@@ -1,0 +1,317 @@
+// Stand-in for the recording/storage server (it commands the amplifier and isn't rebuilt): the
+// location's storage. A study is a folder Studies/<guid> holding Study.xml (its CfmStudyInfo) and a
+// folder per stream with a file per stream file; the trash is Trash/<guid>, a destination study
+// being written is Incoming/<guid>; snapshots and reports are files under Snapshots/ and Reports/.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.ServiceModel;
+using CfmClient.CfmServerReference;
+using CfmShared.Data;
+using CfmShared.Exceptions;
+
+namespace CfmStorageServer
+{
+    public class CfmStorage
+    {
+        const string STUDY_FILE = "Study.xml";
+        const string FIRMWARE_VERSION = "1.0";
+
+        readonly List<ICfmLocationCallback> locationClients = new List<ICfmLocationCallback>();
+        readonly List<CfmStudyService> studySessions = new List<CfmStudyService>();
+
+        public string Root { get; private set; }
+
+        public CfmStorage(string root)
+        {
+            Root = Path.GetFullPath(root);
+            foreach (string folder in new[] { "Studies", "Trash", "Incoming", "Snapshots", "Reports", "Headbox" })
+                Directory.CreateDirectory(Path.Combine(Root, folder));
+            if (!File.Exists(FirmwareFile)) File.WriteAllText(FirmwareFile, FIRMWARE_VERSION);
+        }
+
+        internal string Folder(string area, Guid guid)
+        {
+            return Path.Combine(Root, area, guid.ToString());
+        }
+
+        string FirmwareFile
+        {
+            get { return Path.Combine(Root, "Headbox", "Firmware.txt"); }
+        }
+
+        #region study files
+
+        internal CfmStudyInfo ReadInfo(string studyFolder)
+        {
+            string file = Path.Combine(studyFolder, STUDY_FILE);
+            if (!File.Exists(file)) return null;
+            CfmStudyInfo info;
+            using (FileStream stream = File.OpenRead(file))
+                info = (CfmStudyInfo)new DataContractSerializer(typeof(CfmStudyInfo)).ReadObject(stream);
+            info.ApproximateStudySizeBytes = Directory.GetFiles(studyFolder, "*", SearchOption.AllDirectories).Sum(f => new FileInfo(f).Length);
+            if (Path.GetFileName(Path.GetDirectoryName(studyFolder)) == "Trash") info.StudyFlags.LifetimeFlag = ECfmStudyFlagLifetime.Trashed;
+            return info;
+        }
+
+        internal void WriteInfo(string studyFolder, CfmStudyInfo info)
+        {
+            Directory.CreateDirectory(studyFolder);
+            using (FileStream stream = File.Create(Path.Combine(studyFolder, STUDY_FILE)))
+                new DataContractSerializer(typeof(CfmStudyInfo)).WriteObject(stream, info);
+        }
+
+        /// <summary>The folder of a stored study (active or trashed), or null.</summary>
+        internal string FindStudy(Guid guid)
+        {
+            foreach (string area in new[] { "Studies", "Trash" })
+                if (File.Exists(Path.Combine(Folder(area, guid), STUDY_FILE))) return Folder(area, guid);
+            return null;
+        }
+
+        CfmStudyInfo[] ReadAll(string area)
+        {
+            return Directory.GetDirectories(Path.Combine(Root, area)).Select(ReadInfo).Where(i => i != null).ToArray();
+        }
+
+        #endregion
+
+        #region location
+
+        public CfmStudyInfo[] GetStudies()
+        {
+            lock (this) return ReadAll("Studies");
+        }
+
+        public CfmStudyInfo GetStudyInfo(Guid guid)
+        {
+            lock (this)
+            {
+                string folder = FindStudy(guid);
+                return folder == null ? null : ReadInfo(folder);
+            }
+        }
+
+        public CfmStudyInfo[] GetArchiveQueue()
+        {
+            return GetStudies().Where(i => InArchiveQueue(i.StudyFlags.ArchiveFlag)).ToArray();
+        }
+
+        internal static bool InArchiveQueue(ECfmStudyFlagArchive flag)
+        {
+            return flag == ECfmStudyFlagArchive.Candidate || flag == ECfmStudyFlagArchive.Archiving
+                || flag == ECfmStudyFlagArchive.ArchivingStarted || flag == ECfmStudyFlagArchive.ArchivingStarted2;
+        }
+
+        public CfmLocationInfo GetLocationInfo()
+        {
+            return new CfmLocationInfo(Root);
+        }
+
+        public long GetFreeSpaceBytes()
+        {
+            DriveInfo drive = DriveInfo.GetDrives().Where(d => Root.StartsWith(d.RootDirectory.FullName))
+                .OrderByDescending(d => d.RootDirectory.FullName.Length).First();
+            return drive.AvailableFreeSpace;
+        }
+
+        public void SendToTrash(Guid guid)
+        {
+            lock (this) MoveStudy(guid, "Studies", "Trash");
+            StudiesListChanged();
+        }
+
+        public void RestoreFromTrash(Guid guid)
+        {
+            lock (this) MoveStudy(guid, "Trash", "Studies");
+            StudiesListChanged();
+        }
+
+        void MoveStudy(Guid guid, string fromArea, string toArea)
+        {
+            if (!Directory.Exists(Folder(fromArea, guid)))
+                throw new FaultException(string.Format("Study {0} is not in {1}.", guid, fromArea));
+            Directory.Move(Folder(fromArea, guid), Folder(toArea, guid));
+        }
+
+        public void DeleteFromTrash(Guid guid)
+        {
+            lock (this)
+            {
+                if (!Directory.Exists(Folder("Trash", guid)))
+                {
+                    string message = string.Format("Study {0} cannot be deleted because it is not in the trash.", guid);
+                    throw new FaultException<CfmExceptionCannotDeleteStudy>(new CfmExceptionCannotDeleteStudy(message), message);
+                }
+                Directory.Delete(Folder("Trash", guid), true);
+            }
+            StudiesListChanged();
+        }
+
+        /// <summary>Sets the archive flag of a stored study and returns its info (null if it isn't stored).</summary>
+        internal CfmStudyInfo SetArchiveFlag(Guid guid, ECfmStudyFlagArchive flag)
+        {
+            CfmStudyInfo info;
+            lock (this)
+            {
+                string folder = FindStudy(guid);
+                info = folder == null ? null : ReadInfo(folder);
+                if (info == null) return null;
+                info.StudyFlags.ArchiveFlag = flag;
+                WriteInfo(folder, info);
+            }
+            StudiesListChanged();
+            return info;
+        }
+
+        public string SaveSnapshot(byte[] serializedImage, string description)
+        {
+            string name = string.Format("Snapshot_{0:yyyyMMdd_HHmmss_fff}.png", DateTime.Now);
+            try
+            {
+                using (MemoryStream stream = new MemoryStream(serializedImage))
+                using (Image image = (Image)new BinaryFormatter().Deserialize(stream))
+                    image.Save(Path.Combine(Root, "Snapshots", name), ImageFormat.Png);
+                File.WriteAllText(Path.Combine(Root, "Snapshots", name + ".txt"), description ?? string.Empty);
+            }
+            catch (Exception ex)
+            {
+                throw new FaultException<CfmExceptionErrorWritingFile>(new CfmExceptionErrorWritingFile(ex.Message), ex.Message);
+            }
+            LocationInfoChanged();
+            return name;
+        }
+
+        public string SaveReportData(DateTime reportTimeStamp, byte[] data, string description, int startIndex, int count, bool newFile, ECfmReportFileType fileType)
+        {
+            string name = string.Format("Report_{0:yyyyMMdd_HHmmss}.{1}", reportTimeStamp, fileType.ToString().ToLowerInvariant());
+            string file = Path.Combine(Root, "Reports", name);
+            try
+            {
+                if (newFile)
+                {
+                    File.WriteAllBytes(file, data);
+                    File.WriteAllText(file + ".txt", description ?? string.Empty);
+                }
+                else
+                    using (FileStream stream = new FileStream(file, FileMode.Append))
+                        stream.Write(data, startIndex, count);
+            }
+            catch (Exception ex)
+            {
+                throw new FaultException<CfmExceptionErrorWritingFile>(new CfmExceptionErrorWritingFile(ex.Message), ex.Message);
+            }
+            LocationInfoChanged();
+            return name;
+        }
+
+        #endregion
+
+        #region callbacks
+
+        internal void AddLocationClient(ICfmLocationCallback client)
+        {
+            lock (locationClients) locationClients.Add(client);
+        }
+
+        internal void RemoveLocationClient(ICfmLocationCallback client)
+        {
+            lock (locationClients) locationClients.Remove(client);
+        }
+
+        /// <summary>Raises studies-list-changed and location-info-changed to every connected location client.</summary>
+        internal void StudiesListChanged()
+        {
+            CfmStudyInfo[] studies = GetStudies();
+            ToLocationClients(c => c.OnStudiesListChanged(studies));
+            LocationInfoChanged();
+        }
+
+        void LocationInfoChanged()
+        {
+            CfmLocationInfo info = GetLocationInfo();
+            ToLocationClients(c => c.OnLocationInfoChanged(info));
+        }
+
+        void ToLocationClients(Action<ICfmLocationCallback> call)
+        {
+            ICfmLocationCallback[] clients;
+            lock (locationClients) clients = locationClients.ToArray();
+            foreach (ICfmLocationCallback client in clients)
+            {
+                try { call(client); }
+                catch { RemoveLocationClient(client); }
+            }
+        }
+
+        internal void AddStudySession(CfmStudyService session)
+        {
+            lock (studySessions) studySessions.Add(session);
+            StudySessionsChanged(session.StudyGuid);
+        }
+
+        internal void RemoveStudySession(CfmStudyService session)
+        {
+            bool removed;
+            lock (studySessions) removed = studySessions.Remove(session);
+            if (removed) StudySessionsChanged(session.StudyGuid);
+        }
+
+        internal CfmStudyService[] StudySessions(Guid guid)
+        {
+            lock (studySessions) return studySessions.Where(s => s.StudyGuid == guid).ToArray();
+        }
+
+        void StudySessionsChanged(Guid guid)
+        {
+            CfmStudyService[] sessions = StudySessions(guid);
+            foreach (CfmStudyService session in sessions)
+                session.Raise(c => c.OnNumberOfExternalConnectionsChanged(sessions.Length - 1));
+        }
+
+        /// <summary>Raises a study callback to every client that opened the study.</summary>
+        internal void ToStudyClients(Guid guid, Action<ICfmStudyCallback> call)
+        {
+            foreach (CfmStudyService session in StudySessions(guid))
+                session.Raise(call);
+        }
+
+        #endregion
+
+        #region headbox (the amplifier this server commands)
+
+        internal bool IsHeadboxConfigured()
+        {
+            return File.Exists(FirmwareFile);
+        }
+
+        internal CfmStudyService HeadboxOwner { get; set; }
+
+        internal bool Sampling { get; set; }
+
+        internal bool IsFirmwareUpdateRequired()
+        {
+            return File.ReadAllText(FirmwareFile).Trim() != FIRMWARE_VERSION;
+        }
+
+        /// <summary>Writes the server's firmware image to the headbox in chunks, reporting each one.</summary>
+        internal void UploadFirmware(Action<int, int> progress)
+        {
+            byte[] image = new byte[64 * 1024];
+            using (FileStream stream = File.Create(Path.Combine(Root, "Headbox", "Firmware.bin")))
+                for (int written = 0; written < image.Length; written += 4096)
+                {
+                    stream.Write(image, written, 4096);
+                    progress(image.Length, written + 4096);
+                }
+            File.WriteAllText(FirmwareFile, FIRMWARE_VERSION);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,440 @@
+// Stand-in for the recording/storage server (it commands the amplifier and isn't rebuilt): one study
+// session of ICfmStudy (a created, opened, source or destination study), answered from the study's
+// folder, with the headbox (amplifier) operations the session commands.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using CfmClient.CfmServerReference;
+using CfmShared.Data;
+using CfmShared.Exceptions;
+
+namespace CfmStorageServer
+{
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    class CfmStudyService : ICfmStudy, IDisposable
+    {
+        readonly CfmStorage storage = CfmStorageServiceHost.Current;
+        ICfmStudyCallback callback;
+        string folder;
+        bool readOnly;
+        bool destination;
+        ECfmStudyAccessLevel? sourceAccess;
+
+        internal Guid StudyGuid { get; private set; }
+        internal ECfmStudyDataSubscriptionType Subscription { get; private set; }
+
+        #region opening and closing
+
+        public CfmStudyInfo CreateStudy(CfmStudyInfo studyInformation)
+        {
+            Guid guid = studyInformation.Guid == Guid.Empty ? Guid.NewGuid() : studyInformation.Guid;
+            lock (storage)
+            {
+                if (storage.FindStudy(guid) != null)
+                    throw new FaultException(string.Format("Study {0} already exists.", guid));
+                studyInformation.Guid = guid;
+                if (studyInformation.StudyFlags == null) studyInformation.StudyFlags = new CfmStudyFlags();
+                if (studyInformation.StudyOrigin == ECfmStudyOrigin.Recorded)
+                    studyInformation.StudyFlags.LifetimeFlag = ECfmStudyFlagLifetime.Session;
+                storage.WriteInfo(storage.Folder("Studies", guid), studyInformation);
+            }
+            Open(guid, storage.Folder("Studies", guid), false);
+            storage.StudiesListChanged();
+            return GetStudyInfo();
+        }
+
+        public CfmStudyInfo OpenStudy(Guid studyToOpen, ECfmStudyDataSubscriptionType subscriptionTypes)
+        {
+            Subscription = subscriptionTypes;
+            Open(studyToOpen, FindActiveStudy(studyToOpen), false);
+            return GetStudyInfo();
+        }
+
+        public CfmStudyInfo OpenSourceStudy(Guid studyToOpen, ECfmStudyAccessLevel access)
+        {
+            string studyFolder = FindActiveStudy(studyToOpen);
+            if (access == ECfmStudyAccessLevel.ARCHIVING && storage.StudySessions(studyToOpen).Any(s => s.sourceAccess == access))
+                throw AccessDenied(string.Format("Study {0} is already being archived.", studyToOpen));
+            sourceAccess = access;
+            Open(studyToOpen, studyFolder, true);
+            if (access == ECfmStudyAccessLevel.ARCHIVING) storage.SetArchiveFlag(studyToOpen, ECfmStudyFlagArchive.Archiving);
+            return GetStudyInfo();
+        }
+
+        public CfmStudyInfo CreateDestinationStudy(CfmStudyInfo original, ECfmStudyOrigin destinationOrigin, bool isAsIs, bool deidentify)
+        {
+            CfmStudyInfo info = original.Copy(true, destinationOrigin, false);
+            if (destinationOrigin == ECfmStudyOrigin.COPY && !isAsIs) info.Guid = Guid.NewGuid();
+            info.StudyFlags = new CfmStudyFlags();
+            lock (storage)
+            {
+                if (storage.FindStudy(info.Guid) != null)
+                {
+                    string message = string.Format("Study {0} already exists at this location.", info.Guid);
+                    throw new FaultException<CfmExceptionCannotOverrideExistingStudy>(new CfmExceptionCannotOverrideExistingStudy(message), message);
+                }
+                string incoming = storage.Folder("Incoming", info.Guid);
+                try
+                {
+                    if (Directory.Exists(incoming)) Directory.Delete(incoming, true);
+                    storage.WriteInfo(incoming, info);
+                }
+                catch (IOException ex)
+                {
+                    throw new FaultException<CfmExceptionErrorWritingFile>(new CfmExceptionErrorWritingFile(ex.Message), ex.Message);
+                }
+                callback = OperationContext.Current.GetCallbackChannel<ICfmStudyCallback>();
+                StudyGuid = info.Guid;
+                folder = incoming;
+                destination = true;
+            }
+            return GetStudyInfo();
+        }
+
+        string FindActiveStudy(Guid guid)
+        {
+            string studyFolder = storage.Folder("Studies", guid);
+            if (storage.ReadInfo(studyFolder) == null)
+                throw AccessDenied(string.Format("Study {0} was not found at this location.", guid));
+            return studyFolder;
+        }
+
+        static FaultException AccessDenied(string message)
+        {
+            return new FaultException<CfmExceptionSuccessiveAccessDenied>(new CfmExceptionSuccessiveAccessDenied(message), message);
+        }
+
+        void Open(Guid guid, string studyFolder, bool isReadOnly)
+        {
+            callback = OperationContext.Current.GetCallbackChannel<ICfmStudyCallback>();
+            StudyGuid = guid;
+            folder = studyFolder;
+            readOnly = isReadOnly;
+            storage.AddStudySession(this);
+        }
+
+        public void CloseStudy()
+        {
+            Dispose();
+        }
+
+        public void CloseSourceStudy(bool setArchivingFlag)
+        {
+            if (sourceAccess == ECfmStudyAccessLevel.ARCHIVING)
+                storage.SetArchiveFlag(StudyGuid, setArchivingFlag ? ECfmStudyFlagArchive.eArchived : ECfmStudyFlagArchive.Candidate);
+            Dispose();
+        }
+
+        public void CloseDestinationStudy(bool operationSucceeded)
+        {
+            lock (storage)
+            {
+                if (operationSucceeded)
+                    Directory.Move(folder, storage.Folder("Studies", StudyGuid));
+                else
+                    Directory.Delete(folder, true);
+            }
+            if (operationSucceeded) storage.StudiesListChanged();
+        }
+
+        public CfmStudyInfo MarkSourceArchivingStarted(CfmStudyInfo destinationArchive)
+        {
+            return storage.SetArchiveFlag(StudyGuid, ECfmStudyFlagArchive.ArchivingStarted);
+        }
+
+        /// <summary>Ends the session: releases the headbox and leaves the study's clients.</summary>
+        public void Dispose()
+        {
+            if (storage.HeadboxOwner == this) CloseHeadbox();
+            storage.RemoveStudySession(this);
+        }
+
+        /// <summary>Calls this session's client back; a client that has gone leaves the study.</summary>
+        internal void Raise(Action<ICfmStudyCallback> call)
+        {
+            try { call(callback); }
+            catch { storage.RemoveStudySession(this); }
+        }
+
+        #endregion
+
+        #region session and headbox
+
+        public int GetNumberOfExternalConnections()
+        {
+            return storage.StudySessions(StudyGuid).Length - 1;
+        }
+
+        public DateTime GetServerTime()
+        {
+            return DateTime.Now;
+        }
+
+        public bool IsHeadboxConfigured()
+        {
+            return storage.IsHeadboxConfigured();
+        }
+
+        public bool OpenHeadbox()
+        {
+            lock (storage)
+            {
+                if (storage.HeadboxOwner != null && storage.HeadboxOwner != this)
+                    throw AccessDenied("The headbox is used by another session.");
+                storage.HeadboxOwner = this;
+            }
+            return true;
+        }
+
+        public bool IsFirmwareUpdateRequired()
+        {
+            return storage.IsFirmwareUpdateRequired();
+        }
+
+        public void UploadFirmware()
+        {
+            int total = 0;
+            storage.UploadFirmware((size, written) => { total = size; Raise(c => c.OnFirmwareUploadEvent(size, written, true, false)); });
+            Raise(c => c.OnFirmwareUploadEvent(total, total, true, true));
+        }
+
+        public void HeadboxCheck()
+        {
+            bool ok = storage.HeadboxOwner == this && !storage.IsFirmwareUpdateRequired();
+            Raise(c => c.OnHeadboxCheckEvent(ok, false));
+            Raise(c => c.OnHeadboxCheckEvent(ok, true));
+        }
+
+        public void StartSampling(byte savedConfigurationId, string dataPathConfiguration)
+        {
+            if (storage.HeadboxOwner != this)
+                throw new FaultException("The headbox has not been opened by this session.");
+            storage.Sampling = true;
+            storage.ToStudyClients(StudyGuid, c => c.OnSamplingStarted(savedConfigurationId, dataPathConfiguration));
+        }
+
+        public void StopSampling()
+        {
+            if (storage.HeadboxOwner != this || !storage.Sampling) return;
+            storage.Sampling = false;
+            storage.ToStudyClients(StudyGuid, c => c.OnSamplingStopped());
+        }
+
+        public void CloseHeadbox()
+        {
+            StopSampling();
+            if (storage.HeadboxOwner == this) storage.HeadboxOwner = null;
+        }
+
+        #endregion
+
+        #region study data
+
+        public CfmStudyInfo GetStudyInfo()
+        {
+            lock (storage) return storage.ReadInfo(folder);
+        }
+
+        public CfmStudyInfo UpdateStudyInfo(CfmStudyInfo updatedInfo)
+        {
+            CheckWritable();
+            lock (storage)
+            {
+                CfmStudyInfo stored = storage.ReadInfo(folder);
+                updatedInfo.Guid = stored.Guid;
+                updatedInfo.StudyOrigin = stored.StudyOrigin;
+                updatedInfo.StudyFlags = stored.StudyFlags;
+                storage.WriteInfo(folder, updatedInfo);
+            }
+            CfmStudyInfo info = GetStudyInfo();
+            storage.ToStudyClients(StudyGuid, c => c.OnStudyInfoChanged(info));
+            storage.StudiesListChanged();
+            return info;
+        }
+
+        void CheckWritable()
+        {
+            if (readOnly)
+            {
+                string message = string.Format("Study {0} is opened read-only.", StudyGuid);
+                throw new FaultException<CfmExceptionReadonlyAccessError>(new CfmExceptionReadonlyAccessError(message), message);
+            }
+        }
+
+        string StreamFolder(string streamId)
+        {
+            return Path.Combine(folder, Path.GetFileName(streamId));
+        }
+
+        /// <summary>A stream file is named by the last part of its FullFilePath, in the stream's folder.</summary>
+        string StreamFile(string streamId, CfmDataStreamFileInfo fileInfo)
+        {
+            return Path.Combine(StreamFolder(streamId), fileInfo.FullFilePath.Split('/', '\\').Last());
+        }
+
+        /// <summary>
+        /// Streams and their files: filter null gives every stream with its files, an empty filter the
+        /// stream list alone, otherwise the named streams with their files (changed since startFromTime).
+        /// </summary>
+        public CfmStudyContent GetStudyContent(string[] streamFilter, DateTime startFromTime)
+        {
+            lock (storage)
+            {
+                string[] streamIds = streamFilter != null && streamFilter.Length > 0 ? streamFilter
+                    : Directory.GetDirectories(folder).Select(Path.GetFileName).OrderBy(s => s).ToArray();
+                return new CfmStudyContent(streamIds.Select(id => new CfmDataStreamContentItemInfo
+                {
+                    StreamId = id,
+                    StreamFiles = streamFilter != null && streamFilter.Length == 0 ? new CfmDataStreamFileInfo[0] : StreamFiles(id, startFromTime)
+                }).ToArray());
+            }
+        }
+
+        CfmDataStreamFileInfo[] StreamFiles(string streamId, DateTime startFromTime)
+        {
+            if (!Directory.Exists(StreamFolder(streamId))) return new CfmDataStreamFileInfo[0];
+            return Directory.GetFiles(StreamFolder(streamId)).OrderBy(f => f)
+                .Where(f => startFromTime == DateTime.MinValue || File.GetLastWriteTime(f) >= startFromTime)
+                .Select(f => new CfmDataStreamFileInfo { FullFilePath = f }).ToArray();
+        }
+
+        /// <summary>Each stream file holds one data frame (DataContract).</summary>
+        static CfmDataFrame ReadFrame(string file)
+        {
+            try
+            {
+                using (FileStream stream = File.OpenRead(file))
+                    return (CfmDataFrame)new DataContractSerializer(typeof(CfmDataFrame)).ReadObject(stream);
+            }
+            catch (SerializationException)
+            {
+                return null;
+            }
+        }
+
+        static void WriteFrame(string file, CfmDataFrame frame)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            using (FileStream stream = File.Create(file))
+                new DataContractSerializer(typeof(CfmDataFrame)).WriteObject(stream, frame);
+        }
+
+        public CfmDataFrame[] GetStudyDataForTimeFrame(string streamId, CfmTimeInterval streamTimeFrame)
+        {
+            lock (storage)
+                return StreamFiles(streamId, DateTime.MinValue).Select(f => ReadFrame(f.FullFilePath))
+                    .Where(f => f != null && f.FrameTime >= streamTimeFrame.Start && f.FrameTime <= streamTimeFrame.Start + streamTimeFrame.Period)
+                    .OrderBy(f => f.FrameTime).ToArray();
+        }
+
+        public CfmDataFrame GetStudyDataForFile(string streamId, CfmDataStreamFileInfo fileInfo)
+        {
+            lock (storage) return ReadFrame(StreamFile(streamId, fileInfo));
+        }
+
+        public byte[] ReadFile(string streamId, CfmDataStreamFileInfo fileInfo)
+        {
+            try
+            {
+                lock (storage) return File.ReadAllBytes(StreamFile(streamId, fileInfo));
+            }
+            catch (IOException ex)
+            {
+                throw new FaultException<CfmExceptionErrorReadingFile>(new CfmExceptionErrorReadingFile(ex.Message), ex.Message);
+            }
+        }
+
+        public void WriteFile(string streamId, CfmDataStreamFileInfo fileInfo, byte[] fileContent)
+        {
+            try
+            {
+                lock (storage)
+                {
+                    Directory.CreateDirectory(StreamFolder(streamId));
+                    File.WriteAllBytes(StreamFile(streamId, fileInfo), fileContent);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new FaultException<CfmExceptionErrorWritingFile>(new CfmExceptionErrorWritingFile(ex.Message), ex.Message);
+            }
+        }
+
+        public bool StreamExists(string streamId)
+        {
+            lock (storage) return Directory.Exists(StreamFolder(streamId)) && Directory.GetFiles(StreamFolder(streamId)).Length > 0;
+        }
+
+        /// <summary>A discrete item is the file of its frame, named by the frame's time, in each stream the frame holds.</summary>
+        string[] DiscreteItemFiles(CfmDataFrame container)
+        {
+            return container.StreamIds.Select(id => Path.Combine(StreamFolder(id), container.FrameTime.Ticks + ".xml")).ToArray();
+        }
+
+        public void CreateDiscreteStreamItems(CfmDataFrame container)
+        {
+            CheckWritable();
+            lock (storage)
+                foreach (string file in DiscreteItemFiles(container)) WriteFrame(file, container);
+            storage.ToStudyClients(StudyGuid, c => c.OnDiscreteStreamElementCreated(container));
+        }
+
+        public void UpdateDiscreteStreamItems(CfmDataFrame container)
+        {
+            CheckWritable();
+            lock (storage)
+                foreach (string file in DiscreteItemFiles(container)) WriteFrame(file, container);
+            storage.ToStudyClients(StudyGuid, c => c.OnDiscreteStreamElementChanged(container));
+        }
+
+        public void DeleteDiscreteStreamItems(CfmDataFrame container)
+        {
+            CheckWritable();
+            lock (storage)
+                foreach (string file in DiscreteItemFiles(container)) File.Delete(file);
+            storage.ToStudyClients(StudyGuid, c => c.OnDiscreteStreamElementDeleted(container));
+        }
+
+        #endregion
+
+        #region alerts
+
+        string AlertsFile
+        {
+            get { return Path.Combine(folder, "Alerts.xml"); }
+        }
+
+        public CfmAlertItem[] GetAlerts()
+        {
+            lock (storage)
+            {
+                if (!File.Exists(AlertsFile)) return new CfmAlertItem[0];
+                using (FileStream stream = File.OpenRead(AlertsFile))
+                    return (CfmAlertItem[])new DataContractSerializer(typeof(CfmAlertItem[])).ReadObject(stream);
+            }
+        }
+
+        public void ClearAlerts()
+        {
+            lock (storage) File.Delete(AlertsFile);
+        }
+
+        /// <summary>An alert replaces the study's alert of the same kind.</summary>
+        public void SetAlert(CfmAlertItem alert)
+        {
+            lock (storage)
+            {
+                List<CfmAlertItem> alerts = GetAlerts().Where(a => a.GetType() != alert.GetType()).ToList();
+                alerts.Add(alert);
+                using (FileStream stream = File.Create(AlertsFile))
+                    new DataContractSerializer(typeof(CfmAlertItem[])).WriteObject(stream, alerts.ToArray());
+            }
+            storage.ToStudyClients(StudyGuid, c => c.OnAlertChanged(alert));
+        }
+
+        #endregion
+    }
+}
