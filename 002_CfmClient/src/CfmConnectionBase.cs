@@ -64,7 +64,8 @@ namespace CfmClient
             InstanceContext context = new InstanceContext(callbackHandler);
 
             client = InstantiateClient(context, endpointAddress);
-			client.Open();
+			try { client.Open(); }
+			catch { client = null; throw; }
 		}
 
 		protected virtual bool TryToConnect(ManualResetEvent stopConnecting, TimeSpan timeout, string addresAndPort, CallbackImplementation callbackHandler)
@@ -102,6 +103,9 @@ namespace CfmClient
 		{
             Client currentClient = client;
             client = null;
+			if (currentClient == null) return;
+			// Mono's duplex client never finishes Close (it waits for a handle nothing sets): abort it there.
+			if (currentClient.State == CommunicationState.Opened && Type.GetType("Mono.Runtime") != null) currentClient.Abort ();
 			if (currentClient.State == CommunicationState.Opened) currentClient.Close ();
             callbackHandler = default(CallbackImplementation);
 		}

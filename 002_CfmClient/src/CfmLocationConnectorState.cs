@@ -149,6 +149,8 @@ namespace CfmClient
             {
                 LogManager.GetCurrentClassLogger().Error ("Couldn't deinitialize location connector <<{0}>>", ex.Message);
             }
+            // Mono's duplex client never finishes Close (it waits for a handle nothing sets): abort it there.
+            if (locationClient.State == CommunicationState.Opened && Type.GetType("Mono.Runtime") != null) locationClient.Abort();
             if (locationClient.State == CommunicationState.Opened)
             { 
                 locationClient.Close(); 

@@ -77,6 +77,7 @@ namespace CfmClient
 
         public new void Disconnect()
         {
+            if (!IsConnected) return;
             if (base.client.State == CommunicationState.Opened)
             {
                 base.client.Deinitialize();

@@ -23,7 +23,7 @@ namespace CfmStorageServer
         const string FIRMWARE_VERSION = "1.0";
 
         readonly List<ICfmLocationCallback> locationClients = new List<ICfmLocationCallback>();
-        readonly List<CfmStudyService> studySessions = new List<CfmStudyService>();
+        readonly List<CfmStorageService> studySessions = new List<CfmStorageService>();
 
         public string Root { get; private set; }
 
@@ -249,35 +249,35 @@ namespace CfmStorageServer
             }
         }
 
-        internal void AddStudySession(CfmStudyService session)
+        internal void AddStudySession(CfmStorageService session)
         {
             lock (studySessions) studySessions.Add(session);
             StudySessionsChanged(session.StudyGuid);
         }
 
-        internal void RemoveStudySession(CfmStudyService session)
+        internal void RemoveStudySession(CfmStorageService session)
         {
             bool removed;
             lock (studySessions) removed = studySessions.Remove(session);
             if (removed) StudySessionsChanged(session.StudyGuid);
         }
 
-        internal CfmStudyService[] StudySessions(Guid guid)
+        internal CfmStorageService[] StudySessions(Guid guid)
         {
             lock (studySessions) return studySessions.Where(s => s.StudyGuid == guid).ToArray();
         }
 
         void StudySessionsChanged(Guid guid)
         {
-            CfmStudyService[] sessions = StudySessions(guid);
-            foreach (CfmStudyService session in sessions)
+            CfmStorageService[] sessions = StudySessions(guid);
+            foreach (CfmStorageService session in sessions)
                 session.Raise(c => c.OnNumberOfExternalConnectionsChanged(sessions.Length - 1));
         }
 
         /// <summary>Raises a study callback to every client that opened the study.</summary>
         internal void ToStudyClients(Guid guid, Action<ICfmStudyCallback> call)
         {
-            foreach (CfmStudyService session in StudySessions(guid))
+            foreach (CfmStorageService session in StudySessions(guid))
                 session.Raise(call);
         }
 
@@ -290,7 +290,7 @@ namespace CfmStorageServer
             return File.Exists(FirmwareFile);
         }
 
-        internal CfmStudyService HeadboxOwner { get; set; }
+        internal CfmStorageService HeadboxOwner { get; set; }
 
         internal bool Sampling { get; set; }
 

@@ -33,8 +33,7 @@ namespace CfmStorageServer
     /// </summary>
     public class CfmStorageServerHost : IDisposable
     {
-        readonly ServiceHost locationHost;
-        readonly ServiceHost studyHost;
+        readonly ServiceHost host;
 
         public CfmStorage Storage { get; private set; }
 
@@ -42,28 +41,29 @@ namespace CfmStorageServer
         {
             Storage = new CfmStorage(dataFolder);
             string address = string.Format("net.tcp://127.0.0.1:{0}/CfmStorageServer/", port);
-            locationHost = Open(typeof(CfmLocationService), typeof(ICfmLocation), address + "ICfmLocation", int.MaxValue);
-            studyHost = Open(typeof(CfmStudyService), typeof(ICfmStudy), address + "ICfmStudy", 1048576);
+            host = new CfmStorageServiceHost(Storage, typeof(CfmStorageService));
+            // Both endpoints share one binding object, so that Mono serves them from one listener.
+            NetTcpBinding binding = CreateBinding();
+            AddEndpoint(typeof(ICfmLocation), binding, address + "ICfmLocation", int.MaxValue);
+            AddEndpoint(typeof(ICfmStudy), binding, address + "ICfmStudy", 1048576);
+            host.Open();
         }
 
-        ServiceHost Open(Type service, Type contract, string address, int maxItemsInObjectGraph)
+        void AddEndpoint(Type contract, NetTcpBinding binding, string address, int maxItemsInObjectGraph)
         {
-            ServiceHost host = new CfmStorageServiceHost(Storage, service);
-            ServiceEndpoint endpoint = host.AddServiceEndpoint(contract, CreateBinding(), address);
+            ServiceEndpoint endpoint = host.AddServiceEndpoint(contract, binding, address);
             foreach (OperationDescription operation in endpoint.Contract.Operations)
             {
                 DataContractSerializerOperationBehavior behavior = operation.Behaviors.Find<DataContractSerializerOperationBehavior>();
                 if (behavior != null) behavior.MaxItemsInObjectGraph = maxItemsInObjectGraph;
             }
-            host.Open();
-            return host;
         }
 
         /// <summary>The client's binding (CfmConnectionBase.CreateBinding) with its quotas.</summary>
         static NetTcpBinding CreateBinding()
         {
             NetTcpBinding binding = new NetTcpBinding(SecurityMode.None, true);
-            binding.ReliableSession.InactivityTimeout = TimeSpan.MaxValue;
+            if (binding.ReliableSession != null) binding.ReliableSession.InactivityTimeout = TimeSpan.MaxValue;
             binding.ReceiveTimeout = TimeSpan.MaxValue;
             binding.MaxBufferPoolSize = 1024 * 1024 * 100;
             binding.MaxBufferSize = 10485760;
@@ -76,11 +76,8 @@ namespace CfmStorageServer
 
         public void Dispose()
         {
-            foreach (ServiceHost host in new[] { studyHost, locationHost })
-            {
-                try { host.Close(TimeSpan.FromSeconds(2)); }
-                catch { host.Abort(); }
-            }
+            try { host.Close(TimeSpan.FromSeconds(2)); }
+            catch { host.Abort(); }
         }
     }
 

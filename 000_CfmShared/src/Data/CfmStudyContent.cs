@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace CfmShared.Data
@@ -33,6 +34,8 @@ namespace CfmShared.Data
     [DataContract]
     public class CfmDataStreamFileInfo
     {
+        [DataMember]
+        public string FullFilePath { get; set; }
     }
 
     /// <summary>
@@ -41,5 +44,10 @@ namespace CfmShared.Data
     [DataContract]
     public class CfmTimeInterval
     {
+        [DataMember]
+        public DateTime Start { get; set; }
+
+        [DataMember]
+        public TimeSpan Period { get; set; }
     }
 }

@@ -1,5 +1,6 @@
-// Stand-in for the recording/storage server (it commands the amplifier and isn't rebuilt): one
-// location session of ICfmLocation, answered from the location's storage.
+// Stand-in for the recording/storage server (it commands the amplifier and isn't rebuilt): the
+// service behind both endpoints (Mono lets one port carry them only from one service host); a
+// session is either a location session of ICfmLocation (this file) or a study session of ICfmStudy.
 using System;
 using System.ServiceModel;
 using CfmClient.CfmServerReference;
@@ -8,15 +9,15 @@ using CfmShared.Data;
 namespace CfmStorageServer
 {
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, ConcurrencyMode = ConcurrencyMode.Multiple)]
-    class CfmLocationService : ICfmLocation, IDisposable
+    partial class CfmStorageService : ICfmLocation, ICfmStudy, IDisposable
     {
         readonly CfmStorage storage = CfmStorageServiceHost.Current;
-        ICfmLocationCallback callback;
+        ICfmLocationCallback locationCallback;
 
         public void Initialize()
         {
-            callback = OperationContext.Current.GetCallbackChannel<ICfmLocationCallback>();
-            storage.AddLocationClient(callback);
+            locationCallback = OperationContext.Current.GetCallbackChannel<ICfmLocationCallback>();
+            storage.AddLocationClient(locationCallback);
         }
 
         public void Deinitialize()
@@ -24,9 +25,12 @@ namespace CfmStorageServer
             Dispose();
         }
 
+        /// <summary>Ends the session: a location client leaves; a study client releases the headbox and leaves the study.</summary>
         public void Dispose()
         {
-            if (callback != null) storage.RemoveLocationClient(callback);
+            if (locationCallback != null) storage.RemoveLocationClient(locationCallback);
+            if (storage.HeadboxOwner == this) CloseHeadbox();
+            storage.RemoveStudySession(this);
         }
 
         public ECfmLocationMediumState GetMediumState()

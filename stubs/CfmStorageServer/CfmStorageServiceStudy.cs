@@ -1,4 +1,4 @@
-// Stand-in for the recording/storage server (it commands the amplifier and isn't rebuilt): one study
+// Stand-in for the recording/storage server (it commands the amplifier and isn't rebuilt): a study
 // session of ICfmStudy (a created, opened, source or destination study), answered from the study's
 // folder, with the headbox (amplifier) operations the session commands.
 using System;
@@ -7,17 +7,17 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.ServiceModel;
+using System.Xml;
+using System.Xml.Linq;
 using CfmClient.CfmServerReference;
 using CfmShared.Data;
 using CfmShared.Exceptions;
 
 namespace CfmStorageServer
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, ConcurrencyMode = ConcurrencyMode.Multiple)]
-    class CfmStudyService : ICfmStudy, IDisposable
+    partial class CfmStorageService
     {
-        readonly CfmStorage storage = CfmStorageServiceHost.Current;
-        ICfmStudyCallback callback;
+        ICfmStudyCallback studyCallback;
         string folder;
         bool readOnly;
         bool destination;
@@ -86,7 +86,7 @@ namespace CfmStorageServer
                 {
                     throw new FaultException<CfmExceptionErrorWritingFile>(new CfmExceptionErrorWritingFile(ex.Message), ex.Message);
                 }
-                callback = OperationContext.Current.GetCallbackChannel<ICfmStudyCallback>();
+                studyCallback = OperationContext.Current.GetCallbackChannel<ICfmStudyCallback>();
                 StudyGuid = info.Guid;
                 folder = incoming;
                 destination = true;
@@ -109,7 +109,7 @@ namespace CfmStorageServer
 
         void Open(Guid guid, string studyFolder, bool isReadOnly)
         {
-            callback = OperationContext.Current.GetCallbackChannel<ICfmStudyCallback>();
+            studyCallback = OperationContext.Current.GetCallbackChannel<ICfmStudyCallback>();
             StudyGuid = guid;
             folder = studyFolder;
             readOnly = isReadOnly;
@@ -145,17 +145,10 @@ namespace CfmStorageServer
             return storage.SetArchiveFlag(StudyGuid, ECfmStudyFlagArchive.ArchivingStarted);
         }
 
-        /// <summary>Ends the session: releases the headbox and leaves the study's clients.</summary>
-        public void Dispose()
-        {
-            if (storage.HeadboxOwner == this) CloseHeadbox();
-            storage.RemoveStudySession(this);
-        }
-
         /// <summary>Calls this session's client back; a client that has gone leaves the study.</summary>
         internal void Raise(Action<ICfmStudyCallback> call)
         {
-            try { call(callback); }
+            try { call(studyCallback); }
             catch { storage.RemoveStudySession(this); }
         }
 
@@ -368,10 +361,17 @@ namespace CfmStorageServer
             lock (storage) return Directory.Exists(StreamFolder(streamId)) && Directory.GetFiles(StreamFolder(streamId)).Length > 0;
         }
 
-        /// <summary>A discrete item is the file of its frame, named by the frame's time, in each stream the frame holds.</summary>
+        /// <summary>
+        /// A discrete item is the file of its frame, named by the frame's time, in each stream the frame
+        /// holds (the StreamId values of the frame's stored form).
+        /// </summary>
         string[] DiscreteItemFiles(CfmDataFrame container)
         {
-            return container.StreamIds.Select(id => Path.Combine(StreamFolder(id), container.FrameTime.Ticks + ".xml")).ToArray();
+            XDocument stored = new XDocument();
+            using (XmlWriter writer = stored.CreateWriter())
+                new DataContractSerializer(typeof(CfmDataFrame)).WriteObject(writer, container);
+            return stored.Descendants().Where(e => e.Name.LocalName == "StreamId").Select(e => e.Value).Distinct()
+                .Select(id => Path.Combine(StreamFolder(id), container.FrameTime.Ticks + ".xml")).ToArray();
         }
 
         public void CreateDiscreteStreamItems(CfmDataFrame container)
