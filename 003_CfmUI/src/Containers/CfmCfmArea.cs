@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CfmUI.Graphs;
-using CfmUI.Graphs.Base;
-using CfmUI.Graphs.Axes;
-using CfmUI.Helpers;
 using CfmUI.DataModel;
 using CfmShared.Helpers;
 using CfmUI.StateMachine;
@@ -13,8 +10,7 @@ using CfmShared.Streams;
 using CfmShared.Data;
 
 using NLog;
-using XLTEK.Win32.WinApi;
-using XLTEK.Utilities.Histogram;
+using RENTAVIA.Utilities.Histogram;
 
 namespace CfmUI.Containers
 {

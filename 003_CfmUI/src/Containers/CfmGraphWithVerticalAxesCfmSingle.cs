@@ -7,10 +7,9 @@ using System.Windows.Forms;
 
 using CfmUI.StateMachine;
 using CfmUI.Graphs;
-using CfmUI.Graphs.Effects;
 
 using NLog;
-using XLTEK.Utilities.Histogram;
+using RENTAVIA.Utilities.Histogram;
 
 namespace CfmUI.Containers
 {

@@ -1,9 +1,8 @@
-using CfmShared.Logging;
 using NLog;
 
 namespace CfmUI.CustomControls
 {
-	using NatusUIControls.CommonControls;
+	using ZalrorioUIControls.CommonControls;
 
 	/// <summary>
 	/// Flat vertical scroll bar; this subclass adds only a class logger.

@@ -7,26 +7,13 @@ using System.Windows.Forms;
 
 using NLog;
 
-using RENTAVIA.IO;
 using RENTAVIA.Utilities;
-using RENTAVIA.Archiving;
 using RENTAVIA.WinForms;
-using RENTAVIA.Devices;
-using RENTAVIA.EEG.Messaging;
-using RENTAVIA.EEG.Configuration;
-using RENTAVIA.EEG.Redaction;
 
 using CfmUI.Containers;
-using CfmUI.Services;
 using CfmUI.Properties;
-using CfmUI.Configuration;
 using CfmUI.CustomControls;
-using CfmUI.PatientRecord;
-using CfmUI.ExtensionMethods;
 
-using UtilitiesNucore = Tei.Utilities;
-using RENTAVIA.WinForms.Controls;
-using CfmUI.Utilities;
 #endregion
 
 namespace CfmUI.Dialogs

@@ -2,8 +2,8 @@ using System;
 using System.Windows.Forms;
 using CfmShared.Helpers;
 using CfmUI.StateMachine;
-using XLTEK.Win32.GraphicsHelpers;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 
 namespace CfmUI.Dialogs
 {
