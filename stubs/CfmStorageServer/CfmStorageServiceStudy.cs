@@ -7,8 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using System.Xml;
-using System.Xml.Linq;
 using CfmClient.CfmServerReference;
 using CfmShared.Data;
 using CfmShared.Exceptions;
@@ -362,23 +360,26 @@ namespace CfmStorageServer
         }
 
         /// <summary>
-        /// A discrete item is the file of its frame, named by the frame's time, in each stream the frame
-        /// holds (the StreamId values of the frame's stored form).
+        /// A discrete item is a file named by the frame's time in its stream's folder, holding a frame
+        /// with that stream's buffer; the files of every stream of the container.
         /// </summary>
-        string[] DiscreteItemFiles(CfmDataFrame container)
+        Dictionary<string, CfmDataFrame> DiscreteItemFiles(CfmDataFrame container)
         {
-            XDocument stored = new XDocument();
-            using (XmlWriter writer = stored.CreateWriter())
-                new DataContractSerializer(typeof(CfmDataFrame)).WriteObject(writer, container);
-            return stored.Descendants().Where(e => e.Name.LocalName == "StreamId").Select(e => e.Value).Distinct()
-                .Select(id => Path.Combine(StreamFolder(id), container.FrameTime.Ticks + ".xml")).ToArray();
+            Dictionary<string, CfmDataFrame> files = new Dictionary<string, CfmDataFrame>();
+            foreach (CfmStream stream in container)
+            {
+                CfmDataFrame item = new CfmDataFrame(container.FrameTime);
+                item.AddStreamBuffer(stream);
+                files[Path.Combine(StreamFolder(stream.StreamId), container.FrameTime.Ticks + ".xml")] = item;
+            }
+            return files;
         }
 
         public void CreateDiscreteStreamItems(CfmDataFrame container)
         {
             CheckWritable();
             lock (storage)
-                foreach (string file in DiscreteItemFiles(container)) WriteFrame(file, container);
+                foreach (KeyValuePair<string, CfmDataFrame> file in DiscreteItemFiles(container)) WriteFrame(file.Key, file.Value);
             storage.ToStudyClients(StudyGuid, c => c.OnDiscreteStreamElementCreated(container));
         }
 
@@ -386,7 +387,7 @@ namespace CfmStorageServer
         {
             CheckWritable();
             lock (storage)
-                foreach (string file in DiscreteItemFiles(container)) WriteFrame(file, container);
+                foreach (KeyValuePair<string, CfmDataFrame> file in DiscreteItemFiles(container)) WriteFrame(file.Key, file.Value);
             storage.ToStudyClients(StudyGuid, c => c.OnDiscreteStreamElementChanged(container));
         }
 
@@ -394,7 +395,7 @@ namespace CfmStorageServer
         {
             CheckWritable();
             lock (storage)
-                foreach (string file in DiscreteItemFiles(container)) File.Delete(file);
+                foreach (string file in DiscreteItemFiles(container).Keys) File.Delete(file);
             storage.ToStudyClients(StudyGuid, c => c.OnDiscreteStreamElementDeleted(container));
         }
 
