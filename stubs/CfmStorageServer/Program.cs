@@ -1,0 +1,99 @@
+// Stand-in for the recording/storage server (it commands the amplifier and isn't rebuilt): a console
+// program hosting the client's contracts ICfmLocation and ICfmStudy on 127.0.0.1 over the binding
+// the client uses. Usage: CfmStorageServer.exe <port> <data folder>
+using System;
+using System.ServiceModel;
+using System.ServiceModel.Description;
+using System.Threading;
+using CfmClient.CfmServerReference;
+
+namespace CfmStorageServer
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            int port;
+            if (args.Length != 2 || !int.TryParse(args[0], out port))
+            {
+                Console.Error.WriteLine("usage: CfmStorageServer.exe <port> <data folder>");
+                return 2;
+            }
+            using (CfmStorageServerHost host = new CfmStorageServerHost(port, args[1]))
+            {
+                Console.WriteLine("CfmStorageServer listening on 127.0.0.1:{0}, data in {1}", port, host.Storage.Root);
+                Thread.Sleep(Timeout.Infinite);
+            }
+            return 0;
+        }
+    }
+
+    /// <summary>
+    /// The two endpoints of one location (port and data folder); a process or a test may open several.
+    /// </summary>
+    public class CfmStorageServerHost : IDisposable
+    {
+        readonly ServiceHost host;
+
+        public CfmStorage Storage { get; private set; }
+
+        public CfmStorageServerHost(int port, string dataFolder)
+        {
+            Storage = new CfmStorage(dataFolder);
+            string address = string.Format("net.tcp://127.0.0.1:{0}/CfmStorageServer/", port);
+            host = new CfmStorageServiceHost(Storage, typeof(CfmStorageService));
+            // Both endpoints share one binding object, so that Mono serves them from one listener.
+            NetTcpBinding binding = CreateBinding();
+            AddEndpoint(typeof(ICfmLocation), binding, address + "ICfmLocation", int.MaxValue);
+            AddEndpoint(typeof(ICfmStudy), binding, address + "ICfmStudy", 1048576);
+            host.Open();
+        }
+
+        void AddEndpoint(Type contract, NetTcpBinding binding, string address, int maxItemsInObjectGraph)
+        {
+            ServiceEndpoint endpoint = host.AddServiceEndpoint(contract, binding, address);
+            foreach (OperationDescription operation in endpoint.Contract.Operations)
+            {
+                DataContractSerializerOperationBehavior behavior = operation.Behaviors.Find<DataContractSerializerOperationBehavior>();
+                if (behavior != null) behavior.MaxItemsInObjectGraph = maxItemsInObjectGraph;
+            }
+        }
+
+        /// <summary>The client's binding (CfmConnectionBase.CreateBinding) with its quotas.</summary>
+        static NetTcpBinding CreateBinding()
+        {
+            NetTcpBinding binding = new NetTcpBinding(SecurityMode.None, true);
+            if (binding.ReliableSession != null) binding.ReliableSession.InactivityTimeout = TimeSpan.MaxValue;
+            binding.ReceiveTimeout = TimeSpan.MaxValue;
+            binding.MaxBufferPoolSize = 1024 * 1024 * 100;
+            binding.MaxBufferSize = 10485760;
+            binding.MaxReceivedMessageSize = 10485760;
+            binding.ReaderQuotas.MaxArrayLength = 1024 * 1024;
+            binding.ReaderQuotas.MaxBytesPerRead = 1024 * 1024;
+            binding.ReaderQuotas.MaxNameTableCharCount = 1024 * 1024;
+            return binding;
+        }
+
+        public void Dispose()
+        {
+            try { host.Close(TimeSpan.FromSeconds(2)); }
+            catch { host.Abort(); }
+        }
+    }
+
+    /// <summary>A service host that hands its location's storage to the per-session service instances.</summary>
+    class CfmStorageServiceHost : ServiceHost
+    {
+        public CfmStorage Storage { get; private set; }
+
+        public CfmStorageServiceHost(CfmStorage storage, Type service) : base(service)
+        {
+            Storage = storage;
+        }
+
+        public static CfmStorage Current
+        {
+            get { return ((CfmStorageServiceHost)OperationContext.Current.Host).Storage; }
+        }
+    }
+}
