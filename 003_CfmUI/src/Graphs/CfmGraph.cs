@@ -523,6 +523,8 @@ namespace CfmUI.Graphs {
             SetStyle(ControlStyles.DoubleBuffer, true);
             SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             SetStyle(ControlStyles.UserPaint, true);
+            // The marker and time bars are laid over their container with a transparent back colour.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             // This goes through the overriding setter, which builds BackgroundBrush from the
             // current ClientRectangle. If the control has no area yet, the brush stays null.
             BackColor = Color.Cornsilk;
