@@ -56,6 +56,7 @@ namespace CfmStorageServer
                 info = (CfmStudyInfo)new DataContractSerializer(typeof(CfmStudyInfo)).ReadObject(stream);
             info.ApproximateStudySizeBytes = Directory.GetFiles(studyFolder, "*", SearchOption.AllDirectories).Sum(f => new FileInfo(f).Length);
             if (Path.GetFileName(Path.GetDirectoryName(studyFolder)) == "Trash") info.StudyFlags.LifetimeFlag = ECfmStudyFlagLifetime.Trashed;
+            foreach (CfmStorageService session in StudySessions(info.Guid)) info.StudyConnectionState |= session.ConnectionState;
             return info;
         }
 
@@ -108,16 +109,38 @@ namespace CfmStorageServer
                 || flag == ECfmStudyFlagArchive.ArchivingStarted || flag == ECfmStudyFlagArchive.ArchivingStarted2;
         }
 
+        /// <summary>The location's name (its folder), its studies and trash counted and sized, its drive's space.</summary>
         public CfmLocationInfo GetLocationInfo()
         {
-            return new CfmLocationInfo(Root);
+            CfmStudyInfo[] active, trashed;
+            lock (this)
+            {
+                active = ReadAll("Studies");
+                trashed = ReadAll("Trash");
+            }
+            return new CfmLocationInfo(Root)
+            {
+                NumberOfActiveStudies = active.Length,
+                NumberOfTrashedStudies = trashed.Length,
+                TotalActiveStudiesSpaceBytes = active.Sum(i => i.ApproximateStudySizeBytes),
+                TotalTrashedStudiesSpaceBytes = trashed.Sum(i => i.ApproximateStudySizeBytes),
+                TotalLocationSpaceBytes = Drive.TotalSize,
+                TotalLocationAvailableSpaceBytes = Drive.AvailableFreeSpace
+            };
         }
 
         public long GetFreeSpaceBytes()
         {
-            DriveInfo drive = DriveInfo.GetDrives().Where(d => Root.StartsWith(d.RootDirectory.FullName))
-                .OrderByDescending(d => d.RootDirectory.FullName.Length).First();
-            return drive.AvailableFreeSpace;
+            return Drive.AvailableFreeSpace;
+        }
+
+        DriveInfo Drive
+        {
+            get
+            {
+                return DriveInfo.GetDrives().Where(d => Root.StartsWith(d.RootDirectory.FullName))
+                    .OrderByDescending(d => d.RootDirectory.FullName.Length).First();
+            }
         }
 
         public void SendToTrash(Guid guid)

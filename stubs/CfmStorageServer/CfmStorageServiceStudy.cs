@@ -18,11 +18,22 @@ namespace CfmStorageServer
         ICfmStudyCallback studyCallback;
         string folder;
         bool readOnly;
-        bool destination;
+        bool created;
         ECfmStudyAccessLevel? sourceAccess;
 
         internal Guid StudyGuid { get; private set; }
         internal ECfmStudyDataSubscriptionType Subscription { get; private set; }
+
+        /// <summary>How this session holds its study (shown in the study's StudyConnectionState).</summary>
+        internal ECfmStudyConnectionState ConnectionState
+        {
+            get
+            {
+                if (storage.HeadboxOwner == this && storage.Sampling) return ECfmStudyConnectionState.OpenedForSampling;
+                if (sourceAccess == ECfmStudyAccessLevel.ARCHIVING) return ECfmStudyConnectionState.OpenedForArchiving;
+                return created ? ECfmStudyConnectionState.OpenedForWriting : ECfmStudyConnectionState.OpenedForReading;
+            }
+        }
 
         #region opening and closing
 
@@ -39,6 +50,7 @@ namespace CfmStorageServer
                     studyInformation.StudyFlags.LifetimeFlag = ECfmStudyFlagLifetime.Session;
                 storage.WriteInfo(storage.Folder("Studies", guid), studyInformation);
             }
+            created = true;
             Open(guid, storage.Folder("Studies", guid), false);
             storage.StudiesListChanged();
             return GetStudyInfo();
@@ -64,7 +76,7 @@ namespace CfmStorageServer
 
         public CfmStudyInfo CreateDestinationStudy(CfmStudyInfo original, ECfmStudyOrigin destinationOrigin, bool isAsIs, bool deidentify)
         {
-            CfmStudyInfo info = original.Copy(true, destinationOrigin, false);
+            CfmStudyInfo info = original.Copy(true, destinationOrigin, deidentify);
             if (destinationOrigin == ECfmStudyOrigin.COPY && !isAsIs) info.Guid = Guid.NewGuid();
             info.StudyFlags = new CfmStudyFlags();
             lock (storage)
@@ -87,7 +99,6 @@ namespace CfmStorageServer
                 studyCallback = OperationContext.Current.GetCallbackChannel<ICfmStudyCallback>();
                 StudyGuid = info.Guid;
                 folder = incoming;
-                destination = true;
             }
             return GetStudyInfo();
         }
@@ -238,6 +249,7 @@ namespace CfmStorageServer
                 updatedInfo.Guid = stored.Guid;
                 updatedInfo.StudyOrigin = stored.StudyOrigin;
                 updatedInfo.StudyFlags = stored.StudyFlags;
+                updatedInfo.LastModified = DateTime.UtcNow;
                 storage.WriteInfo(folder, updatedInfo);
             }
             CfmStudyInfo info = GetStudyInfo();
