@@ -22,7 +22,6 @@ namespace CfmStorageServer
         ECfmStudyAccessLevel? sourceAccess;
 
         internal Guid StudyGuid { get; private set; }
-        internal ECfmStudyDataSubscriptionType Subscription { get; private set; }
 
         /// <summary>How this session holds its study (shown in the study's StudyConnectionState).</summary>
         internal ECfmStudyConnectionState ConnectionState
@@ -58,7 +57,6 @@ namespace CfmStorageServer
 
         public CfmStudyInfo OpenStudy(Guid studyToOpen, ECfmStudyDataSubscriptionType subscriptionTypes)
         {
-            Subscription = subscriptionTypes;
             Open(studyToOpen, FindActiveStudy(studyToOpen), false);
             return GetStudyInfo();
         }
