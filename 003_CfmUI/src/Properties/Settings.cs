@@ -1,8 +1,9 @@
 // The program's own settings (a hand-written settings class; no Settings.settings file).
-// Application-scoped values come from the defaults below or the program's .config file; the
-// user-scoped ones are saved per user (user.config) by Save().
+// Application-scoped values are the defaults below; Save() keeps the user-scoped ones in the
+// configuration folder (CfmSettingsProvider).
 namespace CfmUI.Properties {
     
+    [global::System.Configuration.SettingsProvider(typeof(CfmSettingsProvider))]
     public sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
         
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.SettingsBase.Synchronized(new Settings())));
