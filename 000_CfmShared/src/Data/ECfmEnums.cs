@@ -25,22 +25,20 @@ namespace CfmShared.Data
     }
 
     /// <summary>
-    /// Where a study stands in archiving.
+    /// Where a study stands in archiving. The first five values are the indexes of the study
+    /// list's archiving-state images: new, queued, in progress, archived, dirty.
     /// </summary>
     [DataContract]
     public enum ECfmStudyFlagArchive
     {
         [EnumMember] eNew,
         [EnumMember] Candidate,
-        [EnumMember] Queued,
-        [EnumMember] eArchiveQueued,
         [EnumMember] Archiving,
-        [EnumMember] Moving,
+        [EnumMember] eArchived,
+        [EnumMember] eDirty,
         [EnumMember] ArchivingStarted,
         [EnumMember] ArchivingStarted2,
-        [EnumMember] eArchivingError,
-        [EnumMember] eArchived,
-        [EnumMember] eDirty
+        [EnumMember] eArchivingError
     }
 
     [DataContract]

@@ -351,7 +351,7 @@ namespace CfmUI.DataModel
                 case ECfmStudyFlagArchive.eNew:
                     curFlag = ArchivingFlag.New;
                     break;
-                case ECfmStudyFlagArchive.eArchiveQueued:
+                case ECfmStudyFlagArchive.Candidate:
                 case ECfmStudyFlagArchive.eArchivingError:
                     curFlag = ArchivingFlag.Queued;
                     break;

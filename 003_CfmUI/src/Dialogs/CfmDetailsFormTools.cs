@@ -617,7 +617,7 @@ namespace CfmUI.Dialogs
             // The queue shows studies that are queued or currently moving. Trashed studies are
             // left out, so a trashed study that still carries an archive flag appears only in the
             // trash list.
-            archivistQueue.SetStudies(list, delegate(CfmShared.Data.CfmStudyInfo studyInfo) { return (studyInfo.StudyFlags.ArchiveFlag == CfmShared.Data.ECfmStudyFlagArchive.Moving || studyInfo.StudyFlags.ArchiveFlag == CfmShared.Data.ECfmStudyFlagArchive.Queued) && studyInfo.StudyFlags.LifetimeFlag != CfmShared.Data.ECfmStudyFlagLifetime.Trashed; });
+            archivistQueue.SetStudies(list, delegate(CfmShared.Data.CfmStudyInfo studyInfo) { return (studyInfo.StudyFlags.ArchiveFlag == CfmShared.Data.ECfmStudyFlagArchive.Archiving || studyInfo.StudyFlags.ArchiveFlag == CfmShared.Data.ECfmStudyFlagArchive.Candidate) && studyInfo.StudyFlags.LifetimeFlag != CfmShared.Data.ECfmStudyFlagLifetime.Trashed; });
             // Button states depend on list contents, so they are refreshed after every list
             // update.
             UpdateButtonStateFilesPage();
