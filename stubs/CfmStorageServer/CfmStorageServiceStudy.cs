@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.ServiceModel;
+using System.Xml;
 using CfmClient.CfmServerReference;
 using CfmShared.Data;
 using CfmShared.Exceptions;
@@ -294,15 +295,25 @@ namespace CfmStorageServer
             }
         }
 
+        /// <summary>The files of a stream, each with the time its frame covers (files that hold no frame have none).</summary>
         CfmDataStreamFileInfo[] StreamFiles(string streamId, DateTime startFromTime)
         {
             if (!Directory.Exists(StreamFolder(streamId))) return new CfmDataStreamFileInfo[0];
             return Directory.GetFiles(StreamFolder(streamId)).OrderBy(f => f)
-                .Where(f => startFromTime == DateTime.MinValue || File.GetLastWriteTime(f) >= startFromTime)
-                .Select(f => new CfmDataStreamFileInfo { FullFilePath = f }).ToArray();
+                .Select(f => new CfmDataStreamFileInfo { FullFilePath = f, FileTimeInterval = FrameInterval(ReadFrame(f)) })
+                .Where(f => f.FileTimeInterval == null || f.FileTimeInterval.End >= startFromTime).ToArray();
         }
 
-        /// <summary>Each stream file holds one data frame (DataContract).</summary>
+        static CfmTimeInterval FrameInterval(CfmDataFrame frame)
+        {
+            if (frame == null) return null;
+            TimeSpan period = TimeSpan.Zero;
+            foreach (CfmStream stream in frame)
+                if (stream.BufferInterval > period) period = stream.BufferInterval;
+            return new CfmTimeInterval(frame.FrameTime, period);
+        }
+
+        /// <summary>Each stream file the server writes holds one data frame (DataContract); others give null.</summary>
         static CfmDataFrame ReadFrame(string file)
         {
             try
@@ -310,7 +321,7 @@ namespace CfmStorageServer
                 using (FileStream stream = File.OpenRead(file))
                     return (CfmDataFrame)new DataContractSerializer(typeof(CfmDataFrame)).ReadObject(stream);
             }
-            catch (SerializationException)
+            catch (Exception ex) when (ex is SerializationException || ex is XmlException)
             {
                 return null;
             }
@@ -326,9 +337,9 @@ namespace CfmStorageServer
         public CfmDataFrame[] GetStudyDataForTimeFrame(string streamId, CfmTimeInterval streamTimeFrame)
         {
             lock (storage)
-                return StreamFiles(streamId, DateTime.MinValue).Select(f => ReadFrame(f.FullFilePath))
-                    .Where(f => f != null && f.FrameTime >= streamTimeFrame.Start && f.FrameTime <= streamTimeFrame.Start + streamTimeFrame.Period)
-                    .OrderBy(f => f.FrameTime).ToArray();
+                return StreamFiles(streamId, streamTimeFrame.Start)
+                    .Where(f => f.FileTimeInterval != null && f.FileTimeInterval.Start <= streamTimeFrame.End)
+                    .OrderBy(f => f.FileTimeInterval.Start).Select(f => ReadFrame(f.FullFilePath)).ToArray();
         }
 
         public CfmDataFrame GetStudyDataForFile(string streamId, CfmDataStreamFileInfo fileInfo)
