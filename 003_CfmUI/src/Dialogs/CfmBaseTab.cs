@@ -99,12 +99,12 @@ namespace CfmUI.Dialogs
             this.buttonsPanel.SuspendLayout();
             this.SuspendLayout();
             //
-            // panelTop
+            // panelTop: the corner above the buttons, right of the header
             //
-            this.panelTop.Controls.Add(this.headerLabel);
-            this.panelTop.Dock = DockStyle.Top;
+            this.panelTop.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.panelTop.Location = new Point(779, 0);
             this.panelTop.Name = "panelTop";
-            this.panelTop.Size = new Size(982, 44);
+            this.panelTop.Size = new Size(203, 44);
             //
             // headerLabel
             //
@@ -138,10 +138,14 @@ namespace CfmUI.Dialogs
             //
             // CfmBaseTab
             //
+            // The header and the corner are children of the step itself (the steps' designers
+            // order them there); the docked panels keep below them.
+            this.Controls.Add(this.headerLabel);
+            this.Controls.Add(this.panelTop);
             this.Controls.Add(this.contentPanel);
             this.Controls.Add(this.buttonsPanel);
-            this.Controls.Add(this.panelTop);
             this.Name = "CfmBaseTab";
+            this.Padding = new Padding(0, 44, 0, 0);
             this.Size = new Size(982, 581);
             this.panelTop.ResumeLayout(false);
             this.buttonsPanel.ResumeLayout(false);
