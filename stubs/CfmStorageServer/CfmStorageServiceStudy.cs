@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.ServiceModel;
+using System.Xml;
 using CfmClient.CfmServerReference;
 using CfmShared.Data;
 using CfmShared.Exceptions;
@@ -18,11 +19,21 @@ namespace CfmStorageServer
         ICfmStudyCallback studyCallback;
         string folder;
         bool readOnly;
-        bool destination;
+        bool created;
         ECfmStudyAccessLevel? sourceAccess;
 
         internal Guid StudyGuid { get; private set; }
-        internal ECfmStudyDataSubscriptionType Subscription { get; private set; }
+
+        /// <summary>How this session holds its study (shown in the study's StudyConnectionState).</summary>
+        internal ECfmStudyConnectionState ConnectionState
+        {
+            get
+            {
+                if (storage.HeadboxOwner == this && storage.Sampling) return ECfmStudyConnectionState.OpenedForSampling;
+                if (sourceAccess == ECfmStudyAccessLevel.ARCHIVING) return ECfmStudyConnectionState.OpenedForArchiving;
+                return created ? ECfmStudyConnectionState.OpenedForWriting : ECfmStudyConnectionState.OpenedForReading;
+            }
+        }
 
         #region opening and closing
 
@@ -39,6 +50,7 @@ namespace CfmStorageServer
                     studyInformation.StudyFlags.LifetimeFlag = ECfmStudyFlagLifetime.Session;
                 storage.WriteInfo(storage.Folder("Studies", guid), studyInformation);
             }
+            created = true;
             Open(guid, storage.Folder("Studies", guid), false);
             storage.StudiesListChanged();
             return GetStudyInfo();
@@ -46,7 +58,6 @@ namespace CfmStorageServer
 
         public CfmStudyInfo OpenStudy(Guid studyToOpen, ECfmStudyDataSubscriptionType subscriptionTypes)
         {
-            Subscription = subscriptionTypes;
             Open(studyToOpen, FindActiveStudy(studyToOpen), false);
             return GetStudyInfo();
         }
@@ -64,7 +75,7 @@ namespace CfmStorageServer
 
         public CfmStudyInfo CreateDestinationStudy(CfmStudyInfo original, ECfmStudyOrigin destinationOrigin, bool isAsIs, bool deidentify)
         {
-            CfmStudyInfo info = original.Copy(true, destinationOrigin, false);
+            CfmStudyInfo info = original.Copy(true, destinationOrigin, deidentify);
             if (destinationOrigin == ECfmStudyOrigin.COPY && !isAsIs) info.Guid = Guid.NewGuid();
             info.StudyFlags = new CfmStudyFlags();
             lock (storage)
@@ -87,7 +98,6 @@ namespace CfmStorageServer
                 studyCallback = OperationContext.Current.GetCallbackChannel<ICfmStudyCallback>();
                 StudyGuid = info.Guid;
                 folder = incoming;
-                destination = true;
             }
             return GetStudyInfo();
         }
@@ -238,6 +248,7 @@ namespace CfmStorageServer
                 updatedInfo.Guid = stored.Guid;
                 updatedInfo.StudyOrigin = stored.StudyOrigin;
                 updatedInfo.StudyFlags = stored.StudyFlags;
+                updatedInfo.LastModified = DateTime.UtcNow;
                 storage.WriteInfo(folder, updatedInfo);
             }
             CfmStudyInfo info = GetStudyInfo();
@@ -284,15 +295,25 @@ namespace CfmStorageServer
             }
         }
 
+        /// <summary>The files of a stream, each with the time its frame covers (files that hold no frame have none).</summary>
         CfmDataStreamFileInfo[] StreamFiles(string streamId, DateTime startFromTime)
         {
             if (!Directory.Exists(StreamFolder(streamId))) return new CfmDataStreamFileInfo[0];
             return Directory.GetFiles(StreamFolder(streamId)).OrderBy(f => f)
-                .Where(f => startFromTime == DateTime.MinValue || File.GetLastWriteTime(f) >= startFromTime)
-                .Select(f => new CfmDataStreamFileInfo { FullFilePath = f }).ToArray();
+                .Select(f => new CfmDataStreamFileInfo { FullFilePath = f, FileTimeInterval = FrameInterval(ReadFrame(f)) })
+                .Where(f => f.FileTimeInterval == null || f.FileTimeInterval.End >= startFromTime).ToArray();
         }
 
-        /// <summary>Each stream file holds one data frame (DataContract).</summary>
+        static CfmTimeInterval FrameInterval(CfmDataFrame frame)
+        {
+            if (frame == null) return null;
+            TimeSpan period = TimeSpan.Zero;
+            foreach (CfmStream stream in frame)
+                if (stream.BufferInterval > period) period = stream.BufferInterval;
+            return new CfmTimeInterval(frame.FrameTime, period);
+        }
+
+        /// <summary>Each stream file the server writes holds one data frame (DataContract); others give null.</summary>
         static CfmDataFrame ReadFrame(string file)
         {
             try
@@ -300,7 +321,7 @@ namespace CfmStorageServer
                 using (FileStream stream = File.OpenRead(file))
                     return (CfmDataFrame)new DataContractSerializer(typeof(CfmDataFrame)).ReadObject(stream);
             }
-            catch (SerializationException)
+            catch (Exception ex) when (ex is SerializationException || ex is XmlException)
             {
                 return null;
             }
@@ -316,9 +337,9 @@ namespace CfmStorageServer
         public CfmDataFrame[] GetStudyDataForTimeFrame(string streamId, CfmTimeInterval streamTimeFrame)
         {
             lock (storage)
-                return StreamFiles(streamId, DateTime.MinValue).Select(f => ReadFrame(f.FullFilePath))
-                    .Where(f => f != null && f.FrameTime >= streamTimeFrame.Start && f.FrameTime <= streamTimeFrame.Start + streamTimeFrame.Period)
-                    .OrderBy(f => f.FrameTime).ToArray();
+                return StreamFiles(streamId, streamTimeFrame.Start)
+                    .Where(f => f.FileTimeInterval != null && f.FileTimeInterval.Start <= streamTimeFrame.End)
+                    .OrderBy(f => f.FileTimeInterval.Start).Select(f => ReadFrame(f.FullFilePath)).ToArray();
         }
 
         public CfmDataFrame GetStudyDataForFile(string streamId, CfmDataStreamFileInfo fileInfo)
