@@ -4,7 +4,6 @@ using NLog;
 
 using CfmClient;
 using CfmShared.Data;
-using CfmShared.Extensions;
 
 namespace CfmUI.Dialogs
 {
@@ -46,7 +45,7 @@ namespace CfmUI.Dialogs
 			FireNextTabSelected("CfmFirmwareUpdateTabDo", this, null);
 		}
 
-		private void okOrCancelButton_Click(object sender, EventArgs e)
+		protected override void OkOrCancelButton_Click(object sender, EventArgs e)
 		{
 			base.OkOrCancelButton_Click(sender, e);
 		}

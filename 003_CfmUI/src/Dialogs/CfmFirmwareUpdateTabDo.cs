@@ -6,7 +6,6 @@ using NLog;
 
 using CfmClient;
 using CfmShared.Data;
-using CfmShared.Extensions;
 
 
 namespace CfmUI.Dialogs
@@ -81,7 +80,7 @@ namespace CfmUI.Dialogs
 			}
 		}
 
-		private void okOrCancelButton_Click(object sender, EventArgs e)
+		protected override void OkOrCancelButton_Click(object sender, EventArgs e)
 		{
 			FireOkClick(this);
 		}

@@ -8,12 +8,12 @@ using System.Windows.Forms;
 using System.Media;
 using ZalrorioUIControls.MultimediaTimer;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using NLog;
 using CfmUI.Dialogs;
 using CfmUI.StateMachine;
 using CfmShared.Helpers;
 using CfmShared.Data;
-using CfmShared.Events;
 
 namespace CfmUI.Forefront
 {

@@ -2,14 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CfmIpp.Sdk;
 using CfmShared.Data;
 using CfmUI.CustomControls;
-using CfmUI.Model;
 using CfmUI.Properties;
 using CfmUI.StateMachine;
 using CfmShared;
-using XLTEK.WinForms.VistaButton;
+using SharedSettings = CfmShared.SharedSettings;
+using RENTAVIA.WinForms.VistaButton;
 
 namespace CfmUI.Forefront
 {
@@ -52,8 +51,8 @@ namespace CfmUI.Forefront
         public CfmUI.CustomControls.CfmStatusLed clinicalLed;
         protected CfmUI.CustomControls.CfmStatusLed operationModeLed;
         protected System.Windows.Forms.ImageList operationModeImages;
-        protected XLTEK.WinForms.VistaButton.VistaButton buttonShutdown;
-        protected XLTEK.WinForms.VistaButton.VistaCheckButton buttonDisableAlerts;
+        protected RENTAVIA.WinForms.VistaButton.VistaButton buttonShutdown;
+        protected RENTAVIA.WinForms.VistaButton.VistaCheckButton buttonDisableAlerts;
 
         #endregion
 
@@ -374,9 +373,9 @@ namespace CfmUI.Forefront
                     break;
                 default:
                     // the rest are error conditions or not applicable states and all should reset the led states
-                    clinicalLed.AlertLevel = ECfmAlertLevel.NoAlert;
-                    acquisitionLed.AlertLevel = ECfmAlertLevel.NoAlert;
-                    systemStatusLed.AlertLevel = ECfmAlertLevel.NoAlert;
+                    clinicalLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
+                    acquisitionLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
+                    systemStatusLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
                     break;
             }
         }
@@ -487,8 +486,8 @@ namespace CfmUI.Forefront
             this.date = new System.Windows.Forms.Label();
             this.operationModeLed = new CfmUI.CustomControls.CfmStatusLed();
             this.operationModeImages = new System.Windows.Forms.ImageList(this.components);
-            this.buttonShutdown = new XLTEK.WinForms.VistaButton.VistaButton();
-            this.buttonDisableAlerts = new XLTEK.WinForms.VistaButton.VistaCheckButton();
+            this.buttonShutdown = new RENTAVIA.WinForms.VistaButton.VistaButton();
+            this.buttonDisableAlerts = new RENTAVIA.WinForms.VistaButton.VistaCheckButton();
             this.timer = new System.Windows.Forms.Timer(this.components);
             this.tableLayout.SuspendLayout();
             this.SuspendLayout();
@@ -516,7 +515,7 @@ namespace CfmUI.Forefront
             // 
             // systemStatusLed
             // 
-            this.systemStatusLed.AlertLevel = ECfmAlertLevel.Unknown;
+            this.systemStatusLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
             resources.ApplyResources(this.systemStatusLed, "systemStatusLed");
             this.systemStatusLed.HideWhenUnknown = false;
             this.systemStatusLed.ImageIndex = -1;
@@ -527,7 +526,7 @@ namespace CfmUI.Forefront
             // 
             // clinicalLed
             // 
-            this.clinicalLed.AlertLevel = ECfmAlertLevel.Unknown;
+            this.clinicalLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
             resources.ApplyResources(this.clinicalLed, "clinicalLed");
             this.clinicalLed.HideWhenUnknown = false;
             this.clinicalLed.ImageIndex = -1;
@@ -550,7 +549,7 @@ namespace CfmUI.Forefront
             // 
             // acquisitionLed
             // 
-            this.acquisitionLed.AlertLevel = ECfmAlertLevel.Unknown;
+            this.acquisitionLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
             resources.ApplyResources(this.acquisitionLed, "acquisitionLed");
             this.acquisitionLed.HideWhenUnknown = false;
             this.acquisitionLed.ImageIndex = -1;
@@ -567,7 +566,7 @@ namespace CfmUI.Forefront
             // 
             // operationModeLed
             // 
-            this.operationModeLed.AlertLevel = ECfmAlertLevel.Unknown;
+            this.operationModeLed.AlertLevel = ECfmAlertLevel.cfmAlertLevel_None;
             this.operationModeLed.BackColor = System.Drawing.Color.Transparent;
             this.operationModeLed.HideWhenUnknown = false;
             this.operationModeLed.ImageIndex = 3;

@@ -3,13 +3,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 using CfmShared;
-using CfmShared.Settings;
-using CfmShared.Settings.Fields;
 using System.ServiceProcess;
 using System.Reflection;
 using CfmUI.Properties;
 using CfmUI.MaintanceMain;
-using XLTEK.Utilities.Extensions;
 
 using CfmShared.LocationConfiguration;
 using CfmShared.SharedSettings;

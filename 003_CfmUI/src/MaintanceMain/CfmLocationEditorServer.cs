@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using CfmShared;
-using CfmShared.Settings;
-using CfmShared.Settings.Fields;
 using CfmShared.LocationConfiguration;
 using CfmShared.SharedSettings;
 using CfmShared.Environment;
@@ -12,8 +10,7 @@ using CfmUI.MaintanceMain;
 using System.Windows.Forms;
 using NLog;
 
-using XLTEK.Utilities.Extensions;
-using XLTEK.Win32.ShellLib;
+using RENTAVIA.Win32.ShellLib;
 
 namespace CfmUI.MaintanceMain
 {

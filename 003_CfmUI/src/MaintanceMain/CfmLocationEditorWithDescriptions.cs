@@ -3,12 +3,9 @@ using CfmShared.LocationConfiguration;
 using CfmShared.SharedSettings;
 using System.Windows.Forms;
 using CfmShared;
-using CfmShared.Settings;
-using CfmShared.Settings.Fields;
 using System.ServiceProcess;
 using CfmUI.Properties;
 using CfmUI.MaintanceMain;
-using XLTEK.Utilities.Extensions;
 using NLog;
 
 namespace CfmUI.MaintanceMain

@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using NatusUIControls.Keyboard;
+using ZalrorioUIControls.Keyboard;
 using CfmShared.SharedSettings;
 using CfmUI.CustomControls;
 using System.Globalization;
-using CfmShared.Pahdo;
 using CfmShared.Helpers;
 using NLog;
 using CfmShared.Environment;
@@ -69,11 +68,11 @@ namespace CfmUI.MaintanceMain
 
             switch (maintenanceContext)
             {
-                case ECfmApplicationContext.EEG:
+                case ECfmApplicationContext.Bedside:
                     /* The user is coming from EEG mode. Show the on-screen-keyboard if necessary */
                     onscreenKeyboardDetectors.Visible = CommonGlobalSettings.TouchScreenKeyboard;
                     break;
-                case ECfmApplicationContext.EMG:
+                case ECfmApplicationContext.Viewer:
                     /* The user is coming from EMG mode. Show the on-screen-keyboard if necessary */
                     onscreenKeyboardDetectors.Visible = CommonGlobalSettings.TouchScreenKeyboard;
                     break;
@@ -581,7 +580,7 @@ namespace CfmUI.MaintanceMain
             this.checkBoxDetectPoorImpedance = new System.Windows.Forms.CheckBox();
             this.checkBoxEnableBPCDetector = new System.Windows.Forms.CheckBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.onscreenKeyboardDetectors = new NatusUIControls.Keyboard.OnscreenKeyboard();
+            this.onscreenKeyboardDetectors = new ZalrorioUIControls.Keyboard.OnscreenKeyboard();
             this.radioButton60Hz = new System.Windows.Forms.RadioButton();
             this.radioButton50Hz = new System.Windows.Forms.RadioButton();
             this.label5 = new System.Windows.Forms.Label();

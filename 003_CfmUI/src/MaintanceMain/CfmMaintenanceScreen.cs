@@ -7,8 +7,8 @@ using System.Diagnostics;
 using NLog;
 
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmClient;
-using CfmClient.CfmSession;
 
 namespace CfmUI.MaintanceMain
 {
