@@ -439,7 +439,15 @@ def place(ctl, c, w, h, texts):
     big = [ch for ch in rest if ch not in small]
     # what the base class already put here stays; new controls go below it
     taken = [ch.box for ch in kids if ch.inherited and ch.box]
-    top = max([y0 + t] + [bx[1] + bx[3] + GAP for bx in taken if not ch_docked_fill(bx, w, h)])
+    taken = [bx for bx in taken if not ch_docked_fill(bx, w, h)]
+    top = y0 + t
+    if taken:
+        above = min(bx[1] for bx in taken) - GAP - top
+        below = y1 - b - max(bx[1] + bx[3] for bx in taken) - GAP
+        if above >= below and above >= 40:
+            y1 = min(bx[1] for bx in taken) - GAP + b
+        else:
+            top = max(bx[1] + bx[3] for bx in taken) + GAP
     if not small and len(big) == 1 and not taken:
         ch = big[0]
         ch.dock, ch.box = 'Fill', (x0, y0, x1 - x0, y1 - y0)
@@ -524,13 +532,7 @@ def track_sizes(kids, nat, cols, rows):
 
 # ---------------------------------------------------------------- the classes and their bases
 
-ASSUMED = {
-    # CfmBaseTab (written elsewhere): a header strip, the content area and a column of buttons
-    # on the right that starts with okOrCancelButton.
-    'CfmBaseTab': {'$this': (982, 575), 'panelTop': ('$this', 0, 0, 779, 38), 'headerLabel': ('panelTop', 0, 0, 779, 38),
-                   'contentPanel': ('$this', 0, 38, 779, 537), 'buttonsPanel': ('$this', 779, 38, 203, 537),
-                   'okOrCancelButton': ('buttonsPanel', 6, 4, 190, 56)},
-}
+ASSUMED = {}      # geometry of base classes that no file holds, by class
 
 def targets():
     out = []
@@ -563,12 +565,52 @@ def base_geometry(cls):
         else:
             for p in class_files(b):
                 ctl = parse(method_body(FILES[p]))
-                for n, c in ctl.items():
-                    sz, pt = size_of(c.code.get('Size')), point_of(c.code.get('Location'))
-                    if n == '$this':
-                        root = root or size_of(c.code.get('ClientSize')) or size_of(c.code.get('Size'))
-                    elif c.created and sz and n not in geo:
-                        geo[n] = (c.parent or '$this', (pt or (0, 0))[0], (pt or (0, 0))[1], sz[0], sz[1])
+                me = ctl['$this']
+                size = size_of(me.code.get('ClientSize')) or size_of(me.code.get('Size'))
+                root = root or size
+                boxes = {'$this': (0, 0) + size} if size else {}
+                adds = re.findall(r'(?:this\.)?([\w.]*?)\.?Controls\.Add\(\s*(?:this\.)?(\w+)', strip_comments(method_body(FILES[p])))
+                parents = []
+                for par, _ in adds:
+                    par = (par[5:] if par.startswith('this.') else par) or '$this'
+                    if par not in parents:
+                        parents.append(par)
+                for par in parents:
+                    if par not in boxes:
+                        pc = ctl.get(par)
+                        sz = pc and size_of(pc.code.get('Size'))
+                        if not sz:
+                            continue
+                        boxes[par] = (0, 0) + sz
+                    pw, ph = boxes[par][2:]
+                    pad = re.findall(r'-?\d+', ctl[par].code.get('Padding', '')) if par in ctl else []
+                    pad = [int(x) for x in pad] if len(pad) == 4 else [int(pad[0])] * 4 if len(pad) == 1 else [0] * 4
+                    x0, y0, x1, y1 = pad[0], pad[1], pw - pad[2], ph - pad[3]
+                    kids = [n for q, n in adds if ((q[5:] if q.startswith('this.') else q) or '$this') == par]
+                    for n in reversed(kids):                 # docking runs from the last added
+                        c = ctl.get(n)
+                        if not c:
+                            continue
+                        sz, pt = size_of(c.code.get('Size')), point_of(c.code.get('Location'))
+                        dock = (c.code.get('Dock') or '').split('.')[-1]
+                        w, h = sz or (x1 - x0, y1 - y0)
+                        if dock == 'Fill':
+                            bx = (x0, y0, x1 - x0, y1 - y0)
+                        elif dock == 'Right':
+                            bx = (x1 - w, y0, w, y1 - y0); x1 -= w
+                        elif dock == 'Left':
+                            bx = (x0, y0, w, y1 - y0); x0 += w
+                        elif dock == 'Top':
+                            bx = (x0, y0, x1 - x0, h); y0 += h
+                        elif dock == 'Bottom':
+                            bx = (x0, y1 - h, x1 - x0, h); y1 -= h
+                        elif sz:
+                            bx = (pt or (0, 0)) + sz
+                        else:
+                            continue
+                        boxes[n] = bx
+                        if n not in geo:
+                            geo[n] = (par,) + bx
         b = base_of(b)
     return geo, root
 
@@ -665,10 +707,14 @@ def layout(cls, path):
         # adds below the base's own controls docks to the bottom
         fresh = [c for c in ctl.values() if c.parent == '$this' and not c.inherited and c.box and kind(c) not in ('component', 'imagelist', 'column')]
         bottom = max([c.box[1] + c.box[3] + PAD for c in fresh] + [h])
-        if bottom > h and not code_fixed(cls):
+        if bottom > h:
             for c in fresh:
                 if c.box[1] >= h and kind(c) not in SMALL:
                     c.dock = 'Bottom'
+                    nh = natural(ctl, c, texts)[1]
+                    c.box = (c.box[0], c.box[1], c.box[2], nh)
+                    place(ctl, c, c.box[2], nh, texts)
+                    bottom = max(bottom, c.box[1] + nh + PAD)
             root.box = (0, 0, w, bottom)
             root.fixed = False
     for c in ctl.values():
