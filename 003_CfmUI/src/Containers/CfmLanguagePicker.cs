@@ -26,6 +26,8 @@ namespace CfmUI.Containers
 
         public CfmLanguagePicker()
         {
+            // The language page lays the picker over its background with a transparent back colour.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             foreach (CultureInfo culture in AvailableLanguages())
             {
                 CfmLanguagePickerButton button = new CfmLanguagePickerButton();
