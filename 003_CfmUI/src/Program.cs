@@ -65,21 +65,19 @@ namespace CfmUI
             Shell.SetNextShellTarget(null);
             log.Info("Starting {0} ({1})", target, context);
 
-            bool archivist = StartArchivist(context);
+            StartArchivist(context);
             try
             {
                 using (Form form = target == Shell.MaintanceUIApplicationGroupName ? (Form)new CfmMaintanceForm(context) : new CfmMainForm(target == Shell.ViewerUIApplicationGroupName))
                 {
+                    // Stopped while the window still has its handle: the archivist reports its alerts to it.
+                    form.FormClosed += (s, e) => StopArchivist();
                     Application.Run(form);
                 }
             }
             finally
             {
-                if (archivist)
-                {
-                    CfmArchivist.StopInstance();
-                    CfmArchivist.Release(CommonGlobalSettings.LocationOpenTimeoutSec * 1000);
-                }
+                StopArchivist();
             }
 
             CfmShellHelper.ShellTarget next = Shell.NextShellTarget;
@@ -94,17 +92,23 @@ namespace CfmUI
         /// The archivist copies the queued studies of the first active source location to the
         /// active archive location; it runs only when the context's configuration has both.
         /// </summary>
-        private static bool StartArchivist(ECfmApplicationContext context)
+        private static void StartArchivist(ECfmApplicationContext context)
         {
             var locations = CommonLocalSettings.InstantiateLocationsConfiguration(context).Locations.Where(l => l.IsActive).ToList();
             var source = locations.FirstOrDefault(l => !l.IsArchiveDestination);
             var archive = locations.FirstOrDefault(l => l.IsArchiveDestination);
-            if (source == null || archive == null)
-                return false;
-            CfmArchivist.Initialize(source.Address + ":" + source.Port, archive.Address + ":" + archive.Port,
-                CommonGlobalSettings.LocationOpenTimeoutSec, CommonGlobalSettings.LocationSendReceiveTimeoutSec,
-                CommonGlobalSettings.StudyOpenTimeoutSec, CommonGlobalSettings.StudySendReceiveTimeoutSec);
-            return true;
+            if (source != null && archive != null)
+                CfmArchivist.Initialize(source.Address + ":" + source.Port, archive.Address + ":" + archive.Port,
+                    CommonGlobalSettings.LocationOpenTimeoutSec, CommonGlobalSettings.LocationSendReceiveTimeoutSec,
+                    CommonGlobalSettings.StudyOpenTimeoutSec, CommonGlobalSettings.StudySendReceiveTimeoutSec);
+        }
+
+        private static void StopArchivist()
+        {
+            if (CfmArchivist.Instance == null)
+                return;
+            CfmArchivist.StopInstance();
+            CfmArchivist.Release(CommonGlobalSettings.LocationOpenTimeoutSec * 1000);
         }
 
         /// <summary>
