@@ -317,6 +317,23 @@ namespace CfmStorageServer
 
         internal bool Sampling { get; set; }
 
+        readonly DateTime clockOrigin = DateTime.Now;
+
+        /// <summary>How many seconds the server's clock (its time and the headbox's) runs per second; a run or test may speed it up.</summary>
+        public double ClockSpeed { get; set; } = 1;
+
+        internal DateTime Now
+        {
+            get { return clockOrigin + TimeSpan.FromTicks((long)((DateTime.Now - clockOrigin).Ticks * ClockSpeed)); }
+        }
+
+        /// <summary>Makes the sampling headbox stop as if it had failed.</summary>
+        public void StopSamplingUnexpectedly()
+        {
+            CfmStorageService owner = HeadboxOwner;
+            if (owner != null) owner.StopSamplingUnexpectedly();
+        }
+
         internal bool IsFirmwareUpdateRequired()
         {
             return File.ReadAllText(FirmwareFile).Trim() != FIRMWARE_VERSION;

@@ -21,6 +21,8 @@ namespace CfmStorageServer
         bool readOnly;
         bool created;
         ECfmStudyAccessLevel? sourceAccess;
+        CfmHeadboxSampling sampling;
+        Tuple<byte, string> samplingConfiguration;
 
         internal Guid StudyGuid { get; private set; }
 
@@ -171,7 +173,7 @@ namespace CfmStorageServer
 
         public DateTime GetServerTime()
         {
-            return DateTime.Now;
+            return storage.Now;
         }
 
         public bool IsHeadboxConfigured()
@@ -213,15 +215,37 @@ namespace CfmStorageServer
         {
             if (storage.HeadboxOwner != this)
                 throw new FaultException("The headbox has not been opened by this session.");
+            if (sampling != null) sampling.Stop();
             storage.Sampling = true;
             storage.ToStudyClients(StudyGuid, c => c.OnSamplingStarted(savedConfigurationId, dataPathConfiguration));
+            DateTime last = StreamFiles("TimelineCfm", DateTime.MinValue).Where(f => f.FileTimeInterval != null)
+                .Select(f => f.FileTimeInterval.End).DefaultIfEmpty(storage.Now).Max();
+            samplingConfiguration = Tuple.Create(savedConfigurationId, dataPathConfiguration);
+            sampling = new CfmHeadboxSampling(savedConfigurationId, StudyGuid.GetHashCode(), last > storage.Now ? last : storage.Now,
+                () => storage.Now, (streamId, frame) => { lock (storage) WriteFrame(Path.Combine(StreamFolder(streamId), frame.FrameTime.Ticks + ".xml"), frame); },
+                frame => storage.ToStudyClients(StudyGuid, c => c.OnDataFrameWritten(frame)));
         }
 
         public void StopSampling()
         {
-            if (storage.HeadboxOwner != this || !storage.Sampling) return;
-            storage.Sampling = false;
+            if (!EndSampling()) return;
             storage.ToStudyClients(StudyGuid, c => c.OnSamplingStopped());
+        }
+
+        /// <summary>The headbox stops without being asked (a run's or a test's command): the study's clients are told.</summary>
+        internal void StopSamplingUnexpectedly()
+        {
+            Tuple<byte, string> configuration = samplingConfiguration;
+            if (EndSampling()) storage.ToStudyClients(StudyGuid, c => c.OnUnexpectedStopSampling(configuration.Item1, configuration.Item2));
+        }
+
+        bool EndSampling()
+        {
+            if (storage.HeadboxOwner != this || !storage.Sampling) return false;
+            sampling.Stop();
+            sampling = null;
+            storage.Sampling = false;
+            return true;
         }
 
         public void CloseHeadbox()

@@ -1,7 +1,9 @@
 // Stand-in for the recording/storage server (it commands the amplifier and isn't rebuilt): a console
 // program hosting the client's contracts ICfmLocation and ICfmStudy on 127.0.0.1 over the binding
-// the client uses. Usage: CfmStorageServer.exe <port> <data folder>
+// the client uses. Usage: CfmStorageServer.exe <port> <data folder> [--clock=<speed of its clock>]
+// A line "stop" on its input makes the sampling headbox stop as if it had failed.
 using System;
+using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.Threading;
@@ -14,6 +16,8 @@ namespace CfmStorageServer
         public static int Main(string[] args)
         {
             int port;
+            string[] options = args.Where(a => a.StartsWith("--")).ToArray();
+            args = args.Except(options).ToArray();
             if (args.Length != 2 || !int.TryParse(args[0], out port))
             {
                 Console.Error.WriteLine("usage: CfmStorageServer.exe <port> <data folder>");
@@ -21,7 +25,12 @@ namespace CfmStorageServer
             }
             using (CfmStorageServerHost host = new CfmStorageServerHost(port, args[1]))
             {
+                foreach (string option in options.Where(o => o.StartsWith("--clock=")))
+                    host.Storage.ClockSpeed = double.Parse(option.Substring("--clock=".Length));
                 Console.WriteLine("CfmStorageServer listening on 127.0.0.1:{0}, data in {1}", port, host.Storage.Root);
+                string line;
+                while ((line = Console.ReadLine()) != null)
+                    if (line.Trim() == "stop") host.Storage.StopSamplingUnexpectedly();
                 Thread.Sleep(Timeout.Infinite);
             }
             return 0;

@@ -445,10 +445,10 @@ namespace CfmUI.DataModel
 
                 if (liveDataCache == null)
                 {
-                    // The first frame builds the cache and is then also passed to AddLiveFrame.
+                    // The first frame builds the cache, which takes in its samples.
                     liveDataCache = new CfmEegLiveDataCache(liveFrame.FrameTime, eegStream);
                 }
-
+                else
                 liveDataCache.AddLiveFrame(liveFrame.FrameTime, eegStream);
 
                 // Returns null when the frame lacks this channel's EEG stream.

@@ -231,7 +231,7 @@ namespace CfmUI.Graphs
                 NSZBorders[NSZBorders.Count - 1] = lastBorder;
             }
             // Low alpha keeps the trace readable through the stripe.
-            Color NSZ = Color.FromArgb(NSZ_ALPHA, CfmScoringEventSettings.Default[CfmShared.Data.ECfmScoringEventType.CfmNsz].BackColor);
+            Color NSZ = Color.FromArgb(NSZ_ALPHA, CfmScoringEventSettings.Default[CfmShared.Data.ECfmScoringEventType.DetectorNsz].BackColor);
 
 
             using (Brush NSZBrush = new SolidBrush(NSZ))
@@ -404,7 +404,10 @@ namespace CfmUI.Graphs
                 double maxY;
                 // The transform set here applies to the trace, border rectangles and vertical grid
                 // lines; the container restores it afterwards.
-                ScaleGraphics(pe, out maxY);
+                double scalingFactor = ScaleGraphics(pe, out maxY);
+                // Mono's GDI+ widens even a thin (negative width) pen by the transform: the pen undoes the vertical scale.
+                graphPen.ResetTransform();
+                graphPen.ScaleTransform(1, (float)(1 / scalingFactor));
 
                 // Now we can stream points to our graph
                 for (var i = 1; i < eegAccessor.Count; i++)
