@@ -91,6 +91,7 @@ def parse(body):
         if p.startswith('this'):
             p = p[4:].lstrip('.')
         c.parent = p or '$this'
+        c.addidx = m.start()
         if m.group(3):
             c.cell = (int(m.group(3)), int(m.group(4)))
     for m in re.finditer(r'(?:this\.)?([\w.]*?)\.?Controls\.AddRange\(\s*new[^{]*\{([^}]*)\}', body):
@@ -348,8 +349,8 @@ def flow_height(sizes, width):
     return flow(sizes, width)[1]
 
 def table_shape(kids):
-    """Cells of a table's controls. A control put on a taken cell goes, as Mono's table does, to
-    the first free cell (row by row) where it fits."""
+    """Cells of a table's controls. A control put on a taken cell goes on to the next free cell to
+    the right (its column span cut at the table's edge), as the .NET table does."""
     taken = set()
     for ch in kids:
         if ch.cell is None:
@@ -359,14 +360,11 @@ def table_shape(kids):
         return [(col + dc, row + dr) for dc in range(span[0]) for dr in range(span[1])]
     for ch in kids:
         col, row = ch.cell
-        if any(x in taken for x in cells(col, row, ch.span)):
-            r = 0
-            while True:
-                free = [cc for cc in range(ncols - ch.span[0] + 1) if not any(x in taken for x in cells(cc, r, ch.span))]
-                if free:
-                    col, row = free[0], r
-                    break
-                r += 1
+        while any(x in taken for x in cells(col, row, (1, ch.span[1]))):
+            col += 1                          # the next free cell to the right, then below
+            if col >= ncols:
+                col, row = 0, row + 1
+        ch.span = (min(ch.span[0], ncols - col), ch.span[1])
         ch.cell = (col, row)
         taken.update(cells(col, row, ch.span))
     cols = max(ch.cell[0] + ch.span[0] for ch in kids)
@@ -397,10 +395,12 @@ def place(ctl, c, w, h, texts):
         cw, rh = track_sizes(kids, nat, cols, rows)
         grow_c, grow_r = set(), set()
         for ch in kids:
+            # a track stretches when it holds something big; bars and buttons keep their size
             col, row = ch.cell
-            if kind(ch) not in SMALL + ('hstrip', 'vstrip') and ch.span[0] == 1:
+            big = kind(ch) not in SMALL + ('hstrip', 'vstrip')
+            if big and ch.span[0] == 1 and nat[ch.name][0] > 300:
                 grow_c.add(col)
-            if kind(ch) not in SMALL + ('vstrip', 'hstrip') and ch.span[1] == 1:
+            if big and ch.span[1] == 1 and nat[ch.name][1] > 150:
                 grow_r.add(row)
         grow_c = grow_c or set(range(cols))      # nothing to stretch: every track shares the room
         grow_r = grow_r or set(range(rows))
@@ -450,7 +450,10 @@ def place(ctl, c, w, h, texts):
             top = max(bx[1] + bx[3] for bx in taken) + GAP
     if not small and len(big) == 1 and not taken:
         ch = big[0]
-        ch.dock, ch.box = 'Fill', (x0, y0, x1 - x0, y1 - y0)
+        # a docked parent lays out its children from the last added; Fill must come last of all
+        docked = [x for x in fresh if x.dock in ('Left', 'Right', 'Top', 'Bottom')]
+        fill_ok = all(getattr(ch, 'addidx', 0) < getattr(x, 'addidx', 0) for x in docked)
+        ch.dock, ch.box = ('Fill' if fill_ok else None), (x0, y0, x1 - x0, y1 - y0)
         place(ctl, ch, ch.box[2], ch.box[3], texts)
         return
     inner_w = max(40, x1 - x0 - l - r)
@@ -518,7 +521,9 @@ def resolve(sizes, grow, total):
 
 def track_sizes(kids, nat, cols, rows):
     """Natural widths of the columns and heights of the rows; a spanning control widens the last one it spans."""
-    cw, rh = [20] * cols, [20] * rows
+    # an empty track is as wide (high) as the smallest control, so one moved into it still fits
+    cw = [min(nat[ch.name][0] for ch in kids) + GAP] * cols
+    rh = [min(nat[ch.name][1] for ch in kids) + GAP] * rows
     for ch in sorted(kids, key=lambda ch: ch.span):
         col, row = ch.cell
         w, h = nat[ch.name][0] + GAP, nat[ch.name][1] + GAP
@@ -531,6 +536,9 @@ def track_sizes(kids, nat, cols, rows):
     return cw, rh
 
 # ---------------------------------------------------------------- the classes and their bases
+
+# the size a view is designed at where its natural size is more than a screen
+ROOT_SIZE = {'CfmMainFullFeatureset': (1280, 960)}
 
 ASSUMED = {}      # geometry of base classes that no file holds, by class
 
@@ -697,7 +705,7 @@ def layout(cls, path):
         w, h = root_size
         root.fixed = True
     else:
-        w, h = natural(ctl, root, texts)
+        w, h = ROOT_SIZE.get(cls) or natural(ctl, root, texts)
         w, h = max(w, 120), max(h, 40)
         root.fixed = False
     root.box = (0, 0, w, h)
@@ -774,10 +782,9 @@ def image_stream(count, side=16):
     return bf_object(b'System.Windows.Forms.ImageListStreamer', b'Data', b'\x07\x02', rec)
 
 def table_settings(c):
-    xml = '<?xml version="1.0" encoding="utf-16"?><TableLayoutSettings><Controls>'
-    for n, (col, row), (cs, rs) in c.tablenames:
-        xml += '<Control Name="%s" Row="%d" RowSpan="%d" Column="%d" ColumnSpan="%d" />' % (n, row, rs, col, cs)
-    xml += '</Controls><Columns Styles="%s" /><Rows Styles="%s" /></TableLayoutSettings>' % c.styles
+    # the cells come from the code (Controls.Add(control, column, row)); only the styles are here
+    xml = '<?xml version="1.0" encoding="utf-16"?><TableLayoutSettings><Controls />'
+    xml += '<Columns Styles="%s" /><Rows Styles="%s" /></TableLayoutSettings>' % c.styles
     rec = b'\x06' + struct.pack('<i', 3) + lp(xml.encode('utf-8'))
     return bf_object(b'System.Windows.Forms.TableLayoutSettings', b'SerializedString', b'\x01', rec)
 
