@@ -1,10 +1,13 @@
 // Stand-in for the outside UI-controls library's USB drive monitor: it polls the mounted drives
 // (System.IO.DriveInfo) once a second while started and raises UsbDeviceListChanged, on the thread
 // that started it when that thread has a synchronization context (the UI thread), whenever the set
-// of ready removable drives changes.
+// of ready removable drives changes. Folders named in CFM_USB_DRIVES (separated like PATH) stand
+// for plugged-in drives, for machines without one.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 
 namespace ZalrorioUIControls.DriveMonitor
@@ -42,14 +45,30 @@ namespace ZalrorioUIControls.DriveMonitor
             }
         }
 
+        /// <summary>Names the folders that stand for plugged-in drives.</summary>
+        public const string DRIVES_VARIABLE = "CFM_USB_DRIVES";
+
         private static DriveInfo[] Scan()
         {
             try
             {
-                return DriveInfo.GetDrives().Where(d => d.DriveType == DriveType.Removable && IsReady(d)).ToArray();
+                return DriveInfo.GetDrives().Where(d => d.DriveType == DriveType.Removable && IsReady(d)).Concat(FolderDrives()).ToArray();
             }
             catch (IOException) { return new DriveInfo[0]; }
             catch (UnauthorizedAccessException) { return new DriveInfo[0]; }
+        }
+
+        /// <summary>
+        /// The existing folders named in CFM_USB_DRIVES, each as a drive whose root is the folder
+        /// (Mono's DriveInfo(path, format); elsewhere the drive holding the folder). The name ends
+        /// with a separator, as a drive's root ("E:\") does.
+        /// </summary>
+        private static IEnumerable<DriveInfo> FolderDrives()
+        {
+            string folders = Environment.GetEnvironmentVariable(DRIVES_VARIABLE) ?? string.Empty;
+            ConstructorInfo folderDrive = typeof(DriveInfo).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string), typeof(string) }, null);
+            return folders.Split(new[] { Path.PathSeparator }, StringSplitOptions.RemoveEmptyEntries).Where(Directory.Exists)
+                .Select(f => folderDrive != null ? (DriveInfo)folderDrive.Invoke(new object[] { Path.GetFullPath(f).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, "vfat" }) : new DriveInfo(f));
         }
 
         private static bool IsReady(DriveInfo d)

@@ -37,6 +37,8 @@ namespace CfmUI.MaintanceMain
             base.OnLoad(e);
             this.usbDriveMonitor.Start();
             this.usbDriveMonitor.UsbDeviceListChanged += usbDriveMonitor_UsbDeviceListChanged;
+            // The page may have been selected before it loaded (after an update), when no drive was known yet.
+            PopulateUpdatePackageList();
         }
 
         protected override void OnHandleDestroyed(EventArgs e)

@@ -1,0 +1,243 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CfmShared.Environment;
+using CfmShared.Helpers;
+using CfmShared.LocationConfiguration;
+using CfmShared.SharedSettings;
+using CfmUI.MaintanceMain;
+using Xunit;
+
+namespace CfmTests
+{
+    [CollectionDefinition("Maintenance window", DisableParallelization = true)]
+    public class MaintenanceWindowCollection
+    {
+    }
+
+    /// <summary>
+    /// The maintenance window's pages, each driven through its own controls as CfmMaintanceMain
+    /// hosts them, with the configuration folder and a folder standing for a USB drive in a
+    /// temporary folder.
+    /// </summary>
+    [Collection("Maintenance window")]
+    public class MaintenanceTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        private readonly string drive;
+        private Form form;
+
+        public MaintenanceTests()
+        {
+            drive = Path.Combine(folder, "usb");
+            Directory.CreateDirectory(drive);
+            CfmPathEnvironment.CommonConfigurationFilePath = Path.Combine(folder, "Configuration");
+            Environment.SetEnvironmentVariable("CFM_USB_DRIVES", drive);
+            CfmShellHelper.Default.SetNextShellTarget(null);
+        }
+
+        public void Dispose()
+        {
+            if (form != null)
+                form.Dispose();
+            Environment.SetEnvironmentVariable("CFM_USB_DRIVES", null);
+            CfmPathEnvironment.CommonConfigurationFilePath = null;
+            Directory.Delete(folder, true);
+        }
+
+        private CfmMaintanceMain Open(ECfmApplicationContext context)
+        {
+            CfmApplicationContextAccessor.Initialize(context, false);
+            CfmMaintanceMain main = new CfmMaintanceMain(context);
+            form = new Form { ClientSize = main.Size };
+            form.Controls.Add(main);
+            form.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Opens a menu page as its menu button does.</summary>
+        private static T Page<T>(CfmMaintanceMain main, string button, string page)
+        {
+            Field<RadioButton>(main, button).Checked = true;
+            Application.DoEvents();
+            return Field<T>(main, page);
+        }
+
+        private static void Click(object owner, string button)
+        {
+            Control control = Field<Control>(owner, button);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void WithoutUsersTheWindowOpensOnLanguageAndEveryPageIsOpen()
+        {
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+
+            Assert.True(Field<RadioButton>(main, "buttonLanguage").Checked);
+            Assert.True(Field<Control>(main, "buttonLocations").Enabled);
+            Assert.True(Field<Control>(main, "buttonUpdate").Enabled);
+        }
+
+        [Fact]
+        public void PickedLanguageIsSavedAndAnnounced()
+        {
+            string german = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "de");
+            Directory.CreateDirectory(german);
+            File.WriteAllText(Path.Combine(german, "CfmUI.resources.dll"), string.Empty);
+            try
+            {
+                CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+                int announced = 0;
+                main.UILanguageChanged += (s, e) => announced++;
+                Control picker = Field<Control>(Field<object>(main, "cfmMaintenanceLanguage"), "cfmLanguagePicker");
+
+                Control germanButton = picker.Controls.Cast<Control>().Single(b => ((System.Globalization.CultureInfo)b.Tag).Name == "de");
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(germanButton, new object[] { EventArgs.Empty });
+
+                Assert.Equal("de", CommonUserSettings.UILanguage);
+                Assert.Equal(1, announced);
+            }
+            finally
+            {
+                Directory.Delete(german, true);
+            }
+        }
+
+        [Fact]
+        public void AcceptedDateAndTimeZoneGoToTheClockStandIn()
+        {
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            CfmMaintenanceDateTime page = Page<CfmMaintenanceDateTime>(main, "buttonDateTime", "cfmMaintenanceDateTime");
+
+            Field<ZalrorioUIControls.DateTimePicker.DatePicker>(page, "datePicker").SelectedDate = new DateTime(2030, 5, 17);
+            Click(page, "buttonAcceptDate");
+            ListBox zones = Field<ListBox>(page, "listBoxTimeZone");
+            zones.SelectedIndex = zones.Items.Count - 1;
+            Click(page, "buttonAcceptTimeZone");
+
+            Assert.Equal(new DateTime(2030, 5, 17), CfmTimeZoneInfo.RequestedComputerDateTime.Value.Date);
+            Assert.Same(zones.Items[zones.Items.Count - 1], CfmTimeZoneInfo.RequestedTimeZone);
+            Assert.False(Field<Control>(page, "buttonAcceptTimeZone").Enabled);
+        }
+
+        [Fact]
+        public void AddedServerIsValidatedThenSavedForTheBedside()
+        {
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            CfmMaintenanceLocations page = Page<CfmMaintenanceLocations>(main, "buttonLocations", "cfmMaintenanceLocations");
+
+            Click(page, "buttonAddServer");
+            CfmLocationEditorServer editor = (CfmLocationEditorServer)Field<Panel>(page, "panelEditPlaceholder").Controls[0];
+            Field<TextBox>(editor, "address").Text = "127.0.0.1";
+            Field<TextBox>(editor, "port").Text = "70000";
+            Click(page, "buttonAccept");
+            Assert.Equal(CfmUI.Properties.Resources.LocationEditorErrorPortError, Field<Label>(page, "labelWarning").Text);
+            Assert.Equal(ECfmEditableListItemState.Error, editor.ItemState);
+
+            Field<TextBox>(editor, "port").Text = "8735";
+            Click(page, "buttonAccept");
+
+            ICfmLocationConfigurationElement saved = CommonLocalSettings.InstantiateLocationsConfiguration(ECfmApplicationContext.Bedside).Locations.Last();
+            Assert.Equal(new object[] { "Server 2", true, "127.0.0.1", 8735 }, new object[] { saved.Name, saved.IsActive, saved.Address, saved.Port });
+            Assert.Equal(2, Field<CheckedListBox>(page, "listBoxLocations").Items.Count);
+        }
+
+        [Fact]
+        public void DrivePreparedForArchivingKeepsTheShareFolderAside()
+        {
+            Directory.CreateDirectory(Path.Combine(drive, "CfmShare"));
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            CfmMaintenanceLocations page = Page<CfmMaintenanceLocations>(main, "buttonLocations", "cfmMaintenanceLocations");
+
+            Assert.Equal(drive + Path.DirectorySeparatorChar, ((DriveInfo)Field<ListBox>(page, "listBoxDrives").SelectedItem).Name);
+            Click(page, "buttonPrepareForArchiving");
+
+            Assert.Equal(new[] { "CfmArchive", "_CfmShare" }, Directory.GetDirectories(drive).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+        }
+
+        [Fact]
+        public void DesktopAndExitRecordTheShellsNextTarget()
+        {
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            CfmMaintenanceDesktop desktop = Page<CfmMaintenanceDesktop>(main, "buttonDesktop", "cfmMaintenanceDesktop");
+
+            Click(desktop, "buttonExit");
+            CfmShellHelper.ShellTarget next = CfmShellHelper.Default.NextShellTarget;
+            Assert.Equal(new object[] { "desktop", "bedside" }, new object[] { next.Target, next.NextTarget.Target });
+
+            Click(Open(ECfmApplicationContext.Bedside), "buttonExit");
+            Assert.Equal("bedside", CfmShellHelper.Default.NextShellTarget.Target);
+        }
+
+        [Fact]
+        public void UpdatePackageOfTheProductIsHandedToTheUpdater()
+        {
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(CfmPathEnvironment.CommonConfigurationFilePath).FullName, "CommonGlobalSettings.xml"),
+                "<settings><setting name=\"UpdaterManufacturer\">Cfm Medical</setting><setting name=\"UpdaterProductName\">Cfm Monitor</setting></settings>");
+            string package = Path.Combine(drive, "Update", "CfmMonitor.msi");
+            Directory.CreateDirectory(Path.GetDirectoryName(package));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "update.msi"), package);
+            File.WriteAllText(Path.Combine(drive, "Other.msi"), "not a package");
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            CfmMaintenanceUpdate page = Page<CfmMaintenanceUpdate>(main, "buttonUpdate", "cfmMaintenanceUpdate");
+
+            Assert.Equal(new object[] { package }, Field<ListBox>(page, "listBoxUpdatePackage").Items.Cast<object>());
+            Click(page, "buttonInstallUpdate");
+
+            CfmShellHelper.ShellTarget next = CfmShellHelper.Default.NextShellTarget;
+            Assert.Equal(new object[] { "updater", "/package \"" + package + "\"", "maintenance" }, new object[] { next.Target, next.Arguments, next.NextTarget.Target });
+        }
+
+        [Fact]
+        public void LogsOfTheChosenDaysAreCopiedToTheDriveAsAZip()
+        {
+            string logs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Rentavia", "CFM", "Logs", "Archives");
+            Directory.CreateDirectory(logs);
+            string[] archived = { Path.Combine(logs, "Bedside.app." + Guid.NewGuid() + ".log"), Path.Combine(logs, "Bedside.app." + Guid.NewGuid() + ".log") };
+            DateTime day = new DateTime(2001, 2, 1).AddDays(new Random().Next(3000));
+            try
+            {
+                File.WriteAllText(archived[0], "day one");
+                File.SetLastWriteTime(archived[0], day.AddDays(2).AddHours(23.9));
+                File.WriteAllText(archived[1], "day ten");
+                File.SetLastWriteTime(archived[1], day.AddDays(9).AddHours(8));
+                CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+                CfmMaintenanceDiagnostics page = Page<CfmMaintenanceDiagnostics>(main, "buttonDiagnostics", "cfmMaintenanceDiagnostics");
+                // The page waits for its background load and copy by pumping messages in a message
+                // loop, else by sleeping: with no loop here, their completion must not be posted to this thread.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+
+                Field<RadioButton>(page, "tabButtonDiagnosticsSelectlog").Checked = true;
+                Field<ZalrorioUIControls.DateTimePicker.DatePicker>(page, "datePickerSelectlog").SelectedDate = day.AddDays(9);
+                Assert.Equal(Path.GetFileName(archived[1]), Field<Label>(page, "labelLogName").Text);
+                Field<RadioButton>(page, "tabButtonDiagnosticsViewlog").Checked = true;
+                Assert.Equal("day ten", Field<TextBox>(page, "textBoxLog").Text);
+
+                Field<RadioButton>(page, "tabButtonDiagnosticsCopylog").Checked = true;
+                Field<ZalrorioUIControls.DateTimePicker.DatePicker>(page, "datePickerStartlog").SelectedDate = day;
+                Field<ZalrorioUIControls.DateTimePicker.DatePicker>(page, "datePickerEndlog").SelectedDate = day.AddDays(2);
+                Click(page, "buttonDiagnosticsCopy");
+
+                string zip = Directory.GetFiles(drive, "LOGS.*.zip").Single();
+                using (ZipArchive archive = ZipFile.OpenRead(zip))
+                    Assert.Equal(new[] { Path.GetFileName(archived[0]) }, archive.Entries.Select(e => e.FullName));
+            }
+            finally
+            {
+                foreach (string file in archived)
+                    File.Delete(file);
+            }
+        }
+    }
+}
