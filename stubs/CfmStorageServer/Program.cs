@@ -3,9 +3,12 @@
 // the client uses. Usage: CfmStorageServer.exe <port> <data folder> [--clock=<speed of its clock>]
 // A line "stop" on its input makes the sampling headbox stop as if it had failed.
 using System;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
 using System.Threading;
 using CfmClient.CfmServerReference;
 
@@ -55,6 +58,7 @@ namespace CfmStorageServer
             NetTcpBinding binding = CreateBinding();
             AddEndpoint(typeof(ICfmLocation), binding, address + "ICfmLocation", int.MaxValue);
             AddEndpoint(typeof(ICfmStudy), binding, address + "ICfmStudy", 1048576);
+            host.Description.Behaviors.Add(new CfmFaultReplies());
             host.Open();
         }
 
@@ -104,5 +108,40 @@ namespace CfmStorageServer
         {
             get { return ((CfmStorageServiceHost)OperationContext.Current.Host).Storage; }
         }
+    }
+
+    /// <summary>
+    /// Sends a FaultException as the fault it is, under the reply action of its operation: Mono's duplex
+    /// client takes only a message with a reply action for the reply it waits for; a fault under the
+    /// [FaultContract] action goes to its callback loop, which can't read it, and the caller times out.
+    /// </summary>
+    class CfmFaultReplies : IErrorHandler, IServiceBehavior
+    {
+        public bool HandleError(Exception error)
+        {
+            return false;
+        }
+
+        public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
+        {
+            FaultException faultException = error as FaultException;
+            if (faultException == null) return;
+            string action = OperationContext.Current.IncomingMessageHeaders.Action;
+            DispatchOperation operation = OperationContext.Current.EndpointDispatcher.DispatchRuntime.Operations.First(o => o.Action == action);
+            // Mono writes a FaultException made from a reason alone with an empty fault code, which it can't send.
+            MessageFault messageFault = faultException.Code.Name.Length == 0
+                ? MessageFault.CreateFault(FaultCode.CreateSenderFaultCode(null), faultException.Reason)
+                : faultException.CreateMessageFault();
+            fault = Message.CreateMessage(version, messageFault, operation.ReplyAction);
+        }
+
+        public void ApplyDispatchBehavior(ServiceDescription description, ServiceHostBase host)
+        {
+            foreach (ChannelDispatcher dispatcher in host.ChannelDispatchers) dispatcher.ErrorHandlers.Add(this);
+        }
+
+        public void AddBindingParameters(ServiceDescription description, ServiceHostBase host, Collection<ServiceEndpoint> endpoints, BindingParameterCollection parameters) { }
+
+        public void Validate(ServiceDescription description, ServiceHostBase host) { }
     }
 }

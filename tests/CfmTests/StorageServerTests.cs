@@ -174,10 +174,7 @@ namespace CfmTests
             copy.DisconnectStudyCopySource();
         }
 
-        // Mono 6.8 can't carry a SOAP fault over net.tcp: its binary reader can't resolve the fault code
-        // (a QName), and its duplex client hands replies whose action is a fault action to the callback
-        // loop, which then stops; the caller gets a TimeoutException.
-        [Fact(Skip = "Mono's net.tcp client can't read SOAP faults")]
+        [Fact]
         public void OpeningMissingStudyThrowsSharedException()
         {
             ICfmStudyWrapper study = CfmClientClassFactory.CreateStudyWrapper(5, 10);
