@@ -40,7 +40,7 @@ namespace CfmClient
     CfmLocationInfo GetLocationInfo();
 
     /// <summary>
-    /// Information about all studies except studies in TRASH folder.
+    /// Information about all studies; those in the TRASH folder are flagged Trashed.
     /// </summary>
     /// <returns>List of studies.</returns>
     /// <exception cref="CfmExceptionServiceError">Service error.</exception>

@@ -84,9 +84,10 @@ namespace CfmStorageServer
 
         #region location
 
+        /// <summary>The active studies and the trashed ones (flagged Trashed), as the Tools' trash list reads them.</summary>
         public CfmStudyInfo[] GetStudies()
         {
-            lock (this) return ReadAll("Studies");
+            lock (this) return ReadAll("Studies").Concat(ReadAll("Trash")).ToArray();
         }
 
         public CfmStudyInfo GetStudyInfo(Guid guid)
@@ -100,7 +101,7 @@ namespace CfmStorageServer
 
         public CfmStudyInfo[] GetArchiveQueue()
         {
-            return GetStudies().Where(i => InArchiveQueue(i.StudyFlags.ArchiveFlag)).ToArray();
+            lock (this) return ReadAll("Studies").Where(i => InArchiveQueue(i.StudyFlags.ArchiveFlag)).ToArray();
         }
 
         internal static bool InArchiveQueue(ECfmStudyFlagArchive flag)

@@ -108,8 +108,7 @@ namespace CfmTests
             ICfmLocationWrapper location = ConnectLocation(servers.Source);
 
             location.SendToTrash(guid);
-            Assert.DoesNotContain(location.GetStudies(), i => i.Guid == guid);
-            Assert.Equal(ECfmStudyFlagLifetime.Trashed, location.GetStudyInfo(guid).StudyFlags.LifetimeFlag);
+            Assert.Equal(ECfmStudyFlagLifetime.Trashed, location.GetStudies().Single(i => i.Guid == guid).StudyFlags.LifetimeFlag);
             location.RestoreFromTrash(guid);
             Assert.Contains(location.GetStudies(), i => i.Guid == guid);
             location.SendToTrash(guid);

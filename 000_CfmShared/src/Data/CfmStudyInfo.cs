@@ -70,9 +70,11 @@ namespace CfmShared.Data
         /// <summary>What the UI keeps with the item it lists (not sent anywhere).</summary>
         public object Tag { get; set; }
 
+        /// <summary>No flags set; the patient and session texts empty (the study lists read their Length).</summary>
         public CfmStudyInfo()
         {
             StudyFlags = new CfmStudyFlags();
+            RecordId = FirstName = LastName = StudyId = Gender = GestationalAge = WeightBirth = WeightCurrent = ClinicianInitials = Comment = string.Empty;
         }
 
         /// <summary>A new study of the origin, created now.</summary>

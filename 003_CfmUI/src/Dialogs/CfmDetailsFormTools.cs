@@ -610,9 +610,9 @@ namespace CfmUI.Dialogs
         /// <param name="list">The list.</param>
         private void SetStudies(CfmShared.Data.CfmStudyInfo[] list)
         {
-            // All three lists are filtered from the same array. A study whose lifetime flag is
-            // None appears in the active list and may also appear in the queue.
-            listOfStudiesActive.SetStudies(list, delegate(CfmShared.Data.CfmStudyInfo studyInfo) { return studyInfo.StudyFlags.LifetimeFlag == CfmShared.Data.ECfmStudyFlagLifetime.None; });
+            // All three lists are filtered from the same array. A study that is not trashed
+            // appears in the active list and may also appear in the queue.
+            listOfStudiesActive.SetStudies(list, delegate(CfmShared.Data.CfmStudyInfo studyInfo) { return studyInfo.StudyFlags.LifetimeFlag != CfmShared.Data.ECfmStudyFlagLifetime.Trashed; });
             listOfStudiesTrash.SetStudies(list, delegate(CfmShared.Data.CfmStudyInfo studyInfo) { return studyInfo.StudyFlags.LifetimeFlag == CfmShared.Data.ECfmStudyFlagLifetime.Trashed; });
             // The queue shows studies that are queued or currently moving. Trashed studies are
             // left out, so a trashed study that still carries an archive flag appears only in the

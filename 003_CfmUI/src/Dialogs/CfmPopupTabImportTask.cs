@@ -44,14 +44,14 @@ namespace CfmUI.Dialogs
         }
 
         /// <summary>
-        /// The studies of the source are listed only while its medium is present.
+        /// The studies of the source (its trash left out) are listed only while its medium is present.
         /// </summary>
         protected override void AdjustToSelectedLocationState(ICfmLocationConnector selectedLocation)
         {
             if (selectedLocation.StateTag == ECfmLocationConnectorStateTag.ConnectedMediumPresent)
             {
                 CfmStudyInfo[] studies = ((ICfmLocationFunctionality)selectedLocation).GetStudies();
-                listOfStudies.SetStudies(studies, null);
+                listOfStudies.SetStudies(studies, s => s.StudyFlags.LifetimeFlag != ECfmStudyFlagLifetime.Trashed);
             }
             else
             {

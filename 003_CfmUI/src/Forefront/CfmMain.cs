@@ -280,7 +280,10 @@ namespace CfmUI.Forefront
         {
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new EventHandler<CfmEventArgsAlert>(ServerConnectionApplicationAlertChanged), sender, e);
+                // The archivist runs before the window exists; an alert raised before then is
+                // skipped (it sets one at each of its steps).
+                if (this.IsHandleCreated)
+                    this.BeginInvoke(new EventHandler<CfmEventArgsAlert>(ServerConnectionApplicationAlertChanged), sender, e);
                 return;
             }
 

@@ -1,0 +1,270 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CfmClient;
+using CfmShared.Data;
+using CfmShared.Environment;
+using CfmShared.Helpers;
+using CfmUI.Containers;
+using CfmUI.Dialogs;
+using CfmUI.Forefront;
+using Xunit;
+
+namespace CfmTests
+{
+    [CollectionDefinition("Tools window", DisableParallelization = true)]
+    public class ToolsWindowCollection
+    {
+    }
+
+    /// <summary>
+    /// The Tools details form of the bedside window as CfmUI.exe runs it: opened from the task bar,
+    /// driven through its own controls, against two stand-in servers (the bedside's location and
+    /// another location or its archive).
+    /// </summary>
+    [Collection("Tools window")]
+    public class ToolsTests : IDisposable
+    {
+        private readonly StorageServersFixture servers = new StorageServersFixture();
+        private readonly string configuration = Path.Combine(Path.GetTempPath(), "CfmTools-" + Guid.NewGuid());
+
+        public ToolsTests()
+        {
+            CfmPathEnvironment.CommonConfigurationFilePath = configuration;
+            CfmShellHelper.Default.SetNextShellTarget(null);
+        }
+
+        public void Dispose()
+        {
+            servers.Dispose();
+            CfmPathEnvironment.CommonConfigurationFilePath = null;
+            if (Directory.Exists(configuration))
+                Directory.Delete(configuration, true);
+        }
+
+        /// <summary>The bedside's location is the source server; the second location is an archive or another location.</summary>
+        private void Configure(bool archive, string second = null)
+        {
+            Directory.CreateDirectory(configuration);
+            string line = "<location name=\"{0}\" type=\"Server\" active=\"true\" removable=\"true\" archive=\"{1}\" hosted=\"false\" readonly=\"false\" address=\"127.0.0.1\" port=\"{2}\" rootPath=\"\" clientDescription=\"{0}\" description=\"\" />";
+            File.WriteAllText(Path.Combine(configuration, "CfmLocations.Bedside.xml"), "<locations>"
+                + string.Format(line, "Source", "false", servers.Source.Split(':')[1])
+                + string.Format(line, "Destination", archive ? "true" : "false", (second ?? servers.Destination).Split(':')[1]) + "</locations>");
+        }
+
+        private Guid NewStudy(string address, CfmStudyInfo info)
+        {
+            ICfmStudyWrapper study = CfmClientClassFactory.CreateStudyWrapper(5, 10);
+            Guid guid = study.CreateStudy(address, info).Guid;
+            study.Disconnect();
+            string stream = Path.Combine(address == servers.Source ? servers.SourceFolder : servers.DestinationFolder, "Studies", guid.ToString(), "EEG");
+            Directory.CreateDirectory(stream);
+            File.WriteAllBytes(Path.Combine(stream, "0001.dat"), new byte[] { 1, 2, 3, 4 });
+            return guid;
+        }
+
+        private Guid NewStudy(string lastName)
+        {
+            return NewStudy(servers.Source, new CfmStudyInfo(ECfmStudyOrigin.Recorded) { LastName = lastName, FirstName = "Baby", RecordId = "R-" + lastName });
+        }
+
+        /// <summary>
+        /// Runs CfmUI's Main (bedside) on an STA thread. Once the main window shows, Tools is
+        /// opened from its task bar and handed to job; then the window is closed. Every main window
+        /// the program shows is closed once seen; their names are returned.
+        /// </summary>
+        private List<string> RunBedside(Action<CfmDetailsFormTools> job)
+        {
+            var shown = new List<string>();
+            var seen = new HashSet<Form>();
+            Exception error = null;
+            bool ran = false;
+            var thread = new Thread(() =>
+            {
+                EventHandler idle = (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name.StartsWith("MainForm") && seen.Add(f));
+                    if (form == null)
+                        return;
+                    shown.Add(form.Name);
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        if (shown.Count == 1)
+                        {
+                            try
+                            {
+                                CfmMainFullFeatureset main = (CfmMainFullFeatureset)form.Controls[0];
+                                Click(Get<CfmTaskBar>(main, "CustomTaskBar").buttonTools);
+                                job((CfmDetailsFormTools)main.DetailsWindow);
+                                ran = true;
+                            }
+                            catch (Exception x) { error = x; }
+                        }
+                        if (!form.IsDisposed)
+                            form.Close();
+                    }));
+                };
+                Application.Idle += idle;
+                try { CfmUI.Program.Main(new[] { "bedside" }); }
+                catch (Exception e) { error = error ?? e; }
+                finally { Application.Idle -= idle; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "the program did not end");
+            if (error != null)
+                throw new Exception("Tools job failed", error);
+            Assert.True(ran, "the Tools job did not run");
+            return shown;
+        }
+
+        /// <summary>A field or property of the object, declared by its class or a base class.</summary>
+        private static T Get<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
+                FieldInfo field = type.GetField(name, flags);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+                PropertyInfo property = type.GetProperty(name, flags);
+                if (property != null)
+                    return (T)property.GetValue(owner, null);
+            }
+            throw new MissingMemberException(owner.GetType().Name, name);
+        }
+
+        /// <summary>Clicks an enabled control as the user does, then lets the window handle what follows.</summary>
+        private static void Click(Control control)
+        {
+            Assert.True(control.Enabled, control.Name + " is disabled");
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        private static void Click(object owner, string name)
+        {
+            Click(Get<Control>(owner, name));
+        }
+
+        /// <summary>Keeps the window running until the condition holds (20 s at most; the archivist looks at its queue every 10 s).</summary>
+        private static void WaitFor(Func<bool> condition, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        private static IEnumerable<ListViewItem> Items(CfmListOfStudiesContainer list)
+        {
+            return Get<ListView.ListViewItemCollection>(list, "Items").Cast<ListViewItem>();
+        }
+
+        private static bool Lists(CfmListOfStudiesContainer list, Guid guid)
+        {
+            return Items(list).Any(i => ((CfmStudyInfo)i.Tag).Guid == guid);
+        }
+
+        /// <summary>Selects the study alone in the list, once the list shows it.</summary>
+        private static void Select(CfmListOfStudiesContainer list, Guid guid)
+        {
+            WaitFor(() => Lists(list, guid), "the study in " + list.Name);
+            foreach (ListViewItem item in Items(list))
+                item.Selected = ((CfmStudyInfo)item.Tag).Guid == guid;
+            Application.DoEvents();
+        }
+
+        /// <summary>Once the modal window of type T shows (opened by what the caller does next), hands it to answer.</summary>
+        private static void WhenShown<T>(Control owner, Action<T> answer) where T : Form
+        {
+            owner.BeginInvoke(new Action(() =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    WhenShown(owner, answer);
+                else
+                    answer(dialog);
+            }));
+        }
+
+        [Fact]
+        public void FilesTrashRestoreDeleteAndArchiveQueueFollowTheServer()
+        {
+            // The archive location is not reachable, so the archivist leaves the queue as it is.
+            Configure(true, "127.0.0.1:" + StorageServersFixture.FreePort());
+            Guid guid = NewStudy("Smith");
+            string trashed = Path.Combine(servers.SourceFolder, "Trash", guid.ToString());
+            RunBedside(tools =>
+            {
+                var active = Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive");
+                var trash = Get<CfmListOfStudiesContainer>(tools, "listOfStudiesTrash");
+                var queue = Get<CfmListOfStudiesContainer>(tools, "archivistQueue");
+
+                Click(tools, "btnFiles2");
+                Select(active, guid);
+                Click(tools, "buttonAddToArchivistQueue");
+                Click(tools, "btnMenu4");
+                Click(tools, "btnArchiving4");
+                Select(queue, guid);
+                Click(tools, "buttonRemoveFromArchivistQueue");
+                WaitFor(() => !Lists(queue, guid), "the study to leave the archive queue");
+
+                Click(tools, "btnMenu1");
+                Select(active, guid);
+                Click(tools, "buttonTrashStudy");
+                Click(tools, "btnFiles3");
+                Select(trash, guid);
+                Assert.False(Lists(active, guid));
+                Assert.True(Directory.Exists(trashed));
+                Click(tools, "buttonRestoreStudy");
+                Click(tools, "btnFiles2");
+                Select(active, guid);
+                Assert.False(Lists(trash, guid));
+
+                Click(tools, "buttonTrashStudy");
+                Click(tools, "btnFiles3");
+                Select(trash, guid);
+                WhenShown<CfmMessageBox>(tools, box => Click(box, "buttonOK"));
+                Click(tools, "buttonDeleteStudy");
+                WaitFor(() => !Lists(trash, guid), "the study to leave the trash");
+                Assert.False(Directory.Exists(trashed));
+            });
+        }
+    
+        [Fact]
+        public void ArchivingPageShowsTheArchivistsDestinationStudiesAndProgress()
+        {
+            Configure(true);
+            Guid archived = NewStudy(servers.Destination, new CfmStudyInfo(ECfmStudyOrigin.ARCHIVE) { LastName = "Jones" });
+            Guid guid = NewStudy("Smith");
+            RunBedside(tools =>
+            {
+                var content = Get<CfmListOfStudiesContainer>(tools, "archiveContent");
+                var progress = new List<string>();
+                Get<Label>(Get<CfmArchiverStatistics>(tools, "cfmArchivistProgress"), "studyId").TextChanged += (s, e) => progress.Add(((Label)s).Text);
+
+                Click(tools, "btnMenu4");
+                Assert.Equal(servers.Destination, Get<CfmLocationStatistics>(tools, "archiveDestinationLocationInfo").LocationAddressAndPort);
+                Click(tools, "btnArchiving2");
+                WaitFor(() => Lists(content, archived), "the archive's study");
+
+                Click(tools, "btnMenu1");
+                Click(tools, "btnFiles2");
+                Select(Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive"), guid);
+                Click(tools, "buttonAddToArchivistQueue");
+                Click(tools, "btnMenu4");
+                try { WaitFor(() => Lists(content, guid), "the study in the archive"); } catch { Console.WriteLine("DBG dest: " + string.Join(",", Directory.GetFileSystemEntries(servers.DestinationFolder, "*", SearchOption.AllDirectories)) + " src flag " + CfmArchiver.CfmArchivist.Instance.CurrentStateTag + " items " + string.Join(",", Items(content).Select(i => ((CfmStudyInfo)i.Tag).Guid + "/" + ((CfmStudyInfo)i.Tag).StudyFlags.LifetimeFlag)) + " srcfiles " + string.Join(",", Directory.GetFileSystemEntries(servers.SourceFolder, "*", SearchOption.AllDirectories))); throw; }
+                Assert.Contains(guid.ToString(), progress);
+                Assert.True(File.Exists(Path.Combine(servers.DestinationFolder, "Studies", guid.ToString(), "EEG", "0001.dat")));
+            });
+        }
+    }
+}
