@@ -261,7 +261,7 @@ namespace CfmTests
                 Select(Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive"), guid);
                 Click(tools, "buttonAddToArchivistQueue");
                 Click(tools, "btnMenu4");
-                try { WaitFor(() => Lists(content, guid), "the study in the archive"); } catch { Console.WriteLine("DBG dest: " + string.Join(",", Directory.GetFileSystemEntries(servers.DestinationFolder, "*", SearchOption.AllDirectories)) + " src flag " + CfmArchiver.CfmArchivist.Instance.CurrentStateTag + " items " + string.Join(",", Items(content).Select(i => ((CfmStudyInfo)i.Tag).Guid + "/" + ((CfmStudyInfo)i.Tag).StudyFlags.LifetimeFlag)) + " srcfiles " + string.Join(",", Directory.GetFileSystemEntries(servers.SourceFolder, "*", SearchOption.AllDirectories))); throw; }
+                WaitFor(() => Lists(content, guid), "the study in the archive");
                 Assert.Contains(guid.ToString(), progress);
                 Assert.True(File.Exists(Path.Combine(servers.DestinationFolder, "Studies", guid.ToString(), "EEG", "0001.dat")));
             });
