@@ -90,6 +90,20 @@ namespace CfmTests
         }
 
         [Fact]
+        public void WithUsersTheWindowOpensOnLoginAndAUserOpensTheWithheldPages()
+        {
+            File.WriteAllLines(Path.Combine(Directory.CreateDirectory(CfmPathEnvironment.CommonConfigurationFilePath).FullName, "CfmMaintenanceUsers.txt"), new[] { "Service" });
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Viewer);
+            CfmMaintenanceLogin login = Field<CfmMaintenanceLogin>(main, "cfmMaintenanceLogin");
+
+            Assert.True(Field<RadioButton>(main, "buttonLogin").Checked);
+            Assert.Equal(new object[] { false, true }, new object[] { Field<Control>(main, "buttonLocations").Enabled, Field<Control>(main, "buttonHelp").Enabled });
+            login.comboBoxUser.SelectedItem = "Service";
+
+            Assert.Equal(new object[] { true, false }, new object[] { Field<Control>(main, "buttonLocations").Enabled, Field<Control>(main, "buttonUpdate").Enabled });
+        }
+
+        [Fact]
         public void PickedLanguageIsSavedAndAnnounced()
         {
             string german = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "de");

@@ -1,9 +1,13 @@
 // Stand-in for the maintenance user accounts and their rights. No file of the project says where
-// accounts are kept or how they are checked, so none are kept: there is no one to log in, and the
-// menu stays open to the default user. With accounts, the buttons that can be withheld from users
-// stay disabled until one of them is logged in.
+// accounts are kept or how they are checked: the users are the names listed, one a line, in
+// CfmMaintenanceUsers.txt in the configuration folder, and none is asked for a password. Without
+// users the menu stays open to the default user; with users, the buttons that can be withheld from
+// users stay disabled until one of them is logged in.
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using CfmShared.Environment;
 using CfmShared.SharedSettings;
 
 namespace CfmUI.MaintanceMain
@@ -21,6 +25,9 @@ namespace CfmUI.MaintanceMain
         public CfmUserRightsContainer(Control menuPanel)
         {
             this.menuPanel = menuPanel;
+            string file = Path.Combine(CfmPathEnvironment.CommonConfigurationFilePath, "CfmMaintenanceUsers.txt");
+            if (File.Exists(file))
+                users.AddRange(File.ReadAllLines(file).Select(l => l.Trim()).Where(l => l.Length > 0));
         }
 
         public bool HasUsers
