@@ -7,7 +7,9 @@ class already places. Every control named gets a Location and Size inside its pa
 overlap (or a Dock that gives it one), Text where it shows text (plain words from its name),
 ImageList streams and list items where the code reads them.
 
-Run from the repository root: python3 tools/make_resx.py [--check]
+The view .resx files are this script's output: a layout fix goes into the script, then rerun it.
+Run from the repository root: python3 tools/make_resx.py [--check]  (--check only reports
+controls that leave their parent or overlap a sibling).
 """
 import base64
 import math
@@ -164,6 +166,8 @@ def kind(c):
         return 'label'
     if 'Button' in t or re.search(r'(Led|Indicator)$', t) or t == 'VistaButton' or (not t and re.match(r'(button|btn|okorcancel)', n)):
         return 'button'
+    if multiline(c):
+        return 'big'
     if t in ('TextBox', 'CfmTextBox', 'CfmTextBoxDateTime', 'ComboBox', 'NumericUpDown', 'DateTimePicker', 'MaskedTextBox'):
         return 'input'
     if t in ('PictureBox', 'PictureBoxControl'):
@@ -173,6 +177,10 @@ def kind(c):
     if t in ('Panel', 'PanelEx', 'GroupBox', 'Grouper', 'FlowLayoutPanel') or (not t and re.match(r'(panel|groupbox|grouper|contentpanel|buttonspanel|graphplaceholder)', n)):
         return 'panel'
     return 'big'
+
+def multiline(c):
+    """A text box that shows a whole file (the log viewer) scrolls over several lines."""
+    return c.type in ('TextBox', 'CfmTextBox') and c.name.endswith('Log')
 
 MENU = {}           # panels that hold only a column of menu buttons
 FLOW_CAP = {'CfmLeftSideBarImpedanceArea': 230}
@@ -278,7 +286,7 @@ def text_for(cls, ctl, c):
     if GENERIC.match(c.name):
         sibs = sorted((s for s in ctl.values() if s.parent == c.parent and s is not c and not GENERIC.match(s.name)
                        and kind(s) not in ('label', 'component', 'imagelist', 'column')), key=lambda s: s.order)
-        sibs = [s for s in sibs if kind(s) in ('input', 'check', 'button', 'progress') and not re.search(r'\d$', s.name)]
+        sibs = [s for s in sibs if (kind(s) in ('input', 'check', 'button', 'progress') or multiline(s)) and not re.search(r'\d$', s.name)]
         after = [s for s in sibs if s.order > c.order] or sibs
         if kind(c) == 'label' and after:
             return words(after[0].name)
@@ -837,6 +845,9 @@ def resx(cls, ctl):
             out.append(data(k + '.ColumnCount', str(len(c.styles[0].split(',')) // 2), INT))
             out.append(data(k + '.RowCount', str(len(c.styles[1].split(',')) // 2), INT))
             out.append(data(k + '.LayoutSettings', table_settings(c), 'binary'))
+        if multiline(c) and c.key:
+            out.append(data(k + '.Multiline', 'True', 'System.Boolean, mscorlib'))
+            out.append(data(k + '.ScrollBars', 'Both', 'System.Windows.Forms.ScrollBars, System.Windows.Forms'))
         if getattr(c, 'autoscroll', False) and c.key:
             out.append(data(k + '.AutoScroll', 'True', 'System.Boolean, mscorlib'))
         if c.name in texts and 'Text' not in c.code:
