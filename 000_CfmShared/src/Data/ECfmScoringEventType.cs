@@ -13,8 +13,6 @@ namespace CfmShared.Data
         ManualBpcLowVoltage,
         ManualBpcIsoelectric,
         DetectorNsz,
-        DetectorNewbornSeizure,
-        CfmNsz,
         DetectorBpcNormalVoltage,
         DetectorBpcDiscontinuous,
         DetectorBpcBurstSuppression,

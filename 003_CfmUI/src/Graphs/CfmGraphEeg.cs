@@ -231,7 +231,7 @@ namespace CfmUI.Graphs
                 NSZBorders[NSZBorders.Count - 1] = lastBorder;
             }
             // Low alpha keeps the trace readable through the stripe.
-            Color NSZ = Color.FromArgb(NSZ_ALPHA, CfmScoringEventSettings.Default[CfmShared.Data.ECfmScoringEventType.CfmNsz].BackColor);
+            Color NSZ = Color.FromArgb(NSZ_ALPHA, CfmScoringEventSettings.Default[CfmShared.Data.ECfmScoringEventType.DetectorNsz].BackColor);
 
 
             using (Brush NSZBrush = new SolidBrush(NSZ))

@@ -196,7 +196,7 @@ namespace CfmUI.Graphs
                 {
                     // Seizure tint at alpha 64 uses the scoring-event back colour, inset 3 px at
                     // top and bottom so the slice gradient still shows at its edges.
-                    using (SolidBrush receneSliceBrush = new SolidBrush(Color.FromArgb(64, CfmScoringEventSettings.Default[CfmShared.Data.ECfmScoringEventType.DetectorNewbornSeizure].BackColor)))
+                    using (SolidBrush receneSliceBrush = new SolidBrush(Color.FromArgb(64, CfmScoringEventSettings.Default[CfmShared.Data.ECfmScoringEventType.DetectorNsz].BackColor)))
                         pe.Graphics.FillRectangle(receneSliceBrush, sliceRect.X, sliceRect.Y + 3, sliceRect.Width, sliceRect.Height - 3*2);
                 }
 
