@@ -404,7 +404,10 @@ namespace CfmUI.Graphs
                 double maxY;
                 // The transform set here applies to the trace, border rectangles and vertical grid
                 // lines; the container restores it afterwards.
-                ScaleGraphics(pe, out maxY);
+                double scalingFactor = ScaleGraphics(pe, out maxY);
+                // Mono's GDI+ widens even a thin (negative width) pen by the transform: the pen undoes the vertical scale.
+                graphPen.ResetTransform();
+                graphPen.ScaleTransform(1, (float)(1 / scalingFactor));
 
                 // Now we can stream points to our graph
                 for (var i = 1; i < eegAccessor.Count; i++)
