@@ -165,6 +165,7 @@ namespace CfmTests
             ICfmLocationConfigurationElement saved = CommonLocalSettings.InstantiateLocationsConfiguration(ECfmApplicationContext.Bedside).Locations.Last();
             Assert.Equal(new object[] { "Server 2", true, "127.0.0.1", 8735 }, new object[] { saved.Name, saved.IsActive, saved.Address, saved.Port });
             Assert.Equal(2, Field<CheckedListBox>(page, "listBoxLocations").Items.Count);
+            Assert.Equal(new[] { "127.0.0.1:8734", "127.0.0.1:8735" }, CfmUI.CfmUIConfigurationShortcut.GetLocations().Select(l => l.UriString));
         }
 
         [Fact]
