@@ -169,6 +169,26 @@ namespace CfmTests
         }
 
         [Fact]
+        public void AddedNetworkShareMustExistBeforeItIsSaved()
+        {
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Viewer);
+            CfmMaintenanceLocations page = Page<CfmMaintenanceLocations>(main, "buttonLocations", "cfmMaintenanceLocations");
+
+            Click(page, "buttonAddNetworkShare");
+            CfmLocationEditorNetworkShare editor = (CfmLocationEditorNetworkShare)Field<Panel>(page, "panelEditPlaceholder").Controls[0];
+            Field<TextBox>(editor, "rootPath").Text = Path.Combine(folder, "missing");
+            Click(page, "buttonAccept");
+            Assert.Equal(CfmUI.Properties.Resources.LocationEditorPathDoesNotExist, Field<Label>(page, "labelWarning").Text);
+
+            Field<TextBox>(editor, "rootPath").Text = drive;
+            Field<CheckBox>(editor, "isReadonly").Checked = true;
+            Click(page, "buttonAccept");
+
+            ICfmLocationConfigurationElement saved = CommonLocalSettings.InstantiateLocationsConfiguration(ECfmApplicationContext.Viewer).Locations.Last();
+            Assert.Equal(new object[] { ECfmLocationType.NetworkShare, true, true, drive }, new object[] { saved.LocationType, saved.IsHosted, saved.IsReadonly, saved.RootPath });
+        }
+
+        [Fact]
         public void DrivePreparedForArchivingKeepsTheShareFolderAside()
         {
             Directory.CreateDirectory(Path.Combine(drive, "CfmShare"));
