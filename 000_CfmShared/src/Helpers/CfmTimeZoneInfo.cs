@@ -42,9 +42,12 @@ namespace CfmShared.Helpers
             log.Info("Time zone would be set to {0}", DotNetTimeZone.Id);
         }
 
+        /// <summary>"(UTC+hh:mm) name" as Windows shows zones; Mono's display names are only abbreviations.</summary>
         public override string ToString()
         {
-            return DotNetTimeZone.DisplayName;
+            TimeSpan offset = DotNetTimeZone.BaseUtcOffset;
+            return DotNetTimeZone.DisplayName.StartsWith("(UTC") ? DotNetTimeZone.DisplayName
+                : string.Format("(UTC{0}{1:hh\\:mm}) {2}", offset < TimeSpan.Zero ? "-" : "+", offset, DotNetTimeZone.Id);
         }
     }
 }
