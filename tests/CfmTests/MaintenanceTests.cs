@@ -28,7 +28,7 @@ namespace CfmTests
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         private readonly string drive;
-        private Form form;
+        private readonly System.Collections.Generic.List<Form> forms = new System.Collections.Generic.List<Form>();
 
         public MaintenanceTests()
         {
@@ -41,8 +41,8 @@ namespace CfmTests
 
         public void Dispose()
         {
-            if (form != null)
-                form.Dispose();
+            // Also the windows that Exit and Desktop closed: Application.Exit only closes them.
+            forms.ForEach(f => f.Dispose());
             Environment.SetEnvironmentVariable("CFM_USB_DRIVES", null);
             CfmPathEnvironment.CommonConfigurationFilePath = null;
             Directory.Delete(folder, true);
@@ -52,7 +52,8 @@ namespace CfmTests
         {
             CfmApplicationContextAccessor.Initialize(context, false);
             CfmMaintanceMain main = new CfmMaintanceMain(context);
-            form = new Form { ClientSize = main.Size };
+            Form form = new Form { ClientSize = main.Size };
+            forms.Add(form);
             form.Controls.Add(main);
             form.Show();
             Application.DoEvents();
@@ -213,6 +214,31 @@ namespace CfmTests
 
             Click(Open(ECfmApplicationContext.Bedside), "buttonExit");
             Assert.Equal("bedside", CfmShellHelper.Default.NextShellTarget.Target);
+        }
+
+        /// <summary>Needs the CUPS printer CfmTestPrinter (a PDF printer) that .ci/run sets up.</summary>
+        [Fact]
+        public void PrinterOnANewNetworkPortIsSavedAndPrintsATestPage()
+        {
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(CfmPathEnvironment.CommonConfigurationFilePath).FullName, "CommonGlobalSettings.xml"),
+                "<settings><setting name=\"PreinstalledGenericPrinters\">CfmTestPrinter,PCL6\nNot Installed,PostScript</setting></settings>");
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            Click(main, "buttonSettings");
+            CfmMaintenancePrinter page = Page<CfmMaintenancePrinter>(main, "tabButtonPrinter", "cfmMaintenancePrinter");
+
+            Field<CheckBox>(page, "checkBoxUseDefaultPrinter").Checked = false;
+            ComboBox printers = Field<ComboBox>(page, "comboBoxPrinterProtocol");
+            Assert.Equal(1, printers.Items.Count);
+            printers.SelectedIndex = 0;
+            Field<ComboBox>(page, "comboBoxPrinterConnectionType").SelectedIndex = (int)ZalrorioWinApiHelpers.PrinterSupport.CfmPrinterHelper.PortConnectionType.Network;
+            Field<ComboBox>(page, "comboBoxPrinterPort").Text = "127.0.0.1";
+            Click(page, "buttonPrinterPageAccept");
+
+            Assert.Equal("CfmTestPrinter", CommonUserSettings.DefaultPrinterName);
+            Assert.Contains("127.0.0.1", ZalrorioWinApiHelpers.PrinterSupport.CfmPrinterHelper.GetPrinterPortList(ZalrorioWinApiHelpers.PrinterSupport.CfmPrinterHelper.PortConnectionType.Network));
+            Assert.Equal("127.0.0.1", ZalrorioWinApiHelpers.PrinterSupport.CfmPrinterHelper.GetPrinterSettings("CfmTestPrinter").PortName);
+            Assert.True(Field<Control>(page, "buttonPrintTestPage").Enabled);
+            Click(page, "buttonPrintTestPage");
         }
 
         [Fact]
