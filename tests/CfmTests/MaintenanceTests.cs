@@ -190,6 +190,25 @@ namespace CfmTests
         }
 
         [Fact]
+        public void UsbAndArchiveLocationsAreEditedThroughTheirOwnEditors()
+        {
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(CfmPathEnvironment.CommonConfigurationFilePath).FullName, "CfmLocations.Bedside.xml"),
+                "<locations><location name=\"USB\" type=\"USBLocation\" active=\"true\" /><location name=\"Archive\" type=\"Server\" active=\"true\" archive=\"true\" address=\"127.0.0.1\" port=\"8736\" /></locations>");
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            CfmMaintenanceLocations page = Page<CfmMaintenanceLocations>(main, "buttonLocations", "cfmMaintenanceLocations");
+            CheckedListBox list = Field<CheckedListBox>(page, "listBoxLocations");
+
+            list.SetItemChecked(0, false);
+            list.SelectedIndex = 1;
+            CfmLocationEditorArchive archive = (CfmLocationEditorArchive)Field<Panel>(page, "panelEditPlaceholder").Controls[0];
+            Field<TextBox>(Field<CfmLocationEditorServer>(archive, "destinationEditor"), "port").Text = "8737";
+            Click(page, "buttonAccept");
+
+            ICfmLocationConfigurationElement[] saved = CommonLocalSettings.InstantiateLocationsConfiguration(ECfmApplicationContext.Bedside).Locations.ToArray();
+            Assert.Equal(new object[] { false, true, 8737 }, new object[] { saved[0].IsActive, saved[1].IsArchiveDestination, saved[1].Port });
+        }
+
+        [Fact]
         public void DrivePreparedForArchivingKeepsTheShareFolderAside()
         {
             Directory.CreateDirectory(Path.Combine(drive, "CfmShare"));
