@@ -80,6 +80,22 @@ namespace CfmTests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Clicks a button that ends the program. With no message loop running, Application.Exit
+        /// leaves its quit for the next loop that runs: a short one takes it here.
+        /// </summary>
+        private static void ClickToExit(object owner, string button)
+        {
+            Click(owner, button);
+            using (Form spare = new Form())
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => spare.Close();
+                timer.Start();
+                Application.Run(spare);
+            }
+        }
+
         [Fact]
         public void WithoutUsersTheWindowOpensOnLanguageAndEveryPageIsOpen()
         {
@@ -227,11 +243,11 @@ namespace CfmTests
             CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
             CfmMaintenanceDesktop desktop = Page<CfmMaintenanceDesktop>(main, "buttonDesktop", "cfmMaintenanceDesktop");
 
-            Click(desktop, "buttonExit");
+            ClickToExit(desktop, "buttonExit");
             CfmShellHelper.ShellTarget next = CfmShellHelper.Default.NextShellTarget;
             Assert.Equal(new object[] { "desktop", "bedside" }, new object[] { next.Target, next.NextTarget.Target });
 
-            Click(Open(ECfmApplicationContext.Bedside), "buttonExit");
+            ClickToExit(Open(ECfmApplicationContext.Bedside), "buttonExit");
             Assert.Equal("bedside", CfmShellHelper.Default.NextShellTarget.Target);
         }
 
@@ -273,7 +289,7 @@ namespace CfmTests
             CfmMaintenanceUpdate page = Page<CfmMaintenanceUpdate>(main, "buttonUpdate", "cfmMaintenanceUpdate");
 
             Assert.Equal(new object[] { package }, Field<ListBox>(page, "listBoxUpdatePackage").Items.Cast<object>());
-            Click(page, "buttonInstallUpdate");
+            ClickToExit(page, "buttonInstallUpdate");
 
             CfmShellHelper.ShellTarget next = CfmShellHelper.Default.NextShellTarget;
             Assert.Equal(new object[] { "updater", "/package \"" + package + "\"", "maintenance" }, new object[] { next.Target, next.Arguments, next.NextTarget.Target });
