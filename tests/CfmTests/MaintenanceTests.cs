@@ -28,7 +28,7 @@ namespace CfmTests
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         private readonly string drive;
-        private Form form;
+        private readonly System.Collections.Generic.List<Form> forms = new System.Collections.Generic.List<Form>();
 
         public MaintenanceTests()
         {
@@ -41,8 +41,8 @@ namespace CfmTests
 
         public void Dispose()
         {
-            if (form != null)
-                form.Dispose();
+            // Also the windows that Exit and Desktop closed: Application.Exit only closes them.
+            forms.ForEach(f => f.Dispose());
             Environment.SetEnvironmentVariable("CFM_USB_DRIVES", null);
             CfmPathEnvironment.CommonConfigurationFilePath = null;
             Directory.Delete(folder, true);
@@ -52,7 +52,8 @@ namespace CfmTests
         {
             CfmApplicationContextAccessor.Initialize(context, false);
             CfmMaintanceMain main = new CfmMaintanceMain(context);
-            form = new Form { ClientSize = main.Size };
+            Form form = new Form { ClientSize = main.Size };
+            forms.Add(form);
             form.Controls.Add(main);
             form.Show();
             Application.DoEvents();
@@ -77,6 +78,22 @@ namespace CfmTests
             Control control = Field<Control>(owner, button);
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Clicks a button that ends the program. With no message loop running, Application.Exit
+        /// leaves its quit for the next loop that runs: a short one takes it here.
+        /// </summary>
+        private static void ClickToExit(object owner, string button)
+        {
+            Click(owner, button);
+            using (Form spare = new Form())
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => spare.Close();
+                timer.Start();
+                Application.Run(spare);
+            }
         }
 
         [Fact]
@@ -165,6 +182,46 @@ namespace CfmTests
             ICfmLocationConfigurationElement saved = CommonLocalSettings.InstantiateLocationsConfiguration(ECfmApplicationContext.Bedside).Locations.Last();
             Assert.Equal(new object[] { "Server 2", true, "127.0.0.1", 8735 }, new object[] { saved.Name, saved.IsActive, saved.Address, saved.Port });
             Assert.Equal(2, Field<CheckedListBox>(page, "listBoxLocations").Items.Count);
+            Assert.Equal(new[] { "127.0.0.1:8734", "127.0.0.1:8735" }, CfmUI.CfmUIConfigurationShortcut.GetLocations().Select(l => l.UriString));
+        }
+
+        [Fact]
+        public void AddedNetworkShareMustExistBeforeItIsSaved()
+        {
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Viewer);
+            CfmMaintenanceLocations page = Page<CfmMaintenanceLocations>(main, "buttonLocations", "cfmMaintenanceLocations");
+
+            Click(page, "buttonAddNetworkShare");
+            CfmLocationEditorNetworkShare editor = (CfmLocationEditorNetworkShare)Field<Panel>(page, "panelEditPlaceholder").Controls[0];
+            Field<TextBox>(editor, "rootPath").Text = Path.Combine(folder, "missing");
+            Click(page, "buttonAccept");
+            Assert.Equal(CfmUI.Properties.Resources.LocationEditorPathDoesNotExist, Field<Label>(page, "labelWarning").Text);
+
+            Field<TextBox>(editor, "rootPath").Text = drive;
+            Field<CheckBox>(editor, "isReadonly").Checked = true;
+            Click(page, "buttonAccept");
+
+            ICfmLocationConfigurationElement saved = CommonLocalSettings.InstantiateLocationsConfiguration(ECfmApplicationContext.Viewer).Locations.Last();
+            Assert.Equal(new object[] { ECfmLocationType.NetworkShare, true, true, drive }, new object[] { saved.LocationType, saved.IsHosted, saved.IsReadonly, saved.RootPath });
+        }
+
+        [Fact]
+        public void UsbAndArchiveLocationsAreEditedThroughTheirOwnEditors()
+        {
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(CfmPathEnvironment.CommonConfigurationFilePath).FullName, "CfmLocations.Bedside.xml"),
+                "<locations><location name=\"USB\" type=\"USBLocation\" active=\"true\" /><location name=\"Archive\" type=\"Server\" active=\"true\" archive=\"true\" address=\"127.0.0.1\" port=\"8736\" /></locations>");
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            CfmMaintenanceLocations page = Page<CfmMaintenanceLocations>(main, "buttonLocations", "cfmMaintenanceLocations");
+            CheckedListBox list = Field<CheckedListBox>(page, "listBoxLocations");
+
+            list.SetItemChecked(0, false);
+            list.SelectedIndex = 1;
+            CfmLocationEditorArchive archive = (CfmLocationEditorArchive)Field<Panel>(page, "panelEditPlaceholder").Controls[0];
+            Field<TextBox>(Field<CfmLocationEditorServer>(archive, "destinationEditor"), "port").Text = "8737";
+            Click(page, "buttonAccept");
+
+            ICfmLocationConfigurationElement[] saved = CommonLocalSettings.InstantiateLocationsConfiguration(ECfmApplicationContext.Bedside).Locations.ToArray();
+            Assert.Equal(new object[] { false, true, 8737 }, new object[] { saved[0].IsActive, saved[1].IsArchiveDestination, saved[1].Port });
         }
 
         [Fact]
@@ -186,12 +243,37 @@ namespace CfmTests
             CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
             CfmMaintenanceDesktop desktop = Page<CfmMaintenanceDesktop>(main, "buttonDesktop", "cfmMaintenanceDesktop");
 
-            Click(desktop, "buttonExit");
+            ClickToExit(desktop, "buttonExit");
             CfmShellHelper.ShellTarget next = CfmShellHelper.Default.NextShellTarget;
             Assert.Equal(new object[] { "desktop", "bedside" }, new object[] { next.Target, next.NextTarget.Target });
 
-            Click(Open(ECfmApplicationContext.Bedside), "buttonExit");
+            ClickToExit(Open(ECfmApplicationContext.Bedside), "buttonExit");
             Assert.Equal("bedside", CfmShellHelper.Default.NextShellTarget.Target);
+        }
+
+        /// <summary>Needs the CUPS printer CfmTestPrinter (a PDF printer) that .ci/run sets up.</summary>
+        [Fact]
+        public void PrinterOnANewNetworkPortIsSavedAndPrintsATestPage()
+        {
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(CfmPathEnvironment.CommonConfigurationFilePath).FullName, "CommonGlobalSettings.xml"),
+                "<settings><setting name=\"PreinstalledGenericPrinters\">CfmTestPrinter,PCL6\nNot Installed,PostScript</setting></settings>");
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            Click(main, "buttonSettings");
+            CfmMaintenancePrinter page = Page<CfmMaintenancePrinter>(main, "tabButtonPrinter", "cfmMaintenancePrinter");
+
+            Field<CheckBox>(page, "checkBoxUseDefaultPrinter").Checked = false;
+            ComboBox printers = Field<ComboBox>(page, "comboBoxPrinterProtocol");
+            Assert.Equal(1, printers.Items.Count);
+            printers.SelectedIndex = 0;
+            Field<ComboBox>(page, "comboBoxPrinterConnectionType").SelectedIndex = (int)ZalrorioWinApiHelpers.PrinterSupport.CfmPrinterHelper.PortConnectionType.Network;
+            Field<ComboBox>(page, "comboBoxPrinterPort").Text = "127.0.0.1";
+            Click(page, "buttonPrinterPageAccept");
+
+            Assert.Equal("CfmTestPrinter", CommonUserSettings.DefaultPrinterName);
+            Assert.Contains("127.0.0.1", ZalrorioWinApiHelpers.PrinterSupport.CfmPrinterHelper.GetPrinterPortList(ZalrorioWinApiHelpers.PrinterSupport.CfmPrinterHelper.PortConnectionType.Network));
+            Assert.Equal("127.0.0.1", ZalrorioWinApiHelpers.PrinterSupport.CfmPrinterHelper.GetPrinterSettings("CfmTestPrinter").PortName);
+            Assert.True(Field<Control>(page, "buttonPrintTestPage").Enabled);
+            Click(page, "buttonPrintTestPage");
         }
 
         [Fact]
@@ -207,7 +289,7 @@ namespace CfmTests
             CfmMaintenanceUpdate page = Page<CfmMaintenanceUpdate>(main, "buttonUpdate", "cfmMaintenanceUpdate");
 
             Assert.Equal(new object[] { package }, Field<ListBox>(page, "listBoxUpdatePackage").Items.Cast<object>());
-            Click(page, "buttonInstallUpdate");
+            ClickToExit(page, "buttonInstallUpdate");
 
             CfmShellHelper.ShellTarget next = CfmShellHelper.Default.NextShellTarget;
             Assert.Equal(new object[] { "updater", "/package \"" + package + "\"", "maintenance" }, new object[] { next.Target, next.Arguments, next.NextTarget.Target });
