@@ -119,8 +119,10 @@ namespace CfmStorageServer
                 active = ReadAll("Studies");
                 trashed = ReadAll("Trash");
             }
+            // Contract version 1: the contract the client's generated reference holds (EDF and XML reports included).
             return new CfmLocationInfo(Root)
             {
+                ContractVersion = 1,
                 NumberOfActiveStudies = active.Length,
                 NumberOfTrashedStudies = trashed.Length,
                 TotalActiveStudiesSpaceBytes = active.Sum(i => i.ApproximateStudySizeBytes),
@@ -213,7 +215,9 @@ namespace CfmStorageServer
 
         public string SaveReportData(DateTime reportTimeStamp, byte[] data, string description, int startIndex, int count, bool newFile, ECfmReportFileType fileType)
         {
-            string name = string.Format("Report_{0:yyyyMMdd_HHmmss}.{1}", reportTimeStamp, fileType.ToString().ToLowerInvariant());
+            // One export writes a file per stream (and its study info) under one time stamp; the description names each.
+            string name = string.Format("Report_{0:yyyyMMdd_HHmmss}_{2}.{1}", reportTimeStamp, fileType == ECfmReportFileType.European_Data_Format ? "edf" : fileType.ToString().ToLowerInvariant(),
+                string.Concat((description ?? string.Empty).Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c)));
             string file = Path.Combine(Root, "Reports", name);
             try
             {
