@@ -173,17 +173,22 @@ namespace CfmTests
             return Items(list).Any(i => ((CfmStudyInfo)i.Tag).Guid == guid);
         }
 
-        /// <summary>Selects the study alone in the list, once the list shows it.</summary>
+        /// <summary>Selects the study alone in the list with a click, once the list shows it.</summary>
         private static void Select(CfmListOfStudiesContainer list, Guid guid)
         {
             WaitFor(() => Lists(list, guid), "the study in " + list.Name);
             foreach (ListViewItem item in Items(list))
                 item.Selected = ((CfmStudyInfo)item.Tag).Guid == guid;
-            Application.DoEvents();
+            Click(Get<Control>(list, "listOfStudies"));
         }
 
-        /// <summary>Once the modal window of type T shows (opened by what the caller does next), hands it to answer.</summary>
-        private static void WhenShown<T>(Control owner, Action<T> answer) where T : Form
+        private Exception dialogError;
+
+        /// <summary>
+        /// Once the modal window of type T shows (opened by what the caller does next), hands it to
+        /// answer; a failure closes the window and is thrown by Answered.
+        /// </summary>
+        private void WhenShown<T>(Control owner, Action<T> answer) where T : Form
         {
             owner.BeginInvoke(new Action(() =>
             {
@@ -191,8 +196,17 @@ namespace CfmTests
                 if (dialog == null)
                     WhenShown(owner, answer);
                 else
-                    answer(dialog);
+                {
+                    try { answer(dialog); }
+                    catch (Exception e) { dialogError = e; dialog.Close(); }
+                }
             }));
+        }
+
+        private void Answered()
+        {
+            if (dialogError != null)
+                throw new Exception("the dialog's answer failed", dialogError);
         }
 
         [Fact]
@@ -234,9 +248,41 @@ namespace CfmTests
                 Select(trash, guid);
                 WhenShown<CfmMessageBox>(tools, box => Click(box, "buttonOK"));
                 Click(tools, "buttonDeleteStudy");
+                Answered();
                 WaitFor(() => !Lists(trash, guid), "the study to leave the trash");
                 Assert.False(Directory.Exists(trashed));
             });
+        }
+    
+        [Fact]
+        public void MarkerLabelsAreSavedToTheirFileAndReadBack()
+        {
+            Configure(false);
+            object helper = Activator.CreateInstance(typeof(CfmDetailsFormTools).Assembly.GetType("CfmUI.Dialogs.MarkersSettingsHelper"), true);
+            string file = (string)helper.GetType().GetMethod("GetFullSavePath").Invoke(helper, null);
+            string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                RunBedside(tools =>
+                {
+                    Click(tools, "btnMenu2");
+                    var marker = Get<RENTAVIA.WinForms.VistaButton.EditVistaButton>(tools, "editbuttonCfmStandardMarker3");
+                    Click(Get<Control>(marker, "button"));
+                    TextBox edit = Get<TextBox>(marker, "editBox");
+                    edit.Text = "Kangaroo care";
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edit, new object[] { new KeyPressEventArgs('e') });
+                    Click(tools, "buttonAccept");
+                });
+                Assert.Contains("<tag3>Kangaroo care</tag3>", File.ReadAllText(file));
+                RunBedside(tools => Assert.Equal("Kangaroo care", Get<RENTAVIA.WinForms.VistaButton.EditVistaButton>(tools, "editbuttonCfmStandardMarker3").ButtonText));
+            }
+            finally
+            {
+                if (saved == null)
+                    File.Delete(file);
+                else
+                    File.WriteAllText(file, saved);
+            }
         }
     }
 }
