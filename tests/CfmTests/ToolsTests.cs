@@ -104,6 +104,9 @@ namespace CfmTests
                             }
                             catch (Exception x) { error = x; }
                         }
+                        // Forms left open (Tools; the grey overlay a confirmation leaves) close with the window.
+                        foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                            other.Close();
                         if (!form.IsDisposed)
                             form.Close();
                     }));
