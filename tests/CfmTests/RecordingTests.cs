@@ -51,11 +51,30 @@ namespace CfmTests
             f = fixture;
         }
 
-        /// <summary>Runs the steps on an STA thread with the bedside window shown.</summary>
-        void AtBedside(Action<CfmMainFullFeatureset, CfmUIStateController> steps)
+        /// <summary>
+        /// One UI thread for every window of the run, as in the program: Mono's Windows Forms marshals
+        /// background work's results to the first thread that made a window.
+        /// </summary>
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = StartUIThread();
+
+        static System.Collections.Concurrent.BlockingCollection<Action> StartUIThread()
+        {
+            var work = new System.Collections.Concurrent.BlockingCollection<Action>();
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable()) action();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return work;
+        }
+
+        /// <summary>Runs the steps on the UI thread with the bedside window shown.</summary>
+        internal static void AtBedside(BedsideFixture f, Action<CfmMainFullFeatureset, CfmUIStateController> steps)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEvent done = new ManualResetEvent(false);
+            uiWork.Add(() =>
             {
                 try
                 {
@@ -70,14 +89,13 @@ namespace CfmTests
                     }
                 }
                 catch (Exception e) { error = e; }
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(1)), "the window did not close");
+            Assert.True(done.WaitOne(TimeSpan.FromMinutes(1)), "the window did not close");
             if (error != null) throw new Exception("bedside step failed", error);
         }
 
-        static void Until(Func<bool> condition, string what)
+        internal static void Until(Func<bool> condition, string what)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
             while (!condition())
@@ -88,21 +106,21 @@ namespace CfmTests
             }
         }
 
-        /// <summary>Answers the next wizard shown (a modal one blocks the step that opens it).</summary>
-        static void WhenWizardShown(Action<CfmWizard> act)
+        /// <summary>Answers the next wizard that shows a step of type TTab once it is ready (a modal one blocks the step that opens it).</summary>
+        internal static void WhenWizardShows<TTab>(Action<TTab> act, Func<TTab, bool> ready = null) where TTab : CfmBaseTab
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                CfmWizard wizard = Application.OpenForms.OfType<CfmWizard>().FirstOrDefault(w => w.Visible);
-                if (wizard == null) return;
+                TTab tab = Application.OpenForms.OfType<CfmWizard>().Where(w => w.Visible).Select(w => w.CurrentTab).OfType<TTab>().FirstOrDefault();
+                if (tab == null || (ready != null && !ready(tab))) return;
                 timer.Dispose();
-                act(wizard);
+                act(tab);
             };
             timer.Start();
         }
 
-        static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
             {
@@ -115,21 +133,22 @@ namespace CfmTests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
-        static void ClickRecord(CfmMainFullFeatureset main)
+        internal static void ClickRecord(CfmMainFullFeatureset main)
         {
             Field<CfmTaskBar>(main, "CustomTaskBar").buttonRecordOrSelectLocation.PerformClick();
         }
 
         /// <summary>Record → new session with the patient → two channels → the headbox is checked and sampling starts.</summary>
-        static void StartRecording(CfmMainFullFeatureset main, string lastName)
+        internal static void StartRecording(CfmMainFullFeatureset main, string lastName)
         {
-            WhenWizardShown(wizard =>
+            WhenWizardShows<CfmRecordingTabNewSession>(session =>
             {
-                CfmRecordingTabNewSession session = (CfmRecordingTabNewSession)wizard.CurrentTab;
+                CfmWizard wizard = (CfmWizard)session.ParentForm;
                 session.customPatientInformationEdit.LastName = lastName;
                 Field<Button>(session, "startRecordingButton").PerformClick();
-                Field<RadioButton>(wizard.CurrentTab, "dualChannelSelector").Checked = true;
-                Field<Button>(wizard.CurrentTab, "startRecordingButton").PerformClick();
+                CfmBaseTab electrodes = wizard.CurrentTab;
+                Field<RadioButton>(electrodes, "dualChannelSelector").Checked = true;
+                Field<Button>(electrodes, "startRecordingButton").PerformClick();
             });
             ClickRecord(main);
         }
@@ -137,7 +156,7 @@ namespace CfmTests
         [Fact]
         public void RecordingStartsFromTheWizardGoesLiveAndStops()
         {
-            AtBedside((main, controller) =>
+            AtBedside(f, (main, controller) =>
             {
                 StartRecording(main, "Bedside-" + Guid.NewGuid());
                 Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingLive, "live after the first slice");
@@ -146,13 +165,60 @@ namespace CfmTests
                 Assert.NotNull(slice["LeftCfmHistogram"]);
                 Assert.NotNull(slice["RightCfmHistogram"]);
 
-                WhenWizardShown(wizard => Field<Button>(wizard.CurrentTab, "stopRecordingButton").PerformClick());
+                WhenWizardShows<CfmRecordingTabStopRecording>(stop => Field<Button>(stop, "stopRecordingButton").PerformClick());
                 ClickRecord(main);
                 Until(() => controller.CurrentStateTag == ECfmUIStateTag.NotSamplingNavigation, "the recording to stop");
                 string study = Path.Combine(f.Data, "Studies", controller.Data.SelectedStudyInfo.Guid.ToString());
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(study, "TimelineCfm")));
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(study, "LeftEeg")));
             });
+        }
+
+        [Fact]
+        public void UnexpectedStopIsRestartedAndRecordingResumes()
+        {
+            AtBedside(f, (main, controller) =>
+            {
+                StartRecording(main, "Restart-" + Guid.NewGuid());
+                Until(() => controller.Data.Timeline.LastSlice != null, "the first slice");
+                int slices = controller.Data.Timeline.ByIndex.Count;
+                // The server reports it from its own thread, as its process would.
+                ThreadPool.QueueUserWorkItem(_ => f.Server.Storage.StopSamplingUnexpectedly());
+                Until(() => controller.Data.Timeline.ByIndex.Count > slices && controller.Data.Timeline.LastSlice.Data.IsFirstSlice, "a first slice after the gap");
+                Assert.True(controller.CurrentStateTag == ECfmUIStateTag.SamplingWaitingForFirstSlice || controller.CurrentStateTag == ECfmUIStateTag.SamplingLive);
+            });
+        }
+    }
+
+    /// <summary>With a headbox of its own: the firmware update leaves it sampling with no slice yet.</summary>
+    public class HeadboxFirmwareTests : IClassFixture<BedsideFixture>
+    {
+        readonly BedsideFixture f;
+
+        public HeadboxFirmwareTests(BedsideFixture fixture)
+        {
+            f = fixture;
+        }
+
+        [Fact]
+        public void FirmwareUpdateAndHeadboxCheckRunBeforeSamplingStarts()
+        {
+            string firmware = Path.Combine(f.Data, "Headbox", "Firmware.txt");
+            File.WriteAllText(firmware, "0.9");
+            int progress = 0;
+            RecordingTests.AtBedside(f, (main, controller) =>
+            {
+                RecordingTests.WhenWizardShows<CfmFirmwareUpdateTabAsk>(ask => RecordingTests.Field<Button>(ask, "accepFirmwareButton").PerformClick());
+                RecordingTests.WhenWizardShows<CfmFirmwareUpdateTabDo>(upload =>
+                {
+                    progress = RecordingTests.Field<ProgressBar>(upload, "progressBar").Value;
+                    RecordingTests.Field<Button>(upload, "okOrCancelButton").PerformClick();
+                }, upload => RecordingTests.Field<Button>(upload, "okOrCancelButton").Enabled);
+                RecordingTests.StartRecording(main, "Firmware-" + Guid.NewGuid());
+                RecordingTests.Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingWaitingForFirstSlice, "sampling after the headbox check");
+            });
+            Assert.Equal(100, progress);
+            Assert.Equal("1.0", File.ReadAllText(firmware));
         }
     }
 }
