@@ -9,9 +9,12 @@ using CfmClient;
 using CfmShared.Data;
 using CfmShared.Environment;
 using CfmShared.Helpers;
+using CfmShared.SharedSettings;
 using CfmUI.Containers;
 using CfmUI.Dialogs;
 using CfmUI.Forefront;
+using RENTAVIA.Utilities.Miscellaneous;
+using RENTAVIA.WinForms.ColorSlider;
 using Xunit;
 
 namespace CfmTests
@@ -286,6 +289,75 @@ namespace CfmTests
                 else
                     File.WriteAllText(file, saved);
             }
+        }
+    
+        [Fact]
+        public void SessionHistoryShowsTheFamilyTreeOfAncestorsAndArchives()
+        {
+            Configure(false);
+            Guid parent = NewStudy("Smith"), archive = Guid.NewGuid();
+            Func<Guid, CfmStudyHistoryItem> item = g => new CfmStudyHistoryItem { StudyGuid = g, ItemOrigin = ECfmStudyOrigin.Recorded, TimeStamp = new CfmStudyTimeStamp { DataVersionDateTime = DateTime.UtcNow } };
+            Guid child = NewStudy(servers.Source, new CfmStudyInfo(ECfmStudyOrigin.COPY) { LastName = "Smith", FirstName = "Copy", Ancestors = new[] { item(parent) }, Archives = new[] { item(archive) } });
+            var tree = new List<string>();
+            RunBedside(tools =>
+            {
+                Click(tools, "btnFiles2");
+                Select(Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive"), child);
+                WhenShown<CfmWizard>(tools, wizard =>
+                {
+                    foreach (TreeNode root in Get<TreeView>(wizard.CurrentTab, "treeView").Nodes)
+                        tree.Add(root.Text + " > " + string.Join(", ", root.Nodes.Cast<TreeNode>().Select(n => n.Text + " > " + string.Join(", ", n.Nodes.Cast<TreeNode>().Select(c => c.Text)))));
+                    Click(wizard.CurrentTab, "continueButton");
+                });
+                Click(tools, "buttonStudyHistory");
+                Answered();
+            });
+            Assert.Equal(new[] { "Smith, Baby > Smith, Copy > ? " + archive }, tree);
+        }
+    
+        /// <summary>Opens the display settings, clicks the brightness slider and answers the password prompt.</summary>
+        private void Unlock(CfmDetailsFormTools tools, string password)
+        {
+            Click(tools, "btnMenu2");
+            Click(tools, "btnSettings2");
+            WhenShown<CfmUnlockForm>(tools, prompt =>
+            {
+                Get<TextBox>(prompt, "passwordBox").Text = password;
+                Click(prompt, "okButton");
+                if (prompt.Visible)
+                    Click(prompt, "cancelButton");
+            });
+            Click(tools, "sliderBrightness");
+            Answered();
+        }
+
+        [Fact]
+        public void DisplaySettingsAreKeptAndBrightnessVolumeAndMuteWaitForTheAdminPassword()
+        {
+            Configure(false);
+            File.WriteAllText(Path.Combine(configuration, "CommonUserSettings.xml"), "<settings><setting name=\"AdminOverridePassword\">1234</setting></settings>");
+            RunBedside(tools =>
+            {
+                Unlock(tools, "0000");
+                Assert.False(Get<Control>(tools, "sliderBrightness").Enabled);
+                Get<ColorSlider>(tools, "sliderVolume").Value = 30;
+                Get<ColorSlider>(tools, "sliderContrast").Value = 7;
+            });
+            Assert.Equal(100f, WMI.GetApplicationVolume(""));
+            Assert.Equal(7, CommonUserSettings.HistogramContrast);
+
+            RunBedside(tools =>
+            {
+                Unlock(tools, "1234");
+                Get<ColorSlider>(tools, "sliderBrightness").Value = 40;
+                Get<ColorSlider>(tools, "sliderVolume").Value = 30;
+                Click(tools, "buttonMute");
+            });
+            Assert.Equal(40, CommonUserSettings.DisplayBrightness);
+            Assert.Equal(30f, WMI.GetApplicationVolume(""));
+            Assert.True(WMI.GetApplicationMute(""));
+            WMI.SetApplicationMute("", false);
+            WMI.SetApplicationVolume("", 100);
         }
     }
 }
