@@ -77,10 +77,11 @@ namespace CfmTests
 
         /// <summary>
         /// Runs CfmUI's Main (bedside) on an STA thread. Once the main window shows, Tools is
-        /// opened from its task bar and handed to job; then the window is closed. Every main window
+        /// opened from its task bar and handed to job; then the window is closed, unless the job
+        /// ends it. Every main window
         /// the program shows is closed once seen; their names are returned.
         /// </summary>
-        private List<string> RunBedside(Action<CfmDetailsFormTools> job)
+        private List<string> RunBedside(Action<CfmDetailsFormTools> job, bool jobEndsWindow = false)
         {
             var shown = new List<string>();
             var seen = new HashSet<Form>();
@@ -104,6 +105,8 @@ namespace CfmTests
                                 Click(Get<CfmTaskBar>(main, "CustomTaskBar").buttonTools);
                                 job((CfmDetailsFormTools)main.DetailsWindow);
                                 ran = true;
+                                if (jobEndsWindow)
+                                    return;
                             }
                             catch (Exception x) { error = x; }
                         }
@@ -117,7 +120,13 @@ namespace CfmTests
                 Application.Idle += idle;
                 try { CfmUI.Program.Main(new[] { "bedside" }); }
                 catch (Exception e) { error = error ?? e; }
-                finally { Application.Idle -= idle; }
+                finally
+                {
+                    Application.Idle -= idle;
+                    // What a job that ended the window left open (Tools, a confirmation's grey overlay).
+                    foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
+                        left.Dispose();
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -155,6 +164,12 @@ namespace CfmTests
         private static void Click(object owner, string name)
         {
             Click(Get<Control>(owner, name));
+        }
+
+        /// <summary>A click that closes the window: no events are handled after it, so the loop sees the window's quit.</summary>
+        private static void Press(object owner, string name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Control>(owner, name), new object[] { EventArgs.Empty });
         }
 
         /// <summary>Keeps the window running until the condition holds (20 s at most; the archivist looks at its queue every 10 s).</summary>
@@ -358,6 +373,39 @@ namespace CfmTests
             Assert.True(WMI.GetApplicationMute(""));
             WMI.SetApplicationMute("", false);
             WMI.SetApplicationVolume("", 100);
+        }
+            /// <summary>Answers the confirmation the button asks (Yes), in a bedside run; returns the shell's next target.</summary>
+        private string Confirmed(string button)
+        {
+            RunBedside(tools =>
+            {
+                Click(tools, "btnMenu3");
+                WhenShown<CfmMessageBox>(tools, box => Click(box, "buttonOK"));
+                tools.BeginInvoke(new Action(() => Press(tools, button)));
+            }, true);
+            Answered();
+            return CfmShellHelper.Default.NextShellTarget.ToString();
+        }
+
+        [Fact]
+        public void ExitGoesToMaintenanceAndRestartOrShutdownIsRecorded()
+        {
+            Configure(false);
+            var shown = RunBedside(tools =>
+            {
+                Click(tools, "btnMenu3");
+                // Clicked from the window's own loop, as a click arrives.
+                tools.BeginInvoke(new Action(() => Press(tools, "buttonExit")));
+            }, true);
+            Assert.Equal(new[] { "MainFormBedside", "MainFormMaintenance" }, shown);
+
+            var shell = CfmShellHelper.Default;
+            foreach (var command in new[] { new[] { "buttonRestart", shell.ShellCommandReboot }, new[] { "buttonShutdown", shell.ShellCommandShutDown } })
+            {
+                var expected = new CfmShellHelper.ShellTarget(command[1], "", CfmShellHelper.ShellTargetType.Command);
+                expected.NextTarget = new CfmShellHelper.ShellTarget(shell.BedsideUIApplicationGroupName);
+                Assert.Equal(expected.ToString(), Confirmed(command[0]));
+            }
         }
     }
 }
