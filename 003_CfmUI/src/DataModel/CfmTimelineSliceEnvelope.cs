@@ -399,11 +399,10 @@ namespace CfmUI.DataModel
                 var vGridType = CfmVerticalGridlineType.NoGridline;
 
                 // A slice counts as on the hour or on a ten-minute mark only when its start lies
-                // within one period of that mark. Only Period.Seconds is compared, so the minute
-                // part of the period is ignored.
-                if (this.Data.TimeFrame.Start.Minute == 0 && this.Data.TimeFrame.Start.Second < this.Data.TimeFrame.Period.Seconds)
+                // within one period of that mark.
+                if (this.Data.TimeFrame.Start.Minute == 0 && this.Data.TimeFrame.Start.Second < this.Data.TimeFrame.Period.TotalSeconds)
                     vGridType = CfmVerticalGridlineType.DarkGridline;
-                else if (this.Data.TimeFrame.Start.Minute % 10 == 0 && this.Data.TimeFrame.Start.Second < this.Data.TimeFrame.Period.Seconds)
+                else if (this.Data.TimeFrame.Start.Minute % 10 == 0 && this.Data.TimeFrame.Start.Second < this.Data.TimeFrame.Period.TotalSeconds)
                     vGridType = CfmVerticalGridlineType.LightGridline;
 
                 return vGridType;
