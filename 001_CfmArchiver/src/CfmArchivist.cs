@@ -129,12 +129,9 @@ namespace CfmArchiver
 			}
 			internal set
 			{
-				// A null list is ignored: the previous list is kept and no event is raised.
-				if (value == null) return;
-
 				lock (this)
 				{
-					destinationLocationStudiesList = (CfmStudyInfo[])value.Clone();
+					destinationLocationStudiesList = value == null ? null : (CfmStudyInfo[])value.Clone();
 				}
 				if (DestinationLocationStudiesListChanged != null)
 				{
@@ -260,6 +257,7 @@ namespace CfmArchiver
 			// with the same timeouts.
 			this.locationOpenTimeoutSec = locationOpenTimeoutSec;
 			this.locationSendReceiveTimeoutSec = locationSendReceiveTimeoutSec;
+			CreateDestinationLocationConnection();
 		}
 		#endregion
 

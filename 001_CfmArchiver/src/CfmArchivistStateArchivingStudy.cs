@@ -127,12 +127,12 @@ namespace CfmArchiver
                     cfmArchivist.Data.SourceLocation.GetStudyInfo(cfmArchivist.Data.SourceStudyInfo.Guid);
 
                 if (studyRetrieved == null ||
-                    (studyRetrieved.StudyFlags.ArchiveFlag != ECfmStudyFlagArchive.ArchivingStarted &&
-                     studyRetrieved.StudyFlags.ArchiveFlag != ECfmStudyFlagArchive.ArchivingStarted2))
+                    (studyRetrieved.StudyFlags.ArchiveFlag != ECfmStudyFlagArchive.Candidate &&
+                     studyRetrieved.StudyFlags.ArchiveFlag != ECfmStudyFlagArchive.Archiving))
                 {
                     log.Trace("Candidate study was removed from archive queue");
-                    // A study that is gone or no longer marked as archiving started counts as
-                    // done, so the archivist moves on to the next task.
+                    // A study that is gone or no longer waiting in the queue (the flags
+                    // WaitingForDestination accepts) counts as done, so the archivist moves on.
                     return ArchivingResult.Success;
                 }
             }
