@@ -6,6 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using CfmClient;
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Auth;
 using CfmShared.Data;
 using CfmShared.DataAccess;
@@ -21,7 +22,7 @@ using CfmUI.Graphs;
 using CfmUI.Helpers;
 using CfmUI.Properties;
 using NLog;
-using XLTEK.WinForms.ColorSlider;
+using RENTAVIA.WinForms.ColorSlider;
 
 namespace CfmUI.DataModel
 {

@@ -7,9 +7,10 @@ using System.Windows.Forms;
 using NLog;
 
 using CfmShared;
+using SharedSettings = CfmShared.SharedSettings;
 using CfmShared.Helpers;
 using CfmShared.DeviceUsbSupport;
-using NatusUIControls.DriveMonitor;
+using ZalrorioUIControls.DriveMonitor;
 
 namespace CfmUI.MaintanceMain
 {
