@@ -25,22 +25,20 @@ namespace CfmShared.Data
     }
 
     /// <summary>
-    /// Where a study stands in archiving.
+    /// Where a study stands in archiving. The first five values are the indexes of the study
+    /// list's archiving-state images: new, queued, in progress, archived, dirty.
     /// </summary>
     [DataContract]
     public enum ECfmStudyFlagArchive
     {
         [EnumMember] eNew,
         [EnumMember] Candidate,
-        [EnumMember] Queued,
-        [EnumMember] eArchiveQueued,
         [EnumMember] Archiving,
-        [EnumMember] Moving,
+        [EnumMember] eArchived,
+        [EnumMember] eDirty,
         [EnumMember] ArchivingStarted,
         [EnumMember] ArchivingStarted2,
-        [EnumMember] eArchivingError,
-        [EnumMember] eArchived,
-        [EnumMember] eDirty
+        [EnumMember] eArchivingError
     }
 
     [DataContract]
@@ -81,20 +79,12 @@ namespace CfmShared.Data
     }
 
     /// <summary>
-    /// Alert levels, from none to the most severe; the cfmAlertLevel_ values grade alert categories.
+    /// Alert levels, from none to the most severe, in the order of the status LED's colours
+    /// (grey, green, yellow, red): a LED indexes its appearances by the level's value 0..3.
     /// </summary>
     [DataContract]
     public enum ECfmAlertLevel
     {
-        [EnumMember] NoAlert,
-        [EnumMember] AllOK,
-        [EnumMember] Unknown,
-        [EnumMember] Information,
-        [EnumMember] Status,
-        [EnumMember] Warning,
-        [EnumMember] Error,
-        [EnumMember] OffSessionError,
-        [EnumMember] Severe,
         [EnumMember] cfmAlertLevel_None,
         [EnumMember] cfmAlertLevel_Low,
         [EnumMember] cfmAlertLevel_Medium,

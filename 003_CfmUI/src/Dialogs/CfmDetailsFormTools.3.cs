@@ -3,17 +3,12 @@ using System.Windows.Forms;
 using NLog;
 using System.Resources;
 using RENTAVIA.Utilities.Miscellaneous;
-using CfmShared.EventSystem;
 using CfmShared;
-using CfmShared.Archiver;
-using CfmShared.SettingsControl;
-using CfmShared.EventSystem.Messages;
 using CfmUI.Containers;
 using CfmClient;
 
 namespace CfmUI.Dialogs
 {
-	using CfmShared.SharedSettings.Users;
 
 	public partial class CfmDetailsFormTools : CfmDetailsFormConnected
 	{

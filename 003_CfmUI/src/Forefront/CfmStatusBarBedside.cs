@@ -249,7 +249,7 @@ namespace CfmUI.Forefront
 				if (certificate == String.Empty)
 				{
 					CfmMessageBox confirmBox = new CfmMessageBox(Properties.Resources.DisableAlertsConfirmationTitle,
-							Properties.Resources.DisableAlertsConfirmationText, MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+							Properties.Resources.DisableAlertsConfirmationText, MessageBoxButtons.YesNo, MessageBoxIcon.Error, this.ParentForm);
 					confirmBox.ShowDialog();
 
 					if (confirmBox.DialogResult == DialogResult.Yes)
@@ -302,9 +302,9 @@ namespace CfmUI.Forefront
 			if (alertTab == null && !category.IsEmpty)
 			{
 				// Only show the log if there is a warning or error present, or if a latch is present for clinical:
-				if (category.GetMaxLevel() > ECfmAlertLevel.Information || 
-					(category.AlertCategory == ECfmAlertCategory.Clinical && category.GetMaxLevel() == ECfmAlertLevel.Information &&
-					category.GetMaxLatchLevel() > ECfmAlertLevel.Information))
+				if (category.GetMaxLevel() > ECfmAlertLevel.cfmAlertLevel_Low || 
+					(category.AlertCategory == ECfmAlertCategory.Clinical && category.GetMaxLevel() == ECfmAlertLevel.cfmAlertLevel_Low &&
+					category.GetMaxLatchLevel() > ECfmAlertLevel.cfmAlertLevel_Low))
 				{
 					alertTab = new CfmPopupTabAlertList(stateController, category.AlertCategory, needsSnooseDismiss);
 
@@ -326,7 +326,7 @@ namespace CfmUI.Forefront
 		protected void ShutdownComputerWithPrompt()
 		{
 			CfmMessageBox confirmBox = new CfmMessageBox(Properties.Resources.ShutdownConfirmationTitle,
-					Properties.Resources.ShutdownConfirmationText, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+					Properties.Resources.ShutdownConfirmationText, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, this.ParentForm);
 			confirmBox.ShowDialog();
 
 			if(confirmBox.DialogResult == DialogResult.Yes)

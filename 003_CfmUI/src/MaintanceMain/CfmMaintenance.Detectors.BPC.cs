@@ -6,7 +6,6 @@ using ZalrorioUIControls.Keyboard;
 using CfmShared.SharedSettings;
 using CfmUI.CustomControls;
 using System.Globalization;
-using CfmShared.Pahdo;
 using CfmShared.Helpers;
 using NLog;
 using CfmShared.Environment;
@@ -69,11 +68,11 @@ namespace CfmUI.MaintanceMain
 
             switch (maintenanceContext)
             {
-                case ECfmApplicationContext.EEG:
+                case ECfmApplicationContext.Bedside:
                     /* The user is coming from EEG mode. Show the on-screen-keyboard if necessary */
                     onscreenKeyboardDetectors.Visible = CommonGlobalSettings.TouchScreenKeyboard;
                     break;
-                case ECfmApplicationContext.EMG:
+                case ECfmApplicationContext.Viewer:
                     /* The user is coming from EMG mode. Show the on-screen-keyboard if necessary */
                     onscreenKeyboardDetectors.Visible = CommonGlobalSettings.TouchScreenKeyboard;
                     break;

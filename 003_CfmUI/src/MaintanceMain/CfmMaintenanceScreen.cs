@@ -9,7 +9,6 @@ using NLog;
 using CfmShared;
 using SharedSettings = CfmShared.SharedSettings;
 using CfmClient;
-using CfmClient.CfmSession;
 
 namespace CfmUI.MaintanceMain
 {

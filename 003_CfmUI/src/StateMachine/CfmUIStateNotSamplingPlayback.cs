@@ -1,4 +1,3 @@
-using CfmUI.Settings;
 using System;
 
 namespace CfmUI.StateMachine
@@ -24,9 +23,9 @@ namespace CfmUI.StateMachine
 
                 // A communication failure while clearing the alert goes to the shared handler, and
                 // the state change after it is skipped.
-                if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
-                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlert,
+                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_None,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
                 }
                 cfmUIStateController.ChangeState(ECfmUIStateTag.NotSamplingNavigation);

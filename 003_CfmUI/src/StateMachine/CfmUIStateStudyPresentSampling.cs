@@ -1,4 +1,3 @@
-using CfmUI.Settings;
 using System;
 using System.Linq;
 
@@ -33,7 +32,7 @@ namespace CfmUI.StateMachine
             {
                 // Running out of storage during a session stops the recording and closes the
                 // headbox before the operator is told.
-                if (e.EventPayload.AlertLevel == CfmShared.Data.ECfmAlertLevel.OffSessionError)
+                if (e.EventPayload.AlertLevel == CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_High)
                 {
                     study.StopSampling();
                     study.CloseHeadbox();
@@ -63,9 +62,9 @@ namespace CfmUI.StateMachine
 
             try
             {
-                if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
-                    studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlert,
+                    studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_None,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
                 }
                 // The app is put in navigation before the dialog opens, so cancelling or an
@@ -83,9 +82,9 @@ namespace CfmUI.StateMachine
                 {
                     try
                     {
-                        if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                        if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                         {
-                            studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information,
+                            studyClient.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_Medium,
                                 CfmShared.Data.ECfmOperationModeSubstage.FirstSliceInProgress));
                         }
                         cfmUIStateController.ResetRecordingWatchdogFlag();
@@ -170,9 +169,9 @@ namespace CfmUI.StateMachine
             try
             {
                 cfmUIStateController.Data.MainFrameControl.CancelLiveEegLatencyTimer();
-                if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                 {
-                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.NoAlert,
+                    studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_None,
                         CfmShared.Data.ECfmOperationModeSubstage.None));
                 }
                 cfmUIStateController.ChangeState(ECfmUIStateTag.NotSamplingNavigation);
@@ -204,9 +203,9 @@ namespace CfmUI.StateMachine
 
                     if (dialogResult == System.Windows.Forms.DialogResult.OK)
                     {
-                        if (cfmUIStateController.OperationMode == ECfmOperationMode.ConnectedToAmplifier)
+                        if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                         {
-                            study.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.Information,
+                            study.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_Medium,
                                 CfmShared.Data.ECfmOperationModeSubstage.FirstSliceInProgress));
                         }
                         cfmUIStateController.ResetRecordingWatchdogFlag();
@@ -249,7 +248,7 @@ namespace CfmUI.StateMachine
 
         internal override void SetEegSpeed(CfmUIStateController cfmUIStateController, DataModel.ECfmAllowedEegSpeedMmSec eCfmAllowedEegSpeedMmSec)
         {
-            cfmUIStateController.DataModelControl.SetEegTapeSpeed(eCfmAllowedEegSpeedMmSec, cfmUIStateController.Data.MainFrameControl.IsEegActive ? DataModel.ECfmEegOffsetAdjustmentType.OnSpeedChangeToLiveRefreshEeg : DataModel.ECfmEegOffsetAdjustmentType.OnSpeedChangeNoRefreshEeg);
+            cfmUIStateController.DataModelControl.SetEegTapeSpeed(eCfmAllowedEegSpeedMmSec, cfmUIStateController.Data.MainFrameControl.IsEegActive ? DataModel.ECfmEegOffsetAdjustmentType.ToLiveEegLatency : DataModel.ECfmEegOffsetAdjustmentType.KeepIntact);
         }
 
         internal override void SetEegSmoothingMode(CfmUIStateController cfmUIStateController, System.Drawing.Drawing2D.SmoothingMode newEegSmoothingMode)
