@@ -27,6 +27,9 @@ namespace CfmStorageServer
 
         public string Root { get; private set; }
 
+        /// <summary>Size of the location's medium when it is smaller than its drive (a small archive disk), else null.</summary>
+        public long? CapacityBytes { get; set; }
+
         public CfmStorage(string root)
         {
             Root = Path.GetFullPath(root);
@@ -124,14 +127,16 @@ namespace CfmStorageServer
                 NumberOfTrashedStudies = trashed.Length,
                 TotalActiveStudiesSpaceBytes = active.Sum(i => i.ApproximateStudySizeBytes),
                 TotalTrashedStudiesSpaceBytes = trashed.Sum(i => i.ApproximateStudySizeBytes),
-                TotalLocationSpaceBytes = Drive.TotalSize,
-                TotalLocationAvailableSpaceBytes = Drive.AvailableFreeSpace
+                TotalLocationSpaceBytes = CapacityBytes ?? Drive.TotalSize,
+                TotalLocationAvailableSpaceBytes = GetFreeSpaceBytes()
             };
         }
 
         public long GetFreeSpaceBytes()
         {
-            return Drive.AvailableFreeSpace;
+            if (!CapacityBytes.HasValue) return Drive.AvailableFreeSpace;
+            long used = Directory.GetFiles(Root, "*", SearchOption.AllDirectories).Sum(f => new FileInfo(f).Length);
+            return Math.Max(0, Math.Min(Drive.AvailableFreeSpace, CapacityBytes.Value - used));
         }
 
         DriveInfo Drive

@@ -1,6 +1,6 @@
 // Stand-in for the recording/storage server (it commands the amplifier and isn't rebuilt): a console
 // program hosting the client's contracts ICfmLocation and ICfmStudy on 127.0.0.1 over the binding
-// the client uses. Usage: CfmStorageServer.exe <port> <data folder>
+// the client uses. Usage: CfmStorageServer.exe <port> <data folder> [capacity bytes]
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Description;
@@ -14,13 +14,15 @@ namespace CfmStorageServer
         public static int Main(string[] args)
         {
             int port;
-            if (args.Length != 2 || !int.TryParse(args[0], out port))
+            long capacity = 0;
+            if (args.Length < 2 || args.Length > 3 || !int.TryParse(args[0], out port) || (args.Length == 3 && !long.TryParse(args[2], out capacity)))
             {
-                Console.Error.WriteLine("usage: CfmStorageServer.exe <port> <data folder>");
+                Console.Error.WriteLine("usage: CfmStorageServer.exe <port> <data folder> [capacity bytes]");
                 return 2;
             }
             using (CfmStorageServerHost host = new CfmStorageServerHost(port, args[1]))
             {
+                if (args.Length == 3) host.Storage.CapacityBytes = capacity;
                 Console.WriteLine("CfmStorageServer listening on 127.0.0.1:{0}, data in {1}", port, host.Storage.Root);
                 Thread.Sleep(Timeout.Infinite);
             }
@@ -39,6 +41,9 @@ namespace CfmStorageServer
 
         public CfmStorageServerHost(int port, string dataFolder)
         {
+            // Mono's net.tcp keeps a pool thread blocked for each listener and open session (a client's
+            // in the same process too) and grows the pool too slowly to accept the next session in time.
+            ThreadPool.SetMinThreads(64, 64);
             Storage = new CfmStorage(dataFolder);
             string address = string.Format("net.tcp://127.0.0.1:{0}/CfmStorageServer/", port);
             host = new CfmStorageServiceHost(Storage, typeof(CfmStorageService));
