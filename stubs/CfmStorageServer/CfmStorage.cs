@@ -87,9 +87,10 @@ namespace CfmStorageServer
 
         #region location
 
+        /// <summary>The active studies and the trashed ones (flagged Trashed), as the Tools' trash list reads them.</summary>
         public CfmStudyInfo[] GetStudies()
         {
-            lock (this) return ReadAll("Studies");
+            lock (this) return ReadAll("Studies").Concat(ReadAll("Trash")).ToArray();
         }
 
         public CfmStudyInfo GetStudyInfo(Guid guid)
@@ -103,7 +104,7 @@ namespace CfmStorageServer
 
         public CfmStudyInfo[] GetArchiveQueue()
         {
-            return GetStudies().Where(i => InArchiveQueue(i.StudyFlags.ArchiveFlag)).ToArray();
+            lock (this) return ReadAll("Studies").Where(i => InArchiveQueue(i.StudyFlags.ArchiveFlag)).ToArray();
         }
 
         internal static bool InArchiveQueue(ECfmStudyFlagArchive flag)
@@ -321,6 +322,23 @@ namespace CfmStorageServer
         internal CfmStorageService HeadboxOwner { get; set; }
 
         internal bool Sampling { get; set; }
+
+        readonly DateTime clockOrigin = DateTime.Now;
+
+        /// <summary>How many seconds the server's clock (its time and the headbox's) runs per second; a run or test may speed it up.</summary>
+        public double ClockSpeed { get; set; } = 1;
+
+        internal DateTime Now
+        {
+            get { return clockOrigin + TimeSpan.FromTicks((long)((DateTime.Now - clockOrigin).Ticks * ClockSpeed)); }
+        }
+
+        /// <summary>Makes the sampling headbox stop as if it had failed.</summary>
+        public void StopSamplingUnexpectedly()
+        {
+            CfmStorageService owner = HeadboxOwner;
+            if (owner != null) owner.StopSamplingUnexpectedly();
+        }
 
         internal bool IsFirmwareUpdateRequired()
         {
