@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using CfmArchiver;
@@ -10,6 +11,31 @@ using Xunit;
 
 namespace CfmTests
 {
+    /// <summary>A stand-in storage server in its own process, as the program meets it (CfmStorageServer.exe).</summary>
+    sealed class StandInServerProcess : IDisposable
+    {
+        public readonly string Address;
+        readonly Process process;
+        readonly string folder = Path.Combine(Path.GetTempPath(), "CfmArchivistTests-" + Guid.NewGuid());
+
+        public StandInServerProcess(string options = "")
+        {
+            int port = StorageServersFixture.FreePort();
+            Address = "127.0.0.1:" + port;
+            string exe = typeof(CfmStorageServer.CfmStorageServerHost).Assembly.Location;
+            process = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" {3}", exe, port, folder, options))
+                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            Assert.Contains("listening", process.StandardOutput.ReadLine());
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+            Directory.Delete(folder, true);
+        }
+    }
+
     /// <summary>The archivist started as the program's start starts it, against a source and an archive stand-in server.</summary>
     public class ArchivistTests
     {
@@ -58,19 +84,18 @@ namespace CfmTests
         [Fact]
         public void QueuedStudyIsArchivedFileByFile()
         {
-            using (StorageServersFixture servers = new StorageServersFixture())
+            using (StandInServerProcess source = new StandInServerProcess(), destination = new StandInServerProcess())
             {
-                Guid guid = QueueStudy(servers.Source);
+                Guid guid = QueueStudy(source.Address);
                 var alerts = new List<CfmAlertItemArchivist>();
                 var progress = new List<CfmArchivistProgress>();
-                CfmArchivist.Initialize(servers.Source, servers.Destination, 5, 10, 5, 10);
+                CfmArchivist.Initialize(source.Address, destination.Address, 5, 10, 5, 10);
                 CfmArchivist archivist = CfmArchivist.Instance;
                 archivist.AlertChanged += (s, e) => { lock (alerts) alerts.Add((CfmAlertItemArchivist)e.EventPayload); };
                 archivist.ProgressChanged += (s, e) => { lock (progress) progress.Add(archivist.Progress); }; // a copy: the event hands on the one object the archivist updates
                 try
                 {
-                    // Watched through the archivist alone: a second client connecting to the stand-in while the
-                    // archivist connects can stall Mono's net.tcp listener.
+                    // Watched through the archivist alone, so that no other client connects meanwhile.
                     WaitFor(() => { lock (progress) return progress.Count > 0 && progress.Last() == null
                         && (archivist.DestinationLocationStudiesList ?? new CfmStudyInfo[0]).Any(i => i.Guid == guid); });
                 }
@@ -78,15 +103,15 @@ namespace CfmTests
                 {
                     StopArchivist();
                 }
-                ICfmLocationWrapper source = CfmClientClassFactory.CreateLocationWrapper(5, 10);
-                source.Connect(servers.Source);
-                Assert.Equal(ECfmStudyFlagArchive.eArchived, source.GetStudyInfo(guid).StudyFlags.ArchiveFlag);
-                Assert.Empty(source.GetArchiveQueue());
-                source.Disconnect();
+                ICfmLocationWrapper sourceLocation = CfmClientClassFactory.CreateLocationWrapper(5, 10);
+                sourceLocation.Connect(source.Address);
+                Assert.Equal(ECfmStudyFlagArchive.eArchived, sourceLocation.GetStudyInfo(guid).StudyFlags.ArchiveFlag);
+                Assert.Empty(sourceLocation.GetArchiveQueue());
+                sourceLocation.Disconnect();
 
                 // Every file is at the archive location as it was at the source.
                 ICfmStudyCopySourceWrapper archive = CfmClientClassFactory.CreateStudyCopySourceWrapper(5, 10);
-                Assert.Equal(ECfmStudyOrigin.ARCHIVE, archive.ConnectStudyCopySource(servers.Destination, guid).StudyOrigin);
+                Assert.Equal(ECfmStudyOrigin.ARCHIVE, archive.ConnectStudyCopySource(destination.Address, guid).StudyOrigin);
                 var copied = archive.GetStudyContent(null, DateTime.MinValue).StreamsInfo
                     .SelectMany(s => s.StreamFiles.Select(f => new { Key = s.StreamId + "/" + f.FullFilePath.Split('/', '\\').Last(), Data = archive.ReadFile(s.StreamId, f) }))
                     .ToDictionary(f => f.Key, f => f.Data);
@@ -108,12 +133,11 @@ namespace CfmTests
         [Fact]
         public void StudyBiggerThanTheDestinationsFreeSpaceIsNotArchived()
         {
-            using (StorageServersFixture servers = new StorageServersFixture())
+            using (StandInServerProcess source = new StandInServerProcess(), destination = new StandInServerProcess("--capacity=100"))
             {
-                Guid guid = QueueStudy(servers.Source);
-                servers.Hosts[1].Storage.CapacityBytes = 100;
+                Guid guid = QueueStudy(source.Address);
                 var tooBig = new ManualResetEvent(false);
-                CfmArchivist.Initialize(servers.Source, servers.Destination, 5, 10, 5, 10);
+                CfmArchivist.Initialize(source.Address, destination.Address, 5, 10, 5, 10);
                 try
                 {
                     CfmArchivist.Instance.AlertChanged += (s, e) =>
@@ -127,14 +151,14 @@ namespace CfmTests
                 {
                     StopArchivist();
                 }
-                ICfmLocationWrapper source = CfmClientClassFactory.CreateLocationWrapper(5, 10);
-                source.Connect(servers.Source);
-                Assert.Equal(ECfmStudyFlagArchive.Candidate, source.GetStudyInfo(guid).StudyFlags.ArchiveFlag);
-                source.Disconnect();
-                ICfmLocationWrapper destination = CfmClientClassFactory.CreateLocationWrapper(5, 10);
-                destination.Connect(servers.Destination);
-                Assert.Empty(destination.GetStudies());
-                destination.Disconnect();
+                ICfmLocationWrapper sourceLocation = CfmClientClassFactory.CreateLocationWrapper(5, 10);
+                sourceLocation.Connect(source.Address);
+                Assert.Equal(ECfmStudyFlagArchive.Candidate, sourceLocation.GetStudyInfo(guid).StudyFlags.ArchiveFlag);
+                sourceLocation.Disconnect();
+                ICfmLocationWrapper destinationLocation = CfmClientClassFactory.CreateLocationWrapper(5, 10);
+                destinationLocation.Connect(destination.Address);
+                Assert.Empty(destinationLocation.GetStudies());
+                destinationLocation.Disconnect();
             }
         }
     }

@@ -17,7 +17,7 @@ namespace CfmTests
     public sealed class StorageServersFixture : IDisposable
     {
         public readonly string Source, Destination, SourceFolder, DestinationFolder;
-        public readonly CfmStorageServerHost[] Hosts;
+        readonly CfmStorageServerHost[] hosts;
         readonly string root = Path.Combine(Path.GetTempPath(), "CfmTests-" + Guid.NewGuid());
 
         public StorageServersFixture()
@@ -25,7 +25,7 @@ namespace CfmTests
             SourceFolder = Path.Combine(root, "source");
             DestinationFolder = Path.Combine(root, "destination");
             int sourcePort = FreePort(), destinationPort = FreePort();
-            Hosts = new[] { new CfmStorageServerHost(sourcePort, SourceFolder), new CfmStorageServerHost(destinationPort, DestinationFolder) };
+            hosts = new[] { new CfmStorageServerHost(sourcePort, SourceFolder), new CfmStorageServerHost(destinationPort, DestinationFolder) };
             Source = "127.0.0.1:" + sourcePort;
             Destination = "127.0.0.1:" + destinationPort;
         }
@@ -41,7 +41,7 @@ namespace CfmTests
 
         public void Dispose()
         {
-            foreach (CfmStorageServerHost host in Hosts) host.Dispose();
+            foreach (CfmStorageServerHost host in hosts) host.Dispose();
             Directory.Delete(root, true);
         }
     }
