@@ -1,6 +1,6 @@
 // Stand-in for the recording/storage server (it commands the amplifier and isn't rebuilt): a console
 // program hosting the client's contracts ICfmLocation and ICfmStudy on 127.0.0.1 over the binding
-// the client uses. Usage: CfmStorageServer.exe <port> <data folder> [--clock=<speed of its clock>]
+// the client uses. Usage: CfmStorageServer.exe <port> <data folder> [--clock=<speed of its clock>] [--capacity=<bytes>]
 // A line "stop" on its input makes the sampling headbox stop as if it had failed.
 using System;
 using System.Collections.ObjectModel;
@@ -23,13 +23,18 @@ namespace CfmStorageServer
             args = args.Except(options).ToArray();
             if (args.Length != 2 || !int.TryParse(args[0], out port))
             {
-                Console.Error.WriteLine("usage: CfmStorageServer.exe <port> <data folder>");
+                Console.Error.WriteLine("usage: CfmStorageServer.exe <port> <data folder> [--clock=<speed>] [--capacity=<bytes>]");
                 return 2;
             }
+            // Mono's net.tcp keeps a pool thread blocked for the listener and for each open session, and
+            // grows the pool too slowly to accept the next session in time.
+            ThreadPool.SetMinThreads(64, 64);
             using (CfmStorageServerHost host = new CfmStorageServerHost(port, args[1]))
             {
                 foreach (string option in options.Where(o => o.StartsWith("--clock=")))
                     host.Storage.ClockSpeed = double.Parse(option.Substring("--clock=".Length));
+                foreach (string option in options.Where(o => o.StartsWith("--capacity=")))
+                    host.Storage.CapacityBytes = long.Parse(option.Substring("--capacity=".Length));
                 Console.WriteLine("CfmStorageServer listening on 127.0.0.1:{0}, data in {1}", port, host.Storage.Root);
                 string line;
                 while ((line = Console.ReadLine()) != null)
