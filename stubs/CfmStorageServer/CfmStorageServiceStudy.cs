@@ -152,6 +152,8 @@ namespace CfmStorageServer
 
         public CfmStudyInfo MarkSourceArchivingStarted(CfmStudyInfo destinationArchive)
         {
+            // Only an archiving session starts the archive; a copy (export) leaves the flag alone.
+            if (sourceAccess != ECfmStudyAccessLevel.ARCHIVING) return storage.GetStudyInfo(StudyGuid);
             return storage.SetArchiveFlag(StudyGuid, ECfmStudyFlagArchive.ArchivingStarted);
         }
 
