@@ -443,7 +443,7 @@ def place(ctl, c, w, h, texts):
             y0, y1 = (y0, y1 - nh) if ch.dock == 'Bottom' else (y0 + nh, y1)
         place(ctl, ch, ch.box[2], ch.box[3], texts)
     rest = [ch for ch in fresh if ch.dock is None]
-    small = [ch for ch in rest if kind(ch) in SMALL]
+    small = [ch for ch in rest if kind(ch) in SMALL or holds_one_small(ctl, ch)]
     big = [ch for ch in rest if ch not in small]
     # what the base class already put here stays; new controls go below it
     taken = [ch.box for ch in kids if ch.inherited and ch.box]
@@ -484,6 +484,7 @@ def place(ctl, c, w, h, texts):
         place(ctl, ch, ch.box[2], ch.box[3], texts)
     for ch in small:
         place(ctl, ch, ch.box[2], ch.box[3], texts)
+    stretch(c, big, taken, (x0, y0, x1, y1), w, h, small)
     if (small or big) and (y if big else top + used) > y1 + 1 and scrollable(c):
         c.autoscroll = True
     for ch in kids:
@@ -491,6 +492,32 @@ def place(ctl, c, w, h, texts):
             place(ctl, ch, ch.box[2], ch.box[3], texts)
 
 MIN_BIG = 60
+
+def holds_one_small(ctl, c):
+    """A panel that only frames one button or box flows with the small controls."""
+    kids = children(ctl, c.name)
+    return kind(c) == 'panel' and len(kids) == 1 and kind(kids[0]) in SMALL
+
+def stretch(c, big, taken, edges, w, h, small):
+    """The details forms grow their pages at run time: the lowest big control docks Fill inside
+    the parent's Padding (the others above it dock Top), so it takes the room the page gains."""
+    if not big or taken or edges != (0, 0, w, h) or not (c.key or c.name == '$this') or any(x.dock for x in big):
+        return
+    big = sorted(big, key=lambda x: x.box[1])
+    last, above = big[-1], big[:-1]
+    if last.box[1] + last.box[3] > h or any(x.box[1] + x.box[3] > last.box[1] for x in small):
+        return
+    idx = [getattr(x, 'addidx', None) for x in big]
+    # a docked parent lays out from the last added: Top ones added bottom-up, Fill before them all
+    if None in idx or idx != sorted(idx, reverse=True):
+        return
+    if above and any(x.box[1] + x.box[3] > above[0].box[1] for x in small):
+        return
+    for x in above:
+        x.dock = 'Top'
+    last.dock = 'Fill'
+    top = above[0].box[1] if above else last.box[1]
+    c.padding = (last.box[0], top, w - last.box[0] - last.box[2], h - last.box[1] - last.box[3])
 
 def shrinkable(c):
     """Lists, graphs, page sets and scrolling panels take less height than they want; a group or
@@ -833,6 +860,8 @@ def resx(cls, ctl):
                 out.append(data('$this.ClientSize' if is_form(cls) else '$this.Size', '%d, %d' % (w, h), SIZE))
             if is_form(cls) and 'Text' not in c.code:
                 out.append(data('$this.Text', texts['$this']))
+            if getattr(c, 'padding', None):
+                out.append(data('$this.Padding', '%d, %d, %d, %d' % c.padding, 'System.Windows.Forms.Padding, System.Windows.Forms'))
             continue
         if not c.inherited and c.box and 'Dock' not in c.code:
             if c.dock:
@@ -848,6 +877,10 @@ def resx(cls, ctl):
         if multiline(c) and c.key:
             out.append(data(k + '.Multiline', 'True', 'System.Boolean, mscorlib'))
             out.append(data(k + '.ScrollBars', 'Both', 'System.Windows.Forms.ScrollBars, System.Windows.Forms'))
+        if getattr(c, 'padding', None) and (c.key or c.name == '$this'):
+            out.append(data((c.key or '$this') + '.Padding', '%d, %d, %d, %d' % c.padding, 'System.Windows.Forms.Padding, System.Windows.Forms'))
+        if re.match(r'\w+\.Panel[12]$', c.parent or '') and c.key and 'Dock' not in c.code:
+            out.append(data(k + '.Dock', 'Fill', DOCK))    # a split container's pane holds one control
         if getattr(c, 'autoscroll', False) and c.key:
             out.append(data(k + '.AutoScroll', 'True', 'System.Boolean, mscorlib'))
         if c.name in texts and 'Text' not in c.code:

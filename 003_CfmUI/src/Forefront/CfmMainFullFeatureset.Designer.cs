@@ -134,7 +134,7 @@ namespace CfmUI.Forefront
             this.sidebarLeftImpedanceArea.BackColor = System.Drawing.Color.Transparent;
             this.sidebarLeftImpedanceArea.Name = "sidebarLeftImpedanceArea";
             this.sidebarLeftImpedanceArea.OverallImpedanceIndicatorLevel = CfmUI.CustomControls.CfmImpedanceIndicator.ECfmImpedanceIndicatorLevel.Unknown;
-            this.tablelayoutMain.SetRowSpan(this.sidebarLeftImpedanceArea, 2);
+            this.tablelayoutMain.SetRowSpan(this.sidebarLeftImpedanceArea, 1);
             this.sidebarLeftImpedanceArea.StateController = null;
             // 
             // containersMarkersBarTop

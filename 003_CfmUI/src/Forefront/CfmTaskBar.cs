@@ -290,7 +290,7 @@ namespace CfmUI.Forefront
             this.tablelayoutMain.Controls.Add(this.buttonMarkers, 3, 0);
             this.tablelayoutMain.Controls.Add(this.buttonHelp, 7, 0);
             this.tablelayoutMain.Controls.Add(this.buttonTools, 6, 0);
-            this.tablelayoutMain.Controls.Add(this.buttonPatient, 3, 0);
+            this.tablelayoutMain.Controls.Add(this.buttonPatient, 2, 0);
             this.tablelayoutMain.Controls.Add(this.buttonReports, 4, 0);
             this.tablelayoutMain.Controls.Add(this.buttonRecordOrSelectLocation, 9, 0);
             this.tablelayoutMain.Controls.Add(this.buttonHome, 1, 0);
