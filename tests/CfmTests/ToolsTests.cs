@@ -9,9 +9,12 @@ using CfmClient;
 using CfmShared.Data;
 using CfmShared.Environment;
 using CfmShared.Helpers;
+using CfmShared.SharedSettings;
 using CfmUI.Containers;
 using CfmUI.Dialogs;
 using CfmUI.Forefront;
+using RENTAVIA.Utilities.Miscellaneous;
+using RENTAVIA.WinForms.ColorSlider;
 using Xunit;
 
 namespace CfmTests
@@ -74,10 +77,11 @@ namespace CfmTests
 
         /// <summary>
         /// Runs CfmUI's Main (bedside) on an STA thread. Once the main window shows, Tools is
-        /// opened from its task bar and handed to job; then the window is closed. Every main window
+        /// opened from its task bar and handed to job; then the window is closed, unless the job
+        /// ends it. Every main window
         /// the program shows is closed once seen; their names are returned.
         /// </summary>
-        private List<string> RunBedside(Action<CfmDetailsFormTools> job)
+        private List<string> RunBedside(Action<CfmDetailsFormTools> job, bool jobEndsWindow = false)
         {
             var shown = new List<string>();
             var seen = new HashSet<Form>();
@@ -101,9 +105,14 @@ namespace CfmTests
                                 Click(Get<CfmTaskBar>(main, "CustomTaskBar").buttonTools);
                                 job((CfmDetailsFormTools)main.DetailsWindow);
                                 ran = true;
+                                if (jobEndsWindow)
+                                    return;
                             }
                             catch (Exception x) { error = x; }
                         }
+                        // Forms left open (Tools; the grey overlay a confirmation leaves) close with the window.
+                        foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                            other.Close();
                         if (!form.IsDisposed)
                             form.Close();
                     }));
@@ -111,7 +120,13 @@ namespace CfmTests
                 Application.Idle += idle;
                 try { CfmUI.Program.Main(new[] { "bedside" }); }
                 catch (Exception e) { error = error ?? e; }
-                finally { Application.Idle -= idle; }
+                finally
+                {
+                    Application.Idle -= idle;
+                    // What a job that ended the window left open (Tools, a confirmation's grey overlay).
+                    foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
+                        left.Dispose();
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -151,6 +166,12 @@ namespace CfmTests
             Click(Get<Control>(owner, name));
         }
 
+        /// <summary>A click that closes the window: no events are handled after it, so the loop sees the window's quit.</summary>
+        private static void Press(object owner, string name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Control>(owner, name), new object[] { EventArgs.Empty });
+        }
+
         /// <summary>Keeps the window running until the condition holds (20 s at most; the archivist looks at its queue every 10 s).</summary>
         private static void WaitFor(Func<bool> condition, string what)
         {
@@ -173,17 +194,22 @@ namespace CfmTests
             return Items(list).Any(i => ((CfmStudyInfo)i.Tag).Guid == guid);
         }
 
-        /// <summary>Selects the study alone in the list, once the list shows it.</summary>
+        /// <summary>Selects the study alone in the list with a click, once the list shows it.</summary>
         private static void Select(CfmListOfStudiesContainer list, Guid guid)
         {
             WaitFor(() => Lists(list, guid), "the study in " + list.Name);
             foreach (ListViewItem item in Items(list))
                 item.Selected = ((CfmStudyInfo)item.Tag).Guid == guid;
-            Application.DoEvents();
+            Click(Get<Control>(list, "listOfStudies"));
         }
 
-        /// <summary>Once the modal window of type T shows (opened by what the caller does next), hands it to answer.</summary>
-        private static void WhenShown<T>(Control owner, Action<T> answer) where T : Form
+        private Exception dialogError;
+
+        /// <summary>
+        /// Once the modal window of type T shows (opened by what the caller does next), hands it to
+        /// answer; a failure closes the window and is thrown by Answered.
+        /// </summary>
+        private void WhenShown<T>(Control owner, Action<T> answer) where T : Form
         {
             owner.BeginInvoke(new Action(() =>
             {
@@ -191,8 +217,17 @@ namespace CfmTests
                 if (dialog == null)
                     WhenShown(owner, answer);
                 else
-                    answer(dialog);
+                {
+                    try { answer(dialog); }
+                    catch (Exception e) { dialogError = e; dialog.Close(); }
+                }
             }));
+        }
+
+        private void Answered()
+        {
+            if (dialogError != null)
+                throw new Exception("the dialog's answer failed", dialogError);
         }
 
         [Fact]
@@ -234,9 +269,143 @@ namespace CfmTests
                 Select(trash, guid);
                 WhenShown<CfmMessageBox>(tools, box => Click(box, "buttonOK"));
                 Click(tools, "buttonDeleteStudy");
+                Answered();
                 WaitFor(() => !Lists(trash, guid), "the study to leave the trash");
                 Assert.False(Directory.Exists(trashed));
             });
+        }
+    
+        [Fact]
+        public void MarkerLabelsAreSavedToTheirFileAndReadBack()
+        {
+            Configure(false);
+            object helper = Activator.CreateInstance(typeof(CfmDetailsFormTools).Assembly.GetType("CfmUI.Dialogs.MarkersSettingsHelper"), true);
+            string file = (string)helper.GetType().GetMethod("GetFullSavePath").Invoke(helper, null);
+            string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                RunBedside(tools =>
+                {
+                    Click(tools, "btnMenu2");
+                    var marker = Get<RENTAVIA.WinForms.VistaButton.EditVistaButton>(tools, "editbuttonCfmStandardMarker3");
+                    Click(Get<Control>(marker, "button"));
+                    TextBox edit = Get<TextBox>(marker, "editBox");
+                    edit.Text = "Kangaroo care";
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edit, new object[] { new KeyPressEventArgs('e') });
+                    Click(tools, "buttonAccept");
+                });
+                Assert.Contains("<tag3>Kangaroo care</tag3>", File.ReadAllText(file));
+                RunBedside(tools => Assert.Equal("Kangaroo care", Get<RENTAVIA.WinForms.VistaButton.EditVistaButton>(tools, "editbuttonCfmStandardMarker3").ButtonText));
+            }
+            finally
+            {
+                if (saved == null)
+                    File.Delete(file);
+                else
+                    File.WriteAllText(file, saved);
+            }
+        }
+    
+        [Fact]
+        public void SessionHistoryShowsTheFamilyTreeOfAncestorsAndArchives()
+        {
+            Configure(false);
+            Guid parent = NewStudy("Smith"), archive = Guid.NewGuid();
+            Func<Guid, CfmStudyHistoryItem> item = g => new CfmStudyHistoryItem { StudyGuid = g, ItemOrigin = ECfmStudyOrigin.Recorded, TimeStamp = new CfmStudyTimeStamp { DataVersionDateTime = DateTime.UtcNow } };
+            Guid child = NewStudy(servers.Source, new CfmStudyInfo(ECfmStudyOrigin.COPY) { LastName = "Smith", FirstName = "Copy", Ancestors = new[] { item(parent) }, Archives = new[] { item(archive) } });
+            var tree = new List<string>();
+            RunBedside(tools =>
+            {
+                Click(tools, "btnFiles2");
+                Select(Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive"), child);
+                WhenShown<CfmWizard>(tools, wizard =>
+                {
+                    foreach (TreeNode root in Get<TreeView>(wizard.CurrentTab, "treeView").Nodes)
+                        tree.Add(root.Text + " > " + string.Join(", ", root.Nodes.Cast<TreeNode>().Select(n => n.Text + " > " + string.Join(", ", n.Nodes.Cast<TreeNode>().Select(c => c.Text)))));
+                    Click(wizard.CurrentTab, "continueButton");
+                });
+                Click(tools, "buttonStudyHistory");
+                Answered();
+            });
+            Assert.Equal(new[] { "Smith, Baby > Smith, Copy > ? " + archive }, tree);
+        }
+    
+        /// <summary>Opens the display settings, clicks the brightness slider and answers the password prompt.</summary>
+        private void Unlock(CfmDetailsFormTools tools, string password)
+        {
+            Click(tools, "btnMenu2");
+            Click(tools, "btnSettings2");
+            WhenShown<CfmUnlockForm>(tools, prompt =>
+            {
+                Get<TextBox>(prompt, "passwordBox").Text = password;
+                Click(prompt, "okButton");
+                if (prompt.Visible)
+                    Click(prompt, "cancelButton");
+            });
+            Click(tools, "sliderBrightness");
+            Answered();
+        }
+
+        [Fact]
+        public void DisplaySettingsAreKeptAndBrightnessVolumeAndMuteWaitForTheAdminPassword()
+        {
+            Configure(false);
+            File.WriteAllText(Path.Combine(configuration, "CommonUserSettings.xml"), "<settings><setting name=\"AdminOverridePassword\">1234</setting></settings>");
+            RunBedside(tools =>
+            {
+                Unlock(tools, "0000");
+                Assert.False(Get<Control>(tools, "sliderBrightness").Enabled);
+                Get<ColorSlider>(tools, "sliderVolume").Value = 30;
+                Get<ColorSlider>(tools, "sliderContrast").Value = 7;
+            });
+            Assert.Equal(100f, WMI.GetApplicationVolume(""));
+            Assert.Equal(7, CommonUserSettings.HistogramContrast);
+
+            RunBedside(tools =>
+            {
+                Unlock(tools, "1234");
+                Get<ColorSlider>(tools, "sliderBrightness").Value = 40;
+                Get<ColorSlider>(tools, "sliderVolume").Value = 30;
+                Click(tools, "buttonMute");
+            });
+            Assert.Equal(40, CommonUserSettings.DisplayBrightness);
+            Assert.Equal(30f, WMI.GetApplicationVolume(""));
+            Assert.True(WMI.GetApplicationMute(""));
+            WMI.SetApplicationMute("", false);
+            WMI.SetApplicationVolume("", 100);
+        }
+            /// <summary>Answers the confirmation the button asks (Yes), in a bedside run; returns the shell's next target.</summary>
+        private string Confirmed(string button)
+        {
+            RunBedside(tools =>
+            {
+                Click(tools, "btnMenu3");
+                WhenShown<CfmMessageBox>(tools, box => Click(box, "buttonOK"));
+                tools.BeginInvoke(new Action(() => Press(tools, button)));
+            }, true);
+            Answered();
+            return CfmShellHelper.Default.NextShellTarget.ToString();
+        }
+
+        [Fact]
+        public void ExitGoesToMaintenanceAndRestartOrShutdownIsRecorded()
+        {
+            Configure(false);
+            var shown = RunBedside(tools =>
+            {
+                Click(tools, "btnMenu3");
+                // Clicked from the window's own loop, as a click arrives.
+                tools.BeginInvoke(new Action(() => Press(tools, "buttonExit")));
+            }, true);
+            Assert.Equal(new[] { "MainFormBedside", "MainFormMaintenance" }, shown);
+
+            var shell = CfmShellHelper.Default;
+            foreach (var command in new[] { new[] { "buttonRestart", shell.ShellCommandReboot }, new[] { "buttonShutdown", shell.ShellCommandShutDown } })
+            {
+                var expected = new CfmShellHelper.ShellTarget(command[1], "", CfmShellHelper.ShellTargetType.Command);
+                expected.NextTarget = new CfmShellHelper.ShellTarget(shell.BedsideUIApplicationGroupName);
+                Assert.Equal(expected.ToString(), Confirmed(command[0]));
+            }
         }
     }
 }
