@@ -205,7 +205,8 @@ def natural_leaf(c, text):
             return (170, 48)
         if t == 'CfmStandardMarkerButton' or t == 'EditVistaButton':
             return (150, 48)
-        return (min(240, max(110, 9 * chars + 24)), 40)
+        # a side bar stacks its buttons top-down and wraps what doesn't fit into a column outside it
+        return (min(240, max(110, 9 * chars + 24)), 32 if getattr(c, 'in_side_bar', False) else 40)
     if k == 'check':
         return (min(400, 8 * chars + 32), 24)
     if k == 'input':
@@ -712,6 +713,8 @@ def layout(cls, path):
         if len(kids) >= 4 and kind(c) == 'panel' and all(kind(x) == 'button' for x in kids):
             MENU[id(c)] = True
     CAP[0] = FLOW_CAP.get(cls, 700)
+    for c in ctl.values():
+        c.in_side_bar = c.parent in ctl and ctl[c.parent].type == 'CfmSideBar'
     for c in ctl.values():
         # a created object that is neither applied, added nor a parent is no control of the view
         if c.created and not c.key and c.parent is None and not any(x.parent == c.name for x in ctl.values()) and kind(c) != 'imagelist':
