@@ -276,6 +276,34 @@ namespace CfmTests
         }
     
         [Fact]
+        public void ArchivingPageShowsTheArchivistsDestinationStudiesAndProgress()
+        {
+            Configure(true);
+            Guid archived = NewStudy(servers.Destination, new CfmStudyInfo(ECfmStudyOrigin.ARCHIVE) { LastName = "Jones" });
+            Guid guid = NewStudy("Smith");
+            RunBedside(tools =>
+            {
+                var content = Get<CfmListOfStudiesContainer>(tools, "archiveContent");
+                var progress = new List<string>();
+                Get<Label>(Get<CfmArchiverStatistics>(tools, "cfmArchivistProgress"), "studyId").TextChanged += (s, e) => progress.Add(((Label)s).Text);
+
+                Click(tools, "btnMenu4");
+                Assert.Equal(servers.Destination, Get<CfmLocationStatistics>(tools, "archiveDestinationLocationInfo").LocationAddressAndPort);
+                Click(tools, "btnArchiving2");
+                WaitFor(() => Lists(content, archived), "the archive's study");
+
+                Click(tools, "btnMenu1");
+                Click(tools, "btnFiles2");
+                Select(Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive"), guid);
+                Click(tools, "buttonAddToArchivistQueue");
+                Click(tools, "btnMenu4");
+                WaitFor(() => Lists(content, guid), "the study in the archive");
+                Assert.Contains(guid.ToString(), progress);
+                Assert.True(File.Exists(Path.Combine(servers.DestinationFolder, "Studies", guid.ToString(), "EEG", "0001.dat")));
+            });
+        }
+
+        [Fact]
         public void MarkerLabelsAreSavedToTheirFileAndReadBack()
         {
             Configure(false);
