@@ -309,10 +309,10 @@ namespace CfmTests
                 File.WriteAllText(archived[1], "day ten");
                 File.SetLastWriteTime(archived[1], day.AddDays(9).AddHours(8));
                 CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
-                CfmMaintenanceDiagnostics page = Page<CfmMaintenanceDiagnostics>(main, "buttonDiagnostics", "cfmMaintenanceDiagnostics");
                 // The page waits for its background load and copy by pumping messages in a message
                 // loop, else by sleeping: with no loop here, their completion must not be posted to this thread.
                 System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+                CfmMaintenanceDiagnostics page = Page<CfmMaintenanceDiagnostics>(main, "buttonDiagnostics", "cfmMaintenanceDiagnostics");
 
                 Field<RadioButton>(page, "tabButtonDiagnosticsSelectlog").Checked = true;
                 Field<ZalrorioUIControls.DateTimePicker.DatePicker>(page, "datePickerSelectlog").SelectedDate = day.AddDays(9);
