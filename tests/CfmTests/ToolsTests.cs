@@ -9,9 +9,12 @@ using CfmClient;
 using CfmShared.Data;
 using CfmShared.Environment;
 using CfmShared.Helpers;
+using CfmShared.SharedSettings;
 using CfmUI.Containers;
 using CfmUI.Dialogs;
 using CfmUI.Forefront;
+using RENTAVIA.Utilities.Miscellaneous;
+using RENTAVIA.WinForms.ColorSlider;
 using Xunit;
 
 namespace CfmTests
@@ -104,6 +107,9 @@ namespace CfmTests
                             }
                             catch (Exception x) { error = x; }
                         }
+                        // Forms left open (Tools; the grey overlay a confirmation leaves) close with the window.
+                        foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                            other.Close();
                         if (!form.IsDisposed)
                             form.Close();
                     }));
@@ -173,17 +179,22 @@ namespace CfmTests
             return Items(list).Any(i => ((CfmStudyInfo)i.Tag).Guid == guid);
         }
 
-        /// <summary>Selects the study alone in the list, once the list shows it.</summary>
+        /// <summary>Selects the study alone in the list with a click, once the list shows it.</summary>
         private static void Select(CfmListOfStudiesContainer list, Guid guid)
         {
             WaitFor(() => Lists(list, guid), "the study in " + list.Name);
             foreach (ListViewItem item in Items(list))
                 item.Selected = ((CfmStudyInfo)item.Tag).Guid == guid;
-            Application.DoEvents();
+            Click(Get<Control>(list, "listOfStudies"));
         }
 
-        /// <summary>Once the modal window of type T shows (opened by what the caller does next), hands it to answer.</summary>
-        private static void WhenShown<T>(Control owner, Action<T> answer) where T : Form
+        private Exception dialogError;
+
+        /// <summary>
+        /// Once the modal window of type T shows (opened by what the caller does next), hands it to
+        /// answer; a failure closes the window and is thrown by Answered.
+        /// </summary>
+        private void WhenShown<T>(Control owner, Action<T> answer) where T : Form
         {
             owner.BeginInvoke(new Action(() =>
             {
@@ -191,8 +202,17 @@ namespace CfmTests
                 if (dialog == null)
                     WhenShown(owner, answer);
                 else
-                    answer(dialog);
+                {
+                    try { answer(dialog); }
+                    catch (Exception e) { dialogError = e; dialog.Close(); }
+                }
             }));
+        }
+
+        private void Answered()
+        {
+            if (dialogError != null)
+                throw new Exception("the dialog's answer failed", dialogError);
         }
 
         [Fact]
@@ -234,9 +254,110 @@ namespace CfmTests
                 Select(trash, guid);
                 WhenShown<CfmMessageBox>(tools, box => Click(box, "buttonOK"));
                 Click(tools, "buttonDeleteStudy");
+                Answered();
                 WaitFor(() => !Lists(trash, guid), "the study to leave the trash");
                 Assert.False(Directory.Exists(trashed));
             });
+        }
+    
+        [Fact]
+        public void MarkerLabelsAreSavedToTheirFileAndReadBack()
+        {
+            Configure(false);
+            object helper = Activator.CreateInstance(typeof(CfmDetailsFormTools).Assembly.GetType("CfmUI.Dialogs.MarkersSettingsHelper"), true);
+            string file = (string)helper.GetType().GetMethod("GetFullSavePath").Invoke(helper, null);
+            string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                RunBedside(tools =>
+                {
+                    Click(tools, "btnMenu2");
+                    var marker = Get<RENTAVIA.WinForms.VistaButton.EditVistaButton>(tools, "editbuttonCfmStandardMarker3");
+                    Click(Get<Control>(marker, "button"));
+                    TextBox edit = Get<TextBox>(marker, "editBox");
+                    edit.Text = "Kangaroo care";
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edit, new object[] { new KeyPressEventArgs('e') });
+                    Click(tools, "buttonAccept");
+                });
+                Assert.Contains("<tag3>Kangaroo care</tag3>", File.ReadAllText(file));
+                RunBedside(tools => Assert.Equal("Kangaroo care", Get<RENTAVIA.WinForms.VistaButton.EditVistaButton>(tools, "editbuttonCfmStandardMarker3").ButtonText));
+            }
+            finally
+            {
+                if (saved == null)
+                    File.Delete(file);
+                else
+                    File.WriteAllText(file, saved);
+            }
+        }
+    
+        [Fact]
+        public void SessionHistoryShowsTheFamilyTreeOfAncestorsAndArchives()
+        {
+            Configure(false);
+            Guid parent = NewStudy("Smith"), archive = Guid.NewGuid();
+            Func<Guid, CfmStudyHistoryItem> item = g => new CfmStudyHistoryItem { StudyGuid = g, ItemOrigin = ECfmStudyOrigin.Recorded, TimeStamp = new CfmStudyTimeStamp { DataVersionDateTime = DateTime.UtcNow } };
+            Guid child = NewStudy(servers.Source, new CfmStudyInfo(ECfmStudyOrigin.COPY) { LastName = "Smith", FirstName = "Copy", Ancestors = new[] { item(parent) }, Archives = new[] { item(archive) } });
+            var tree = new List<string>();
+            RunBedside(tools =>
+            {
+                Click(tools, "btnFiles2");
+                Select(Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive"), child);
+                WhenShown<CfmWizard>(tools, wizard =>
+                {
+                    foreach (TreeNode root in Get<TreeView>(wizard.CurrentTab, "treeView").Nodes)
+                        tree.Add(root.Text + " > " + string.Join(", ", root.Nodes.Cast<TreeNode>().Select(n => n.Text + " > " + string.Join(", ", n.Nodes.Cast<TreeNode>().Select(c => c.Text)))));
+                    Click(wizard.CurrentTab, "continueButton");
+                });
+                Click(tools, "buttonStudyHistory");
+                Answered();
+            });
+            Assert.Equal(new[] { "Smith, Baby > Smith, Copy > ? " + archive }, tree);
+        }
+    
+        /// <summary>Opens the display settings, clicks the brightness slider and answers the password prompt.</summary>
+        private void Unlock(CfmDetailsFormTools tools, string password)
+        {
+            Click(tools, "btnMenu2");
+            Click(tools, "btnSettings2");
+            WhenShown<CfmUnlockForm>(tools, prompt =>
+            {
+                Get<TextBox>(prompt, "passwordBox").Text = password;
+                Click(prompt, "okButton");
+                if (prompt.Visible)
+                    Click(prompt, "cancelButton");
+            });
+            Click(tools, "sliderBrightness");
+            Answered();
+        }
+
+        [Fact]
+        public void DisplaySettingsAreKeptAndBrightnessVolumeAndMuteWaitForTheAdminPassword()
+        {
+            Configure(false);
+            File.WriteAllText(Path.Combine(configuration, "CommonUserSettings.xml"), "<settings><setting name=\"AdminOverridePassword\">1234</setting></settings>");
+            RunBedside(tools =>
+            {
+                Unlock(tools, "0000");
+                Assert.False(Get<Control>(tools, "sliderBrightness").Enabled);
+                Get<ColorSlider>(tools, "sliderVolume").Value = 30;
+                Get<ColorSlider>(tools, "sliderContrast").Value = 7;
+            });
+            Assert.Equal(100f, WMI.GetApplicationVolume(""));
+            Assert.Equal(7, CommonUserSettings.HistogramContrast);
+
+            RunBedside(tools =>
+            {
+                Unlock(tools, "1234");
+                Get<ColorSlider>(tools, "sliderBrightness").Value = 40;
+                Get<ColorSlider>(tools, "sliderVolume").Value = 30;
+                Click(tools, "buttonMute");
+            });
+            Assert.Equal(40, CommonUserSettings.DisplayBrightness);
+            Assert.Equal(30f, WMI.GetApplicationVolume(""));
+            Assert.True(WMI.GetApplicationMute(""));
+            WMI.SetApplicationMute("", false);
+            WMI.SetApplicationVolume("", 100);
         }
     }
 }
