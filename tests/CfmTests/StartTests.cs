@@ -11,16 +11,16 @@ namespace CfmTests
     public class StartTests
     {
         /// <summary>
-        /// Runs CfmUI's Main on an STA thread; each window, once shown, is noted as "Name:control"
-        /// and handed to onShown on its own thread.
+        /// Runs CfmUI's Main on the UI thread; each window it shows (not one another test left open)
+        /// is noted as "Name:control" once shown and handed to onShown.
         /// </summary>
         private static List<string> RunProgram(string[] args, Action<Form> onShown)
         {
             var shown = new List<string>();
             var seen = new HashSet<Form>();
-            Exception error = null;
-            var thread = new Thread(() =>
+            UIThread.Run(() =>
             {
+                seen.UnionWith(Application.OpenForms.Cast<Form>());
                 EventHandler idle = (s, e) =>
                 {
                     Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && seen.Add(f));
@@ -31,14 +31,8 @@ namespace CfmTests
                 };
                 Application.Idle += idle;
                 try { CfmUI.Program.Main(args); }
-                catch (Exception e) { error = e; }
                 finally { Application.Idle -= idle; }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the program did not end");
-            if (error != null)
-                throw new Exception("CfmUI failed", error);
+            }, TimeSpan.FromMinutes(2), "CfmUI");
             return shown;
         }
 
