@@ -7,6 +7,9 @@ namespace CfmShared.Data
     /// comment.
     /// </summary>
     [DataContract]
+    [KnownType(typeof(CfmShared.Streams.CfmManualBpcEventData))]
+    [KnownType(typeof(CfmShared.Streams.CfmManualSeizureEventData))]
+    [KnownType(typeof(CfmShared.Streams.CfmExportRegionData))]
     public class CfmScoringEventData
     {
         public CfmScoringEventData(string[] channels, ECfmEventSource eventLocation, ECfmScoringEventType eventType, string comment)
