@@ -81,7 +81,7 @@ def parse(body):
             ctl[n] = Ctl(n)
         return ctl[n]
     get('$this')
-    for i, m in enumerate(re.finditer(R + ID + r'\s*=\s*new\s+([\w.]+)\s*\(', body)):
+    for i, m in enumerate(re.finditer(R + ID + r'\s*=\s*new\s+(?:global::)?([\w.]+)\s*\(', body)):
         if m.group(1) in ('resources', 'components'):
             continue
         c = get(m.group(1)); c.type = m.group(2).split('.')[-1]; c.order = i; c.created = True
@@ -184,6 +184,13 @@ def multiline(c):
 
 MENU = {}           # panels that hold only a column of menu buttons
 FLOW_CAP = {'CfmLeftSideBarImpedanceArea': 230}
+# the location editors share their page with the locations list and its buttons: they wrap narrower
+EDITORS = ('CfmLocationEditorWithDescriptions', 'CfmLocationEditorDefault', 'CfmLocationEditorUSB',
+           'CfmLocationEditorServer', 'CfmLocationEditorNetworkShare', 'CfmLocationEditorArchive')
+FLOW_CAP.update((e, 420) for e in EDITORS)
+HOSTS = {'panelEditPlaceholder': EDITORS}      # an empty panel the code fills with one of these
+COLUMN_PANELS = ('panelActionButtons',)        # buttons stacked in a column beside the list
+HAND_EDITED = ('CfmDetailsFormTools',)         # .resx files edited by hand: not rewritten
 CAP = [700]
 
 SMALL = ('label', 'button', 'check', 'input', 'picture', 'progress')
@@ -230,6 +237,8 @@ def natural_leaf(c, text):
     for bar in ('StatusBar', 'TaskBar', 'NavigationBar'):      # filled with that bar at run time
         if bar + 'Placeholder' in c.name and 'Cfm' + bar in NATURAL:
             return NATURAL['Cfm' + bar]
+    if c.name in HOSTS and any(e in NATURAL for e in HOSTS[c.name]):
+        return tuple(max(NATURAL[e][i] for e in HOSTS[c.name] if e in NATURAL) for i in (0, 1))
     if k == 'panel':
         return (200, 60)
     b = t
@@ -574,7 +583,8 @@ def track_sizes(kids, nat, cols, rows):
 # ---------------------------------------------------------------- the classes and their bases
 
 # the size a view is designed at where its natural size is more than a screen
-ROOT_SIZE = {'CfmMainFullFeatureset': (1280, 960)}
+# the maintenance window opens at its own size on a 1280 wide screen
+ROOT_SIZE = {'CfmMainFullFeatureset': (1280, 960), 'CfmMaintanceMain': (1240, 810)}
 
 ASSUMED = {}      # geometry of base classes that no file holds, by class
 
@@ -710,7 +720,7 @@ def layout(cls, path):
             c = ctl.setdefault(n, Ctl(n)); c.inherited = True; c.parent = v[0]; c.box = v[1:]
     for c in ctl.values():
         kids = [x for x in ctl.values() if x.parent == c.name]
-        if len(kids) >= 4 and kind(c) == 'panel' and all(kind(x) == 'button' for x in kids):
+        if (len(kids) >= 4 or c.name in COLUMN_PANELS) and kind(c) == 'panel' and all(kind(x) == 'button' for x in kids):
             MENU[id(c)] = True
     CAP[0] = FLOW_CAP.get(cls, 700)
     for c in ctl.values():
@@ -955,7 +965,7 @@ def main():
         problems += check(cls, ctl)
         text = resx(cls, ctl)
         target = resx_path(cls, path)
-        if '--check' not in sys.argv:
+        if '--check' not in sys.argv and cls not in HAND_EDITED:
             with open(target, 'w') as f:
                 f.write(text)
     for p in problems:
