@@ -11,44 +11,28 @@ using Xunit;
 
 namespace CfmTests
 {
-    /// <summary>
-    /// A stand-in storage server in its own process, as the program meets it (CfmStorageServer.exe):
-    /// Mono's net.tcp client can wait forever to open a channel to a server in its own process.
-    /// </summary>
-    public sealed class StandInServerProcess : IDisposable
+    /// <summary>A stand-in storage server in its own process, as the program meets it (CfmStorageServer.exe).</summary>
+    sealed class StandInServerProcess : IDisposable
     {
-        public readonly string Address, Folder = Path.Combine(Path.GetTempPath(), "CfmStandIn-" + Guid.NewGuid());
+        public readonly string Address;
         readonly Process process;
+        readonly string folder = Path.Combine(Path.GetTempPath(), "CfmArchivistTests-" + Guid.NewGuid());
 
         public StandInServerProcess(string options = "")
         {
+            int port = StorageServersFixture.FreePort();
+            Address = "127.0.0.1:" + port;
             string exe = typeof(CfmStorageServer.CfmStorageServerHost).Assembly.Location;
-            // The free port may be taken by another before the server binds it: another one is tried.
-            for (int attempt = 1; ; attempt++)
-            {
-                int port = StorageServersFixture.FreePort();
-                Address = "127.0.0.1:" + port;
-                process = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" {3}", exe, port, Folder, options))
-                    { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
-                string line = process.StandardOutput.ReadLine();
-                if (line != null && line.Contains("listening"))
-                    break;
-                process.WaitForExit();
-                Assert.True(attempt < 3, "the stand-in server did not start: " + line);
-            }
-        }
-
-        /// <summary>The sampling headbox stops as if it had failed.</summary>
-        public void StopSampling()
-        {
-            process.StandardInput.WriteLine("stop");
+            process = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" {3}", exe, port, folder, options))
+                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            Assert.Contains("listening", process.StandardOutput.ReadLine());
         }
 
         public void Dispose()
         {
             process.Kill();
             process.WaitForExit();
-            try { Directory.Delete(Folder, true); } catch (IOException) { }
+            Directory.Delete(folder, true);
         }
     }
 

@@ -32,7 +32,6 @@ namespace CfmTests
 
         public MaintenanceTests()
         {
-            UIThread.EnsureStarted();
             drive = Path.Combine(folder, "usb");
             Directory.CreateDirectory(drive);
             CfmPathEnvironment.CommonConfigurationFilePath = Path.Combine(folder, "Configuration");

@@ -11,15 +11,17 @@ namespace CfmTests
     public class StartTests
     {
         /// <summary>
-        /// Runs CfmUI's Main on the UI thread; each window it shows (not one another test left open)
-        /// is noted as "Name:control" once shown and handed to onShown.
+        /// Runs CfmUI's Main on an STA thread; each window, once shown, is noted as "Name:control"
+        /// and handed to onShown on its own thread.
         /// </summary>
         private static List<string> RunProgram(string[] args, Action<Form> onShown)
         {
             var shown = new List<string>();
             var seen = new HashSet<Form>();
-            UIThread.Run(() =>
+            Exception error = null;
+            var thread = new Thread(() =>
             {
+                // Not a form another test left open.
                 seen.UnionWith(Application.OpenForms.Cast<Form>());
                 EventHandler idle = (s, e) =>
                 {
@@ -31,8 +33,14 @@ namespace CfmTests
                 };
                 Application.Idle += idle;
                 try { CfmUI.Program.Main(args); }
+                catch (Exception e) { error = e; }
                 finally { Application.Idle -= idle; }
-            }, TimeSpan.FromMinutes(2), "CfmUI");
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the program did not end");
+            if (error != null)
+                throw new Exception("CfmUI failed", error);
             return shown;
         }
 

@@ -8,22 +8,26 @@ using System.Threading;
 using CfmClient;
 using CfmShared.Data;
 using CfmShared.Exceptions;
+using CfmStorageServer;
 using Xunit;
 
 namespace CfmTests
 {
-    /// <summary>Two stand-in storage servers (a source and a destination location) on free loopback ports, each in its own process.</summary>
+    /// <summary>Two stand-in storage servers (a source and a destination location) on free loopback ports.</summary>
     public sealed class StorageServersFixture : IDisposable
     {
         public readonly string Source, Destination, SourceFolder, DestinationFolder;
-        readonly StandInServerProcess[] servers = { new StandInServerProcess(), new StandInServerProcess() };
+        readonly CfmStorageServerHost[] hosts;
+        readonly string root = Path.Combine(Path.GetTempPath(), "CfmTests-" + Guid.NewGuid());
 
         public StorageServersFixture()
         {
-            Source = servers[0].Address;
-            SourceFolder = servers[0].Folder;
-            Destination = servers[1].Address;
-            DestinationFolder = servers[1].Folder;
+            SourceFolder = Path.Combine(root, "source");
+            DestinationFolder = Path.Combine(root, "destination");
+            int sourcePort = FreePort(), destinationPort = FreePort();
+            hosts = new[] { new CfmStorageServerHost(sourcePort, SourceFolder), new CfmStorageServerHost(destinationPort, DestinationFolder) };
+            Source = "127.0.0.1:" + sourcePort;
+            Destination = "127.0.0.1:" + destinationPort;
         }
 
         public static int FreePort()
@@ -37,7 +41,8 @@ namespace CfmTests
 
         public void Dispose()
         {
-            foreach (StandInServerProcess server in servers) server.Dispose();
+            foreach (CfmStorageServerHost host in hosts) host.Dispose();
+            Directory.Delete(root, true);
         }
     }
 

@@ -76,7 +76,7 @@ namespace CfmTests
         }
 
         /// <summary>
-        /// Runs CfmUI's Main (bedside) on the UI thread. Once the main window shows, Tools is
+        /// Runs CfmUI's Main (bedside) on an STA thread. Once the main window shows, Tools is
         /// opened from its task bar and handed to job; then the window is closed, unless the job
         /// ends it. Every main window
         /// the program shows is closed once seen; their names are returned.
@@ -87,7 +87,7 @@ namespace CfmTests
             var seen = new HashSet<Form>();
             Exception error = null;
             bool ran = false;
-            UIThread.Run(() =>
+            var thread = new Thread(() =>
             {
                 EventHandler idle = (s, e) =>
                 {
@@ -127,7 +127,10 @@ namespace CfmTests
                     foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
                         left.Dispose();
                 }
-            }, TimeSpan.FromMinutes(3), "CfmUI");
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "the program did not end");
             if (error != null)
                 throw new Exception("Tools job failed", error);
             Assert.True(ran, "the Tools job did not run");
