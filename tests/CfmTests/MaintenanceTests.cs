@@ -335,5 +335,74 @@ namespace CfmTests
                     File.Delete(file);
             }
         }
+
+        [Fact]
+        public void SettingsExportedToTheDriveAreRestoredAndANewerSchemaIsRefused()
+        {
+            string kept = Path.Combine(Directory.CreateDirectory(CfmPathEnvironment.CommonConfigurationFilePath).FullName, "Kept.xml");
+            File.WriteAllText(kept, "<kept />");
+            CommonUserSettings.AlertsSnoozeTime = 7;
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            Click(main, "buttonSettings");
+            CfmMaintenanceSaveRestore page = Page<CfmMaintenanceSaveRestore>(main, "tabButtonSaveRestore", "cfmMaintenanceSaveRestore");
+            Label status = Field<Label>(page, "labelStatus");
+
+            Click(page, "buttonExportSettings");
+            Assert.Equal(CfmUI.Properties.Resources.ExportSettingOK, status.Text);
+            CommonUserSettings.AlertsSnoozeTime = 9;
+            File.Delete(kept);
+            Click(page, "buttonImportSettings");
+            Assert.Equal(new object[] { CfmUI.Properties.Resources.ImportSettingsOK, 7.0, true }, new object[] { status.Text, CommonUserSettings.AlertsSnoozeTime, File.Exists(kept) });
+
+            string newer = Path.Combine(drive, "Newer.usr");
+            using (Rentavia.Zip.ZipFile zip = new Rentavia.Zip.ZipFile { Comment = "SCHEMA: <101>" })
+                zip.Save(newer);
+            page.OnControlSelected(ECfmApplicationContext.Bedside);
+            Field<ListBox>(page, "listBoxSavedSettings").SelectedItem = newer;
+            Click(page, "buttonImportSettings");
+            Assert.Equal(CfmUI.Properties.Resources.ImportSettingsSchema, status.Text);
+        }
+
+        [Fact]
+        public void AcceptedThresholdsAreSavedAndARedBelowAmberIsRefused()
+        {
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            Click(main, "buttonSettings");
+            CfmMaintenanceThreshold page = Page<CfmMaintenanceThreshold>(main, "tabButtonThresholds", "cfmMaintenanceThresholds");
+
+            Field<Control>(page, "impedanceAmberThreshold").Text = "30000";
+            Click(page, "buttonThresholdPageAccept");
+            Assert.Equal(new object[] { "10000", 10000.0 }, new object[] { Field<Control>(page, "impedanceAmberThreshold").Text, CommonUserSettings.ImpedanceCautionTreshold });
+
+            Field<Control>(page, "snoozeTime").Text = "8";
+            Field<Control>(page, "impedanceAmberThreshold").Text = "12000";
+            Field<Control>(page, "impedanceRedThreshold").Text = "25000";
+            Click(page, "buttonThresholdPageAccept");
+            Assert.Equal(new object[] { 8.0, 12000.0, 25000.0, false }, new object[] { CommonUserSettings.AlertsSnoozeTime, CommonUserSettings.ImpedanceCautionTreshold, CommonUserSettings.ImpedanceWarningThreshold, Field<Control>(page, "buttonThresholdPageAccept").Enabled });
+        }
+
+        [Fact]
+        public void DraggedRulerSavesTheDotPitchAndTheConfiguredCalibrationProgramIsStarted()
+        {
+            string program = Path.Combine(folder, "calibrate.sh");
+            File.WriteAllText(program, "#!/bin/sh\ntouch \"$0.ran\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + program).WaitForExit();
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(CfmPathEnvironment.CommonConfigurationFilePath).FullName, "CommonGlobalSettings.xml"),
+                "<settings><setting name=\"ScreenCalibrationApplicationPathAlt1\">" + program + "</setting></settings>");
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            Click(main, "buttonSettings");
+            CfmMaintenanceScreen page = Page<CfmMaintenanceScreen>(main, "tabButtonScreen", "cfmMaintenanceScreen");
+
+            Control ruler = Field<Control>(page, "customCfmScreenCalibration");
+            foreach (string step in new[] { "OnMouseDown:200", "OnMouseMove:100", "OnMouseUp:100" })
+                typeof(Control).GetMethod(step.Split(':')[0], BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ruler, new object[] { new MouseEventArgs(MouseButtons.Left, 1, int.Parse(step.Split(':')[1]), 10, 0) });
+            Click(page, "buttonAcceptDPI");
+            Assert.Equal(0.528, CommonUserSettings.DisplayDotPitchMmPixel, 6);
+
+            Click(page, "buttonStartTouchScreenApplication");
+            for (int i = 0; i < 50 && !File.Exists(program + ".ran"); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.True(File.Exists(program + ".ran"));
+        }
     }
 }

@@ -61,7 +61,7 @@ namespace CfmShared.SharedSettings
         // Impedance
         public static double ImpedanceCautionTreshold { get { return file.Get("ImpedanceCautionTreshold", 10000.0); } set { file.Set("ImpedanceCautionTreshold", value); } }
         public static double ImpedanceWarningThreshold { get { return file.Get("ImpedanceWarningThreshold", 20000.0); } set { file.Set("ImpedanceWarningThreshold", value); } }
-        public static int ImpedanceAlertHysteresisInSeconds { get { return file.Get("ImpedanceAlertHysteresisInSeconds", 30); } set { file.Set("ImpedanceAlertHysteresisInSeconds", value); } }
+        public static int ImpedanceAlertHysteresisInSeconds { get { return file.Get("ImpedanceAlertHysteresisInSeconds", 0); } set { file.Set("ImpedanceAlertHysteresisInSeconds", value); } }
 
         // Detectors
         public static int DetectorLineFrequency { get { return file.Get("DetectorLineFrequency", 50); } set { file.Set("DetectorLineFrequency", value); } }

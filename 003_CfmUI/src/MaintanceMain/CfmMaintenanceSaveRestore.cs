@@ -24,7 +24,7 @@ namespace CfmUI.MaintanceMain
         /// Written into every exported package and compared on import.
         /// </summary>
         private readonly int CURRENT_SCHEMA = 100;
-        private readonly string ldirpath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Xltek\\CFM\\Configuration";
+        private readonly string ldirpath = CfmShared.Environment.CfmPathEnvironment.CommonConfigurationFilePath;
         private readonly string usrname = "_usersettings.xml";
         private String usbdrive = String.Empty;
 
