@@ -404,5 +404,15 @@ namespace CfmTests
                 System.Threading.Thread.Sleep(100);
             Assert.True(File.Exists(program + ".ran"));
         }
+
+        [Fact]
+        public void HelpOpensTheEnglishHelpBesideTheProgram()
+        {
+            CfmMaintanceMain main = Open(ECfmApplicationContext.Bedside);
+            CfmMaintenanceHelp page = Page<CfmMaintenanceHelp>(main, "buttonHelp", "cfmMaintenanceHelp");
+
+            // Mono's WebBrowser has no engine to show it: the page's address for it is checked.
+            Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help", "EN", "default.html"), new Uri(page.GetFullHelpURI()).LocalPath);
+        }
     }
 }

@@ -95,13 +95,13 @@ namespace CfmUI.MaintanceMain
             language = m_language_Region;
             // For zh-CN this tries <exe dir>\help\zh-CN\default.html, then help\zh\default.html,
             // then help\EN\default.html.
-            helpFullPath = String.Format(@"{0}\help\{1}\{2}", m_directoryName, language, m_filename);
+            helpFullPath = Path.Combine(m_directoryName, "help", language, m_filename);
 
             if (!File.Exists(helpFullPath))
             {
                 // if not found, try Parent language
                 language = m_language_Parent;
-                helpFullPath = String.Format(@"{0}\help\{1}\{2}", m_directoryName, language, m_filename);
+                helpFullPath = Path.Combine(m_directoryName, "help", language, m_filename);
 
                 log.Warn("Help system for {0} does not exist. Trying parent {1} with filename {2}",
                     m_language_Region, language, helpFullPath);
@@ -110,7 +110,7 @@ namespace CfmUI.MaintanceMain
                 {
                     // if still not found, try English
                     language = "EN";
-                    helpFullPath = String.Format(@"{0}\help\{1}\{2}", m_directoryName, language, m_filename);
+                    helpFullPath = Path.Combine(m_directoryName, "help", language, m_filename);
 
                     log.Warn("Help system for {0} does not exist. Trying {1} with filename {2}",
                     m_language_Parent, language, helpFullPath);
@@ -124,7 +124,7 @@ namespace CfmUI.MaintanceMain
             if (File.Exists(helpFullPath))
             {
                 // Local machine help file URI.
-                fullHelpURI = string.Format(@"file:\\\{0}\help\{1}\{2}", m_directoryName, language, m_filename);
+                fullHelpURI = new Uri(helpFullPath).AbsoluteUri;
             }
             else
             {
