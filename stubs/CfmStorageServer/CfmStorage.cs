@@ -344,6 +344,13 @@ namespace CfmStorageServer
             if (owner != null) owner.StopSamplingUnexpectedly();
         }
 
+        /// <summary>Raises an alert in the recording study, as the headbox's and server's checks would.</summary>
+        public void RaiseAlert(ECfmAlertCategory category, ECfmAlertLevel level, string text)
+        {
+            CfmStorageService owner = HeadboxOwner;
+            if (owner != null) owner.SetAlert(new CfmAlertItem { AlertCategory = category, AlertLevel = level, CategoryLatch = level, AlertId = text, Name = text, Description = text });
+        }
+
         internal bool IsFirmwareUpdateRequired()
         {
             return File.ReadAllText(FirmwareFile).Trim() != FIRMWARE_VERSION;

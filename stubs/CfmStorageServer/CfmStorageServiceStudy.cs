@@ -470,12 +470,12 @@ namespace CfmStorageServer
             lock (storage) File.Delete(AlertsFile);
         }
 
-        /// <summary>An alert replaces the study's alert of the same kind.</summary>
+        /// <summary>An alert replaces the study's alert of the same id.</summary>
         public void SetAlert(CfmAlertItem alert)
         {
             lock (storage)
             {
-                List<CfmAlertItem> alerts = GetAlerts().Where(a => a.GetType() != alert.GetType()).ToList();
+                List<CfmAlertItem> alerts = GetAlerts().Where(a => a.AlertId != alert.AlertId).ToList();
                 alerts.Add(alert);
                 using (FileStream stream = File.Create(AlertsFile))
                     new DataContractSerializer(typeof(CfmAlertItem[])).WriteObject(stream, alerts.ToArray());

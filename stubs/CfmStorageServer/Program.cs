@@ -1,7 +1,8 @@
 // Stand-in for the recording/storage server (it commands the amplifier and isn't rebuilt): a console
 // program hosting the client's contracts ICfmLocation and ICfmStudy on 127.0.0.1 over the binding
 // the client uses. Usage: CfmStorageServer.exe <port> <data folder> [--clock=<speed of its clock>] [--capacity=<bytes>]
-// A line "stop" on its input makes the sampling headbox stop as if it had failed.
+// A line "stop" on its input makes the sampling headbox stop as if it had failed; a line
+// "alert <category 0..3> <level 0..3> <text>" raises an alert in the recording study.
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -11,6 +12,7 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.Threading;
 using CfmClient.CfmServerReference;
+using CfmShared.Data;
 
 namespace CfmStorageServer
 {
@@ -38,7 +40,12 @@ namespace CfmStorageServer
                 Console.WriteLine("CfmStorageServer listening on 127.0.0.1:{0}, data in {1}", port, host.Storage.Root);
                 string line;
                 while ((line = Console.ReadLine()) != null)
-                    if (line.Trim() == "stop") host.Storage.StopSamplingUnexpectedly();
+                {
+                    string[] words = line.Trim().Split(new[] { ' ' }, 4);
+                    if (words[0] == "stop") host.Storage.StopSamplingUnexpectedly();
+                    if (words[0] == "alert" && words.Length == 4)
+                        host.Storage.RaiseAlert((ECfmAlertCategory)int.Parse(words[1]), (ECfmAlertLevel)int.Parse(words[2]), words[3]);
+                }
                 Thread.Sleep(Timeout.Infinite);
             }
             return 0;

@@ -8,6 +8,7 @@ using CfmShared.Data;
 using CfmShared.Environment;
 using CfmStorageServer;
 using CfmUI.Dialogs;
+using CfmUI.CustomControls;
 using CfmUI.Forefront;
 using CfmUI.StateMachine;
 using Xunit;
@@ -222,6 +223,67 @@ namespace CfmTests
             });
             Assert.Equal(100, progress);
             Assert.Equal("1.0", File.ReadAllText(firmware));
+        }
+    }
+
+    /// <summary>With an admin password of its own: server alerts light the LEDs and the sound, the list snoozes and dismisses them.</summary>
+    public class AlertTests : IClassFixture<BedsideFixture>
+    {
+        readonly BedsideFixture f;
+
+        public AlertTests(BedsideFixture fixture)
+        {
+            f = fixture;
+        }
+
+        /// <summary>Clicks the LED and acts on the first alert of the list it opens.</summary>
+        static CfmAlertItem OpenList(CfmStatusLed led, string button)
+        {
+            CfmAlertItem alert = null;
+            RecordingTests.WhenWizardShows<CfmPopupTabAlertList>(list =>
+            {
+                ListViewItem item = RecordingTests.Field<ListView>(list, "categoryAlerts").Items[0];
+                item.Selected = true;
+                alert = (CfmAlertItem)item.Tag;
+                RecordingTests.Field<Button>(list, button).PerformClick();
+            });
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(led, new object[] { EventArgs.Empty });
+            return alert;
+        }
+
+        [Fact]
+        public void ServerAlertsReachTheLedsAndSoundAreSnoozedDismissedAndDisabledWithThePassword()
+        {
+            File.WriteAllText(Path.Combine(f.Config, "CommonUserSettings.xml"), "<settings><setting name=\"AdminOverridePassword\">1234</setting><setting name=\"EnableAlertsDisableFeature\">true</setting></settings>");
+            RecordingTests.AtBedside(f, (main, controller) =>
+            {
+                RecordingTests.StartRecording(main, "Alert-" + Guid.NewGuid());
+                RecordingTests.Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingWaitingForFirstSlice, "sampling");
+                CfmStatusBarBedside bar = RecordingTests.Field<CfmStatusBarBedside>(main, "cfmStatusBarBedside");
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    f.Server.Storage.RaiseAlert(ECfmAlertCategory.Acquisition, ECfmAlertLevel.cfmAlertLevel_High, "Electrode off");
+                    f.Server.Storage.RaiseAlert(ECfmAlertCategory.Clinical, ECfmAlertLevel.cfmAlertLevel_Medium, "Seizure");
+                });
+                RecordingTests.Until(() => bar.acquisitionLed.AlertLevel == ECfmAlertLevel.cfmAlertLevel_High && bar.clinicalLed.AlertLevel == ECfmAlertLevel.cfmAlertLevel_Medium, "the alerts on the LEDs");
+                RecordingTests.Until(() => RecordingTests.Field<bool>(bar, "isSoundPlaying"), "the sound");
+
+                System.Windows.Forms.Timer unlock = new System.Windows.Forms.Timer { Interval = 50 };
+                unlock.Tick += (s, e) =>
+                {
+                    CfmUnlockForm form = Application.OpenForms.OfType<CfmUnlockForm>().FirstOrDefault(u => u.Visible);
+                    if (form == null) return;
+                    unlock.Dispose();
+                    RecordingTests.Field<TextBox>(form, "passwordBox").Text = "1234";
+                    RecordingTests.Field<Button>(form, "okButton").PerformClick();
+                };
+                unlock.Start();
+                RecordingTests.Field<CheckBox>(bar, "buttonDisableAlerts").Checked = true;
+                Assert.True(RecordingTests.Field<bool>(bar, "AlertsDisabled"));
+                RecordingTests.Until(() => !RecordingTests.Field<bool>(bar, "isSoundPlaying"), "the sound to stop");
+                Assert.Equal(ECfmAlertDisposition.Snoozed, OpenList(bar.acquisitionLed, "buttonSnooze").AlertDisposition);
+                Assert.Equal(ECfmAlertDisposition.Dismissed, OpenList(bar.clinicalLed, "buttonDismiss").AlertDisposition);
+            });
         }
     }
 }
