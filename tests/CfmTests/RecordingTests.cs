@@ -154,6 +154,20 @@ namespace CfmTests
             ClickRecord(main);
         }
 
+        /// <summary>Clicks a control that is no button, as the user does.</summary>
+        internal static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Record → confirm the stop → not sampling.</summary>
+        internal static void StopRecording(CfmMainFullFeatureset main, CfmUIStateController controller)
+        {
+            WhenWizardShows<CfmRecordingTabStopRecording>(stop => Field<Button>(stop, "stopRecordingButton").PerformClick());
+            ClickRecord(main);
+            Until(() => controller.CurrentStateTag == ECfmUIStateTag.NotSamplingNavigation, "the recording to stop");
+        }
+
         [Fact]
         public void RecordingStartsFromTheWizardGoesLiveAndStops()
         {
@@ -166,12 +180,30 @@ namespace CfmTests
                 Assert.NotNull(slice["LeftCfmHistogram"]);
                 Assert.NotNull(slice["RightCfmHistogram"]);
 
-                WhenWizardShows<CfmRecordingTabStopRecording>(stop => Field<Button>(stop, "stopRecordingButton").PerformClick());
-                ClickRecord(main);
-                Until(() => controller.CurrentStateTag == ECfmUIStateTag.NotSamplingNavigation, "the recording to stop");
+                StopRecording(main, controller);
                 string study = Path.Combine(f.Data, "Studies", controller.Data.SelectedStudyInfo.Guid.ToString());
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(study, "TimelineCfm")));
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(study, "LeftEeg")));
+            });
+        }
+
+        [Fact]
+        public void JumpToLiveFromNavigationWhileSampling()
+        {
+            AtBedside(f, (main, controller) =>
+            {
+                StartRecording(main, "Navigate-" + Guid.NewGuid());
+                Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingLive, "live after the first slice");
+                CfmStatusLed mode = Field<CfmStatusLed>(Field<CfmStatusBar>(main, "cfmStatusBarBedside"), "operationModeLed");
+                CfmNavigationBar navigation = Field<CfmNavigationBar>(main, "cfmNavigationBarBedside");
+                Click(Field<Control>(navigation, "sliceBack"));
+                Assert.Equal(ECfmUIStateTag.SamplingNavigation, controller.CurrentStateTag);
+                Until(() => mode.AlertLevel == ECfmAlertLevel.cfmAlertLevel_Medium, "the navigation mode on its LED");
+
+                Click(Field<Control>(navigation, "switchToLive"));
+                Assert.Equal(ECfmUIStateTag.SamplingLive, controller.CurrentStateTag);
+                Until(() => mode.AlertLevel == ECfmAlertLevel.cfmAlertLevel_Low, "the live mode on its LED");
+                StopRecording(main, controller);
             });
         }
 
@@ -247,7 +279,7 @@ namespace CfmTests
                 alert = (CfmAlertItem)item.Tag;
                 RecordingTests.Field<Button>(list, button).PerformClick();
             });
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(led, new object[] { EventArgs.Empty });
+            RecordingTests.Click(led);
             return alert;
         }
 
@@ -283,6 +315,7 @@ namespace CfmTests
                 RecordingTests.Until(() => !RecordingTests.Field<bool>(bar, "isSoundPlaying"), "the sound to stop");
                 Assert.Equal(ECfmAlertDisposition.Snoozed, OpenList(bar.acquisitionLed, "buttonSnooze").AlertDisposition);
                 Assert.Equal(ECfmAlertDisposition.Dismissed, OpenList(bar.clinicalLed, "buttonDismiss").AlertDisposition);
+                RecordingTests.StopRecording(main, controller);
             });
         }
     }
