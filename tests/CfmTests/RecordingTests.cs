@@ -291,7 +291,7 @@ namespace CfmTests
             RecordingTests.AtBedside(f, (main, controller) =>
             {
                 RecordingTests.StartRecording(main, "Alert-" + Guid.NewGuid());
-                RecordingTests.Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingWaitingForFirstSlice, "sampling");
+                RecordingTests.Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingWaitingForFirstSlice || controller.CurrentStateTag == ECfmUIStateTag.SamplingLive, "sampling");
                 CfmStatusBarBedside bar = RecordingTests.Field<CfmStatusBarBedside>(main, "cfmStatusBarBedside");
                 System.Windows.Forms.Timer unlock = new System.Windows.Forms.Timer { Interval = 50 };
                 unlock.Tick += (s, e) =>
