@@ -8,6 +8,7 @@ using CfmShared.Data;
 using CfmShared.Environment;
 using CfmStorageServer;
 using CfmUI.Dialogs;
+using CfmUI.CustomControls;
 using CfmUI.Forefront;
 using CfmUI.StateMachine;
 using Xunit;
@@ -153,6 +154,20 @@ namespace CfmTests
             ClickRecord(main);
         }
 
+        /// <summary>Clicks a control that is no button, as the user does.</summary>
+        internal static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Record → confirm the stop → not sampling.</summary>
+        internal static void StopRecording(CfmMainFullFeatureset main, CfmUIStateController controller)
+        {
+            WhenWizardShows<CfmRecordingTabStopRecording>(stop => Field<Button>(stop, "stopRecordingButton").PerformClick());
+            ClickRecord(main);
+            Until(() => controller.CurrentStateTag == ECfmUIStateTag.NotSamplingNavigation, "the recording to stop");
+        }
+
         [Fact]
         public void RecordingStartsFromTheWizardGoesLiveAndStops()
         {
@@ -165,12 +180,30 @@ namespace CfmTests
                 Assert.NotNull(slice["LeftCfmHistogram"]);
                 Assert.NotNull(slice["RightCfmHistogram"]);
 
-                WhenWizardShows<CfmRecordingTabStopRecording>(stop => Field<Button>(stop, "stopRecordingButton").PerformClick());
-                ClickRecord(main);
-                Until(() => controller.CurrentStateTag == ECfmUIStateTag.NotSamplingNavigation, "the recording to stop");
+                StopRecording(main, controller);
                 string study = Path.Combine(f.Data, "Studies", controller.Data.SelectedStudyInfo.Guid.ToString());
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(study, "TimelineCfm")));
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(study, "LeftEeg")));
+            });
+        }
+
+        [Fact]
+        public void JumpToLiveFromNavigationWhileSampling()
+        {
+            AtBedside(f, (main, controller) =>
+            {
+                StartRecording(main, "Navigate-" + Guid.NewGuid());
+                Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingLive, "live after the first slice");
+                CfmStatusLed mode = Field<CfmStatusLed>(Field<CfmStatusBar>(main, "cfmStatusBarBedside"), "operationModeLed");
+                CfmNavigationBar navigation = Field<CfmNavigationBar>(main, "cfmNavigationBarBedside");
+                Click(Field<Control>(navigation, "sliceBack"));
+                Assert.Equal(ECfmUIStateTag.SamplingNavigation, controller.CurrentStateTag);
+                Until(() => mode.AlertLevel == ECfmAlertLevel.cfmAlertLevel_Medium, "the navigation mode on its LED");
+
+                Click(Field<Control>(navigation, "switchToLive"));
+                Assert.Equal(ECfmUIStateTag.SamplingLive, controller.CurrentStateTag);
+                Until(() => mode.AlertLevel == ECfmAlertLevel.cfmAlertLevel_Low, "the live mode on its LED");
+                StopRecording(main, controller);
             });
         }
 
@@ -222,6 +255,67 @@ namespace CfmTests
             });
             Assert.Equal(100, progress);
             Assert.Equal("1.0", File.ReadAllText(firmware));
+        }
+    }
+
+    /// <summary>With an admin password of its own: disabling alerts asks for it; server alerts light the LEDs, the list snoozes and dismisses them.
+    /// (Alerts stay disabled: Mono crashes at exit after the alarm sound played to no sound card.)</summary>
+    public class AlertTests : IClassFixture<BedsideFixture>
+    {
+        readonly BedsideFixture f;
+
+        public AlertTests(BedsideFixture fixture)
+        {
+            f = fixture;
+        }
+
+        /// <summary>Clicks the LED and acts on the first alert of the list it opens.</summary>
+        static CfmAlertItem OpenList(CfmStatusLed led, string button)
+        {
+            CfmAlertItem alert = null;
+            RecordingTests.WhenWizardShows<CfmPopupTabAlertList>(list =>
+            {
+                ListViewItem item = RecordingTests.Field<ListView>(list, "categoryAlerts").Items[0];
+                item.Selected = true;
+                alert = (CfmAlertItem)item.Tag;
+                RecordingTests.Field<Button>(list, button).PerformClick();
+            });
+            RecordingTests.Click(led);
+            return alert;
+        }
+
+        [Fact]
+        public void AlertsAreDisabledWithThePasswordAndServerAlertsReachTheLedsAndAreSnoozedAndDismissed()
+        {
+            File.WriteAllText(Path.Combine(f.Config, "CommonUserSettings.xml"), "<settings><setting name=\"AdminOverridePassword\">1234</setting><setting name=\"EnableAlertsDisableFeature\">true</setting></settings>");
+            RecordingTests.AtBedside(f, (main, controller) =>
+            {
+                RecordingTests.StartRecording(main, "Alert-" + Guid.NewGuid());
+                RecordingTests.Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingWaitingForFirstSlice || controller.CurrentStateTag == ECfmUIStateTag.SamplingLive, "sampling");
+                CfmStatusBarBedside bar = RecordingTests.Field<CfmStatusBarBedside>(main, "cfmStatusBarBedside");
+                System.Windows.Forms.Timer unlock = new System.Windows.Forms.Timer { Interval = 50 };
+                unlock.Tick += (s, e) =>
+                {
+                    CfmUnlockForm form = Application.OpenForms.OfType<CfmUnlockForm>().FirstOrDefault(u => u.Visible);
+                    if (form == null) return;
+                    unlock.Dispose();
+                    RecordingTests.Field<TextBox>(form, "passwordBox").Text = "1234";
+                    RecordingTests.Field<Button>(form, "okButton").PerformClick();
+                };
+                unlock.Start();
+                RecordingTests.Field<CheckBox>(bar, "buttonDisableAlerts").Checked = true;
+                Assert.True(RecordingTests.Field<bool>(bar, "AlertsDisabled"));
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    f.Server.Storage.RaiseAlert(ECfmAlertCategory.Acquisition, ECfmAlertLevel.cfmAlertLevel_High, "Electrode off");
+                    f.Server.Storage.RaiseAlert(ECfmAlertCategory.Clinical, ECfmAlertLevel.cfmAlertLevel_Medium, "Seizure");
+                });
+                RecordingTests.Until(() => bar.acquisitionLed.AlertLevel == ECfmAlertLevel.cfmAlertLevel_High && bar.clinicalLed.AlertLevel == ECfmAlertLevel.cfmAlertLevel_Medium, "the alerts on the LEDs");
+
+                Assert.Equal(ECfmAlertDisposition.Snoozed, OpenList(bar.acquisitionLed, "buttonSnooze").AlertDisposition);
+                Assert.Equal(ECfmAlertDisposition.Dismissed, OpenList(bar.clinicalLed, "buttonDismiss").AlertDisposition);
+                RecordingTests.StopRecording(main, controller);
+            });
         }
     }
 }
