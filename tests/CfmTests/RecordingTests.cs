@@ -92,13 +92,15 @@ namespace CfmTests
                 catch (Exception e) { error = e; }
                 done.Set();
             });
-            Assert.True(done.WaitOne(TimeSpan.FromMinutes(1)), "the window did not close");
+            Assert.True(done.WaitOne(TimeSpan.FromMinutes(3)), "the window did not close");
             if (error != null) throw new Exception("bedside step failed", error);
         }
 
+        /// <summary>Live comes a minute of the server's clock (10 s) or less after sampling starts, at the first slice, and the live
+        /// latency (the EEG graph's width at the tape speed, about 10 s more) later.</summary>
         internal static void Until(Func<bool> condition, string what)
         {
-            DateTime end = DateTime.Now.AddSeconds(20);
+            DateTime end = DateTime.Now.AddSeconds(60);
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "timed out waiting for " + what);

@@ -164,6 +164,9 @@ namespace CfmTests
                     destination.WriteFile(stream.StreamId, file, source.ReadFile(stream.StreamId, file));
             destination.CloseCopyDestination(true);
             source.DisconnectStudyCopySource();
+            // The close is one-way: the destination takes the study in once the message reaches it.
+            for (DateTime end = DateTime.Now.AddSeconds(20); !Directory.Exists(Path.Combine(servers.DestinationFolder, "Studies", guid.ToString())) && DateTime.Now < end; )
+                Thread.Sleep(20);
 
             Assert.Equal(new[] { "EEG", "StudyMarkers" }, studyContent.StreamsInfo.Select(s => s.StreamId));
             ICfmStudyCopySourceWrapper copy = CfmClientClassFactory.CreateStudyCopySourceWrapper(5, 10);

@@ -310,6 +310,8 @@ namespace CfmTests
             object helper = Activator.CreateInstance(typeof(CfmDetailsFormTools).Assembly.GetType("CfmUI.Dialogs.MarkersSettingsHelper"), true);
             string file = (string)helper.GetType().GetMethod("GetFullSavePath").Invoke(helper, null);
             string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+            // The file is the machine's: a label no earlier run saved, so the edit is a change.
+            string label = "Care " + Guid.NewGuid().ToString("N").Substring(0, 8);
             try
             {
                 RunBedside(tools =>
@@ -318,12 +320,12 @@ namespace CfmTests
                     var marker = Get<RENTAVIA.WinForms.VistaButton.EditVistaButton>(tools, "editbuttonCfmStandardMarker3");
                     Click(Get<Control>(marker, "button"));
                     TextBox edit = Get<TextBox>(marker, "editBox");
-                    edit.Text = "Kangaroo care";
+                    edit.Text = label;
                     typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edit, new object[] { new KeyPressEventArgs('e') });
                     Click(tools, "buttonAccept");
                 });
-                Assert.Contains("<tag3>Kangaroo care</tag3>", File.ReadAllText(file));
-                RunBedside(tools => Assert.Equal("Kangaroo care", Get<RENTAVIA.WinForms.VistaButton.EditVistaButton>(tools, "editbuttonCfmStandardMarker3").ButtonText));
+                Assert.Contains("<tag3>" + label + "</tag3>", File.ReadAllText(file));
+                RunBedside(tools => Assert.Equal(label, Get<RENTAVIA.WinForms.VistaButton.EditVistaButton>(tools, "editbuttonCfmStandardMarker3").ButtonText));
             }
             finally
             {
