@@ -58,7 +58,6 @@ namespace CfmStorageServer
     public class CfmStorageServerHost : IDisposable
     {
         readonly ServiceHost host;
-        readonly Timer acceptWatch;
 
         public CfmStorage Storage { get; private set; }
 
@@ -73,7 +72,7 @@ namespace CfmStorageServer
             AddEndpoint(typeof(ICfmStudy), binding, address + "ICfmStudy", 1048576);
             host.Description.Behaviors.Add(new CfmFaultReplies());
             host.Open();
-            acceptWatch = new Timer(_ => WakeLostAccept(), null, 1000, 1000);
+            ForgetAcceptedChannels();
         }
 
         void AddEndpoint(Type contract, NetTcpBinding binding, string address, int maxItemsInObjectGraph)
@@ -102,35 +101,41 @@ namespace CfmStorageServer
         }
 
         /// <summary>
-        /// Mono's net.tcp listener can lose the wake-up of a connection accepted while its accept loop
-        /// was between two waits: the client stays queued, unanswered, until another one connects (its
-        /// Open never returns). The queued client is handed on by waking the waiting accept.
+        /// Mono's net.tcp listener compares each connection it takes with the channels it accepted before;
+        /// one whose connection is closed but is still listed makes the comparison throw, and the connection
+        /// taken is dropped: that client's Open never returned. The listener is given a list that keeps none.
         /// </summary>
-        void WakeLostAccept()
+        void ForgetAcceptedChannels()
         {
             const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             foreach (ChannelDispatcherBase dispatcher in host.ChannelDispatchers)
             {
                 object listener = dispatcher.Listener;
-                for (int wrapped = 0; wrapped < 4 && listener != null && listener.GetType().GetField("accepted_clients", flags) == null; wrapped++)
+                System.Reflection.FieldInfo channels = null;
+                for (int wrapped = 0; wrapped < 4 && listener != null && (channels = listener.GetType().GetField("accepted_channels", flags)) == null; wrapped++)
                 {
                     var inner = listener.GetType().GetField("inner_listener", flags) ?? listener.GetType().GetField("inner", flags);
                     listener = inner == null ? null : inner.GetValue(listener);
                 }
-                var queued = listener == null ? null : listener.GetType().GetField("accepted_clients", flags);
-                var waiting = listener == null ? null : listener.GetType().GetField("accept_handles", flags);
-                if (queued == null || waiting == null) continue;
-                var handles = (System.Collections.Generic.IList<ManualResetEvent>)waiting.GetValue(listener);
-                if (((System.Collections.ICollection)queued.GetValue(listener)).Count > 0 && handles.Count > 0)
-                    try { handles[0].Set(); } catch (Exception) { }
+                if (channels == null)
+                    Console.Error.WriteLine("CfmStorageServer: no accepted_channels in the net.tcp listener; a client may wait forever");
+                else
+                    channels.SetValue(listener, Activator.CreateInstance(typeof(NoChannels<>).MakeGenericType(channels.FieldType.GetGenericArguments())));
             }
         }
 
         public void Dispose()
         {
-            acceptWatch.Dispose();
             try { host.Close(TimeSpan.FromSeconds(2)); }
             catch { host.Abort(); }
+        }
+    }
+
+    /// <summary>A channel list that keeps none (CfmStorageServerHost.ForgetAcceptedChannels).</summary>
+    class NoChannels<T> : System.Collections.Generic.SynchronizedCollection<T>
+    {
+        protected override void InsertItem(int index, T item)
+        {
         }
     }
 
