@@ -53,7 +53,7 @@ namespace CfmUI.Dialogs
         {
             base.OnLoad(e);
             // The filter currently applied is stored under the list's filter name; on first use
-            // nothing is stored and the controls keep their designer defaults.
+            // nothing is stored and the controls start empty, placing no restriction.
             DataModel.CfmSessionFilter filterView = DataModel.CfmSessionFilterSettings.Default[studiesListFilterName];
             if (filterView != null)
             {
@@ -62,6 +62,8 @@ namespace CfmUI.Dialogs
                 this.filterTemplateName = filterView.TemplateName;
                 ExchangeData(filterView, false);
             }
+            else
+                ClearAllControls();
 
             // show the patient info page first
             this.buttonPatientInfo.Checked = true;
