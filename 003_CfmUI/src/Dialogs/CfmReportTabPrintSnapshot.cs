@@ -387,8 +387,11 @@ namespace CfmUI.Dialogs
             int pageHeight = printingArea.Height - cfmPageMargins.Top - cfmPageMargins.Bottom;
             Rectangle pageBounds = new Rectangle(0, 0, pageWidth, pageHeight);
 
-            // initialize printing
-            snapshotHelper.PreparePrinting(this.printDocument.PrinterSettings.CreateMeasurementGraphics(),
+            // initialize printing (Mono has no printer measurement graphics; a bitmap's measures the same in display units)
+            Graphics measurementGraphics;
+            try { measurementGraphics = this.printDocument.PrinterSettings.CreateMeasurementGraphics(); }
+            catch (NotImplementedException) { measurementGraphics = Graphics.FromImage(new Bitmap(1, 1)); }
+            snapshotHelper.PreparePrinting(measurementGraphics,
                 pageBounds,
                 snapshotEnvelope.Data.SnapshotData,
                 documentName,
