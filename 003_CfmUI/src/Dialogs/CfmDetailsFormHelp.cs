@@ -31,12 +31,12 @@ namespace CfmUI.Dialogs
     {
       string language = m_language_Region;
 
-      string fullPath = String.Format(@"{0}\help\{1}\{2}", m_directoryName, language, m_filename);
+      string fullPath = Path.Combine(m_directoryName, "help", language, m_filename);
       if (!File.Exists(fullPath))
       {
         // The country specific help system doesn't exist. Try to use the parent.
         language = m_language_Parent;
-        fullPath = String.Format(@"{0}\help\{1}\{2}", m_directoryName, language, m_filename);
+        fullPath = Path.Combine(m_directoryName, "help", language, m_filename);
 
         log.Warn("Help system for {0} does not exist. Trying parent {1} with filename {2}", m_language_Region, language, fullPath);
 
@@ -44,7 +44,7 @@ namespace CfmUI.Dialogs
         {
           // ...but the parent help file doesn't exist. Try to use the default English language.
           language = "EN";
-          fullPath = String.Format(@"{0}\help\{1}\{2}", m_directoryName, language, m_filename);
+          fullPath = Path.Combine(m_directoryName, "help", language, m_filename);
 
           log.Warn("Help system for {0} does not exist. Trying {1} with filename {2}", m_language_Parent, language, fullPath);
         }
@@ -54,7 +54,7 @@ namespace CfmUI.Dialogs
       if (File.Exists(fullPath))
       {
         //(copied from client) assumes the doc path is under the exe's path and appends language+filename of help doc
-        result = String.Format(@"file:\\\{0}\help\{1}\{2}", m_directoryName, language, m_filename);
+        result = new Uri(fullPath).AbsoluteUri;
       }
       else
       {
