@@ -173,9 +173,10 @@ namespace CfmTests
         }
 
         /// <summary>Keeps the window running until the condition holds (20 s at most; the archivist looks at its queue every 10 s).</summary>
+        /// <summary>Up to a minute: the archivist looks at its queue and its destination every 10 s, a study is archived in one to three of those.</summary>
         private static void WaitFor(Func<bool> condition, string what)
         {
-            DateTime end = DateTime.Now.AddSeconds(30);
+            DateTime end = DateTime.Now.AddSeconds(60);
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "timed out waiting for " + what);
