@@ -668,6 +668,22 @@ def base_geometry(cls):
         b = base_of(b)
     return geo, root
 
+def base_fills(cls, name):
+    """The base classes' code docks the control to fill its parent."""
+    b = base_of(cls)
+    while b and b not in ('UserControl', 'Form'):
+        if any(re.search(r'(?<![\w.])(?:this\.)?' + name + r'\.Dock\s*=\s*[\w.]*Fill\b', method_body(FILES[p])) for p in class_files(b)):
+            return True
+        b = base_of(b)
+    return False
+
+def unplace(ctl, name):
+    """Forgets what laying out gave the controls inside this one, to lay them out again."""
+    for c in ctl.values():
+        if c.parent == name and not c.inherited:
+            c.dock, c.padding, c.autoscroll = None, None, False
+            unplace(ctl, c.name)
+
 def code_fixed(cls):
     """The base classes' own code places controls and sizes the view (it is not grown)."""
     b = base_of(cls)
@@ -771,8 +787,24 @@ def layout(cls, path):
                     c.box = (c.box[0], c.box[1], c.box[2], nh)
                     place(ctl, c, c.box[2], nh, texts)
                     bottom = max(bottom, c.box[1] + nh + PAD)
-            root.box = (0, 0, w, bottom)
-            root.fixed = False
+            if root.key:
+                root.box = (0, 0, w, bottom)
+                root.fixed = False
+            else:
+                # nothing applies to the view itself: it keeps its base's size, what docks to the
+                # bottom takes the foot of the base's panel that fills it, and that panel keeps what
+                # it holds above through a bottom Padding
+                docked = [c for c in fresh if c.dock == 'Bottom']
+                low = sum(c.box[3] for c in docked)
+                for c in docked:
+                    c.box = (c.box[0], h - low, c.box[2], c.box[3])
+                for c in ctl.values():
+                    if c.inherited and c.key and c.parent == '$this' and base_fills(cls, c.name) and \
+                            any(x.parent == c.name for x in ctl.values()):
+                        unplace(ctl, c.name)
+                        place(ctl, c, c.box[2], c.box[3] - low, texts)
+                        p = getattr(c, 'padding', None) or (0, 0, 0, 0)
+                        c.padding = p[:3] + (p[3] + low,)
     for c in ctl.values():
         if getattr(c, 'orphan', False) and c.key:
             c.box = (0, 0) + natural_leaf(c, texts.get(c.name))

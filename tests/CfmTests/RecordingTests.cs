@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -184,6 +185,32 @@ namespace CfmTests
                 string study = Path.Combine(f.Data, "Studies", controller.Data.SelectedStudyInfo.Guid.ToString());
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(study, "TimelineCfm")));
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(study, "LeftEeg")));
+            });
+        }
+
+        /// <summary>Every row of the New session step's patient fields shows above the keyboard and picker panel.</summary>
+        [Fact]
+        public void NewSessionRowsShowAboveTheBottomPanel()
+        {
+            AtBedside(f, (main, controller) =>
+            {
+                bool checkedRows = false;
+                WhenWizardShows<CfmRecordingTabNewSession>(session =>
+                {
+                    Rectangle visible = session.RectangleToScreen(session.ClientRectangle);
+                    Control panel = Field<Control>(session, "multiPaneControlBottom");
+                    Rectangle bottom = panel.RectangleToScreen(panel.ClientRectangle);
+                    foreach (string name in new[] { "lastName", "buttonGenderFemale", "gestationalAge", "clinicianInitials", "comment", "buttonAccept", "buttonCancel" })
+                    {
+                        Control row = Field<Control>(session.customPatientInformationEdit, name);
+                        Rectangle shown = row.RectangleToScreen(row.ClientRectangle);
+                        Assert.True(row.Visible && visible.Contains(shown) && !shown.IntersectsWith(bottom), name + " " + shown + " shows in " + visible + " above " + bottom);
+                    }
+                    checkedRows = true;
+                    Field<Button>(session, "okOrCancelButton").PerformClick();
+                });
+                ClickRecord(main);
+                Assert.True(checkedRows);
             });
         }
 
