@@ -298,6 +298,18 @@ def text_for(cls, ctl, c):
                        and kind(s) not in ('label', 'component', 'imagelist', 'column')), key=lambda s: s.order)
         sibs = [s for s in sibs if (kind(s) in ('input', 'check', 'button', 'progress') or multiline(s)) and not re.search(r'\d$', s.name)]
         after = [s for s in sibs if s.order > c.order] or sibs
+        if kind(c) == 'label' and c.cell and ctl.get(c.parent) and kind(ctl[c.parent]) == 'table':
+            # in a table a label names the control in the next cell of its row (else the one before it)
+            col, row = c.cell
+            row_kids = [s for s in ctl.values() if s.parent == c.parent and s.cell and s.cell[1] == row]
+            named = sorted((s for s in row_kids if kind(s) != 'label' and s.cell[0] > col), key=lambda s: s.cell[0]) or \
+                sorted((s for s in row_kids if kind(s) != 'label' and s.cell[0] < col), key=lambda s: -s.cell[0])
+            bound = max([s.cell[0] for s in row_kids if kind(s) != 'label' and s.cell[0] < col] + [-1])
+            if named and named[0].cell[0] > col and any(kind(s) == 'label' and bound < s.cell[0] < col for s in row_kids):
+                return ''                      # a second label before the same control: a hint, no name
+            if named:
+                n = words(named[0].name)
+                return n.rsplit(' ', 1)[0] if 'Radio' in named[0].type and ' ' in n else n
         if kind(c) == 'label' and after:
             return words(after[0].name)
         kids = [s for s in ctl.values() if s.parent == c.name and not GENERIC.match(s.name) and kind(s) not in ('table', 'panel')]
