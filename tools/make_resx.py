@@ -307,6 +307,16 @@ def text_for(cls, ctl, c):
             bound = max([s.cell[0] for s in row_kids if kind(s) != 'label' and s.cell[0] < col] + [-1])
             if named and named[0].cell[0] > col and any(kind(s) == 'label' and bound < s.cell[0] < col for s in row_kids):
                 return ''                      # a second label before the same control: a hint, no name
+            if named and named[0].cell[0] < col and any(kind(s) == 'label' and s.cell[0] < named[0].cell[0] and not any(
+                    kind(x) != 'label' and s.cell[0] < x.cell[0] < named[0].cell[0] for x in row_kids) for s in row_kids):
+                return ''                      # a label after a control named before it: a hint, no name
+            run = []                           # boxes side by side after it, no label between them: it names them all
+            for s in sorted((s for s in row_kids if s.cell[0] > col), key=lambda s: s.cell[0]):
+                if kind(s) != 'input' and (run or kind(s) != 'label'):
+                    break
+                run += [s] if kind(s) == 'input' else []
+            if len(run) > 1:
+                return ' / '.join([words(run[0].name)] + [words(s.name)[0].lower() + words(s.name)[1:] for s in run[1:]])
             if named:
                 n = words(named[0].name)
                 return n.rsplit(' ', 1)[0] if 'Radio' in named[0].type and ' ' in n else n
