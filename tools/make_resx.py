@@ -252,7 +252,7 @@ def natural_leaf(c, text):
 
 UPPER = {'bpc', 'ibi', 'nsz', 'usb', 'id', 'edf', 'csv', 'xml', 'eeg', 'cfm', 'ok', 'ip', 'ui', 'pdf', 'hq', 'ms', 'cd', 'dpi'}
 PREFIX = (r'^(cfm)?(label|lbl|button|btn|checkbox|chk|radiobutton|radio|rb|groupbox|grouper|tabbutton|tabpage|tab|page|'
-          r'panel|textbox|txt|combobox|cmb|picturebox|editbutton|edit|details?form|columnheader|column)(?-i:(?=[A-Z0-9]|$))')
+          r'panel|textbox|txt|combobox|cmb|picturebox|editbutton|edit|details?form|columnheader|column)(?-i:(?=[A-Z0-9]|aEEG|$))')
 
 def words(name):
     n = re.sub(PREFIX, '', name, flags=re.I) or name
@@ -264,7 +264,10 @@ def words(name):
     if all(p.isdigit() for p in out):
         out.insert(0, 'Column' if name.lower().startswith('column') else words(re.sub(r'\d+$', '', name)))
     s = ' '.join(out)
-    return s[0].upper() + s[1:]
+    return s if s.startswith('aEEG') else s[0].upper() + s[1:]
+
+# names whose words read oddly: plain words from what their callers do with them
+TEXTS = {'groupBoxEnableAlertsDisable': 'Disable alerts button', 'checkBoxEnableAlertsDisable': 'Allow disabling alerts'}
 
 GENERIC = re.compile(r'^(label|cfmDetailsFormLabel|groupBox|grouper|radioButton|checkBox|button|tabPage|pictureBox)\d*$')
 
@@ -280,6 +283,10 @@ def text_for(cls, ctl, c):
         return class_words(cls)
     if c.name == 'okOrCancelButton':
         return 'OK'
+    if c.name in TEXTS:
+        return TEXTS[c.name]
+    if kind(c) == 'button' and re.search(r'Page(Accept|Cancel)$', c.name):
+        return re.search(r'(Accept|Cancel)$', c.name).group(1)       # a page's own accept and cancel
     m = re.match(r'btn(\w+?)(\d+)$', c.name)
     page = ctl.get('panel' + c.name)
     if m and page:
@@ -320,6 +327,14 @@ def text_for(cls, ctl, c):
             if named:
                 n = words(named[0].name)
                 return n.rsplit(' ', 1)[0] if 'Radio' in named[0].type and ' ' in n else n
+        # a label made and added right after a box, and made before no other box, names that box
+        near = [sorted((s for s in ctl.values() if s.parent == c.parent and kind(s) not in ('component', 'imagelist', 'column')),
+                       key=key) for key in (lambda s: s.order, lambda s: getattr(s, 'addidx', -1))]
+        prev = [n[n.index(c) - 1] for n in near if n.index(c) > 0]
+        made = near[0][near[0].index(c) + 1:]
+        if kind(c) == 'label' and len(prev) == 2 and prev[0] is prev[1] and kind(prev[0]) == 'input' and \
+                (not made or kind(made[0]) not in ('input', 'check')):
+            return words(prev[0].name)
         if kind(c) == 'label' and after:
             return words(after[0].name)
         kids = [s for s in ctl.values() if s.parent == c.name and not GENERIC.match(s.name) and kind(s) not in ('table', 'panel')]
@@ -369,24 +384,29 @@ def natural(ctl, c, texts):
     big = [s for ch, s in zip(kids, sizes) if kind(ch) not in SMALL + ('vstrip', 'hstrip')]
     small = [(min(s[0], CAP[0]), s[1]) for s in small]
     width = max([s[0] for s in small + big] + [min(CAP[0], sum(s[0] + GAP for s in small))])
-    rows_h = flow_height(small, width)
+    rows_h = flow_height(small, width, kept([ch for ch in kids if kind(ch) in SMALL]))
     big_h = sum(s[1] + GAP for s in big)
     return (strips_w + width + l + r, strips_h + rows_h + big_h + t + b)
 
-def flow(sizes, width):
-    """Row-major placement at a given width: [(x, y)] and the height used."""
+def flow(sizes, width, keep=()):
+    """Row-major placement at a given width: [(x, y)] and the height used. A control kept with the
+    next one (a label before its box) goes to the next row with it."""
     x = y = rowh = 0
     pos = []
-    for w, h in sizes:
-        if x and x + w > width:
+    for i, (w, h) in enumerate(sizes):
+        if x and (x + w > width or i in keep and i + 1 < len(sizes) and x + w + GAP + sizes[i + 1][0] > width):
             x, y, rowh = 0, y + rowh + GAP, 0
         pos.append((x, y))
         x += w + GAP
         rowh = max(rowh, h)
     return pos, (y + rowh + GAP if sizes else 0)
 
-def flow_height(sizes, width):
-    return flow(sizes, width)[1]
+def flow_height(sizes, width, keep=()):
+    return flow(sizes, width, keep)[1]
+
+def kept(chs):
+    """Labels that stand right before a box or check box."""
+    return [i for i in range(len(chs) - 1) if kind(chs[i]) == 'label' and kind(chs[i + 1]) in ('input', 'check')]
 
 def table_shape(kids):
     """Cells of a table's controls. A control put on a taken cell goes on to the next free cell to
@@ -499,7 +519,7 @@ def place(ctl, c, w, h, texts):
     inner_w = max(40, x1 - x0 - l - r)
     sizes = [natural(ctl, ch, texts) for ch in small]
     sizes = [(min(s[0], inner_w), s[1]) for s in sizes]
-    pos, used = flow(sizes, inner_w)
+    pos, used = flow(sizes, inner_w, kept(small))
     for ch, (px, py), s in zip(small, pos, sizes):
         ch.box = (x0 + l + px, top + py, s[0], s[1])
     y = top + used
