@@ -282,7 +282,13 @@ def text_for(cls, ctl, c):
     if c.name == 'headerLabel':
         return class_words(cls)
     if c.name == 'okOrCancelButton':
-        return 'OK'
+        # the base's button cancels the wizard unless the step or a base between gives it its own job
+        b = cls
+        while b and b != 'CfmBaseTab':
+            if any(re.search(r'override\s+void\s+OkOrCancelButton_Click', FILES[p]) for p in class_files(b)):
+                return 'OK'
+            b = base_of(b)
+        return 'Cancel'
     if c.name in TEXTS:
         return TEXTS[c.name]
     if kind(c) == 'button' and re.search(r'Page(Accept|Cancel)$', c.name):
@@ -644,7 +650,7 @@ NATURAL = {}      # class -> its own size
 
 def base_geometry(cls):
     """Controls the base classes already create and place: name -> (parent, x, y, w, h)."""
-    geo, root = {}, None
+    geo, root, moved = {}, None, {}
     b = base_of(cls)
     while b and b not in ('UserControl', 'Form', 'Control', 'Panel'):
         if b in LAYOUT:
@@ -707,7 +713,14 @@ def base_geometry(cls):
                         boxes[n] = bx
                         if n not in geo:
                             geo[n] = (par,) + bx
+                # a nearer base may move a control that a farther one made
+                for n, raw in re.findall(R + ID + r'\.Location\s*=\s*([^;]+);', strip_comments(method_body(FILES[p]))):
+                    if n not in ctl or not ctl[n].created:
+                        moved.setdefault(n, point_of(raw))
         b = base_of(b)
+    for n, pt in moved.items():
+        if n in geo:
+            geo[n] = (geo[n][0],) + pt + geo[n][3:]
     return geo, root
 
 def base_fills(cls, name):

@@ -124,7 +124,10 @@ namespace CfmUI.Dialogs
             tabPanel.Controls.Add(tab);
             tabPanel.ResumeLayout(true);
 
+            // the caption that comes with the first header takes its room from the form, not the steps
+            Size client = ClientSize;
             Text = tab.Header;
+            ClientSize = client;
             backButton.Visible = history.Count > 0;
             tab.Visited = true;
             tab.OnWizardTabSelected(parameters);
