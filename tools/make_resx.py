@@ -346,6 +346,23 @@ def text_for(cls, ctl, c):
         kids = [s for s in ctl.values() if s.parent == c.name and not GENERIC.match(s.name) and kind(s) not in ('table', 'panel')]
         if kids:
             return words(sorted(kids, key=lambda s: s.order)[0].name)
+        if kind(c) == 'label':
+            # no box to name: in a table, what the named controls of its row (else its column) share;
+            # elsewhere the named control added before it (or after it, unless a label after that one names it)
+            values = lambda f: [s for s in ctl.values() if s.parent == c.parent and s is not c and not GENERIC.match(s.name)
+                                and s.cell and f(s) and kind(s) not in ('table', 'panel', 'component', 'imagelist', 'column')]
+            if c.cell and ctl.get(c.parent) and kind(ctl[c.parent]) == 'table':
+                for group in (values(lambda s: s.cell[1] == c.cell[1]), values(lambda s: s.cell[0] == c.cell[0])):
+                    shared = [w for w in words(group[0].name).split() if all(w.lower() in words(s.name).lower().split() for s in group)] if group else []
+                    if len(group) == 1 or shared:
+                        return words(group[0].name) if len(group) == 1 else shared[-1][0].upper() + shared[-1][1:]
+            added = sorted((s for s in ctl.values() if s.parent == c.parent and hasattr(s, 'addidx')), key=lambda s: s.addidx)
+            i = added.index(c) if c in added else -1
+            near = [s for s in added[i - 1:i] + added[i + 1:i + 2] if i >= 0 and not GENERIC.match(s.name) and not re.search(r'\d$', s.name)
+                    and kind(s) not in ('table', 'panel', 'picture', 'component', 'imagelist', 'column')
+                    and not (s in added[i + 1:i + 2] and any(GENERIC.match(x.name) and kind(x) == 'label' for x in added[i + 2:i + 3]))]
+            if near:
+                return words(near[0].name)
         return class_words(cls)
     return words(c.name)
 
