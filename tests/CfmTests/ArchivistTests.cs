@@ -16,14 +16,14 @@ namespace CfmTests
     {
         public readonly string Address;
         readonly Process process;
-        readonly string folder = Path.Combine(Path.GetTempPath(), "CfmArchivistTests-" + Guid.NewGuid());
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "CfmArchivistTests-" + Guid.NewGuid());
 
         public StandInServerProcess(string options = "")
         {
             int port = StorageServersFixture.FreePort();
             Address = "127.0.0.1:" + port;
             string exe = typeof(CfmStorageServer.CfmStorageServerHost).Assembly.Location;
-            process = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" {3}", exe, port, folder, options))
+            process = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" {3}", exe, port, Folder, options))
                 { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
             Assert.Contains("listening", process.StandardOutput.ReadLine());
         }
@@ -32,7 +32,7 @@ namespace CfmTests
         {
             process.Kill();
             process.WaitForExit();
-            Directory.Delete(folder, true);
+            Directory.Delete(Folder, true);
         }
     }
 

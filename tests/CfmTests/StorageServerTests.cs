@@ -20,8 +20,29 @@ namespace CfmTests
         readonly CfmStorageServerHost[] hosts;
         readonly string root = Path.Combine(Path.GetTempPath(), "CfmTests-" + Guid.NewGuid());
 
-        public StorageServersFixture()
+        readonly StandInServerProcess[] processes = new StandInServerProcess[0];
+
+        public StorageServersFixture() : this(false)
         {
+        }
+
+        /// <param name="ownProcesses">
+        /// Each server in its own process, as the program meets them. In the test process, Mono's
+        /// net.tcp loops of both servers hold the thread pool's threads, and work the window queues
+        /// (a BackgroundWorker's) waits behind them.
+        /// </param>
+        public StorageServersFixture(bool ownProcesses)
+        {
+            if (ownProcesses)
+            {
+                processes = new[] { new StandInServerProcess(), new StandInServerProcess() };
+                hosts = new CfmStorageServerHost[0];
+                Source = processes[0].Address;
+                SourceFolder = processes[0].Folder;
+                Destination = processes[1].Address;
+                DestinationFolder = processes[1].Folder;
+                return;
+            }
             SourceFolder = Path.Combine(root, "source");
             DestinationFolder = Path.Combine(root, "destination");
             int sourcePort = FreePort(), destinationPort = FreePort();
@@ -42,7 +63,9 @@ namespace CfmTests
         public void Dispose()
         {
             foreach (CfmStorageServerHost host in hosts) host.Dispose();
-            Directory.Delete(root, true);
+            foreach (StandInServerProcess process in processes) process.Dispose();
+            if (Directory.Exists(root))
+                Directory.Delete(root, true);
         }
     }
 

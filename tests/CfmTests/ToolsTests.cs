@@ -32,7 +32,7 @@ namespace CfmTests
     [Collection("Tools window")]
     public class ToolsTests : IDisposable
     {
-        private readonly StorageServersFixture servers = new StorageServersFixture();
+        private readonly StorageServersFixture servers = new StorageServersFixture(true);
         private readonly string configuration = Path.Combine(Path.GetTempPath(), "CfmTools-" + Guid.NewGuid());
 
         public ToolsTests()
@@ -118,10 +118,14 @@ namespace CfmTests
                     }));
                 };
                 Application.Idle += idle;
+                // Background work (a wizard's BackgroundWorker) reports to this thread, not to an earlier test's.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new ReviewTests.ThreadContext());
                 try { CfmUI.Program.Main(new[] { "bedside" }); }
                 catch (Exception e) { error = error ?? e; }
                 finally
                 {
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
                     Application.Idle -= idle;
                     // What a job that ended the window left open (Tools, a confirmation's grey overlay).
                     foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
@@ -358,6 +362,61 @@ namespace CfmTests
             Assert.Equal(new[] { "Smith, Baby > Smith, Copy > ? " + archive }, tree);
         }
     
+        /// <summary>
+        /// In the import or export wizard: picks the other location, waits for Continue, goes on and
+        /// closes the result page; returns the result's header.
+        /// </summary>
+        private string CopyThroughWizard(CfmWizard wizard, Action<CfmBaseTab> select)
+        {
+            CfmBaseTab task = wizard.CurrentTab;
+            Get<ListView>(task, "locationSelector").Items[0].Selected = true;
+            select(task);
+            WaitFor(() => Get<Control>(task, "continueButton").Enabled, "Continue (the other location's space)");
+            Click(task, "continueButton");
+            WaitFor(() => wizard.CurrentTab is CfmPopupTabImportExportResult, "the result page");
+            string header = wizard.CurrentTab.Header;
+            Press(wizard.CurrentTab, "okOrCancelButton");
+            return header;
+        }
+
+        [Fact]
+        public void ExportCopiesTheStudyDeidentifiedToAnotherLocation()
+        {
+            Configure(false);
+            Guid guid = NewStudy("Smith");
+            string header = null;
+            RunBedside(tools =>
+            {
+                Click(tools, "btnFiles2");
+                Select(Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive"), guid);
+                WhenShown<CfmWizard>(tools, wizard => header = CopyThroughWizard(wizard, task => Get<CheckBox>(task, "deidentify").Checked = true));
+                Click(tools, "buttonExportStudies");
+                Answered();
+            });
+            Assert.Equal(CfmUI.Properties.Resources.ExportImportOperationResultHeaderSuccess, header);
+            string copy = Assert.Single(Directory.GetDirectories(Path.Combine(servers.DestinationFolder, "Studies")));
+            Assert.True(File.Exists(Path.Combine(copy, "EEG", "0001.dat")));
+            Assert.DoesNotContain("Smith", File.ReadAllText(Path.Combine(copy, "Study.xml")));
+        }
+
+        [Fact]
+        public void ImportCopiesAStudyOfAnotherLocationHere()
+        {
+            Configure(false);
+            Guid guid = NewStudy(servers.Destination, new CfmStudyInfo(ECfmStudyOrigin.Recorded) { LastName = "Jones" });
+            string header = null;
+            RunBedside(tools =>
+            {
+                Click(tools, "btnFiles2");
+                WhenShown<CfmWizard>(tools, wizard => header = CopyThroughWizard(wizard, task => Select(Get<CfmListOfStudiesContainer>(task, "listOfStudies"), guid)));
+                Click(tools, "buttonImportStudies");
+                Answered();
+            });
+            Assert.Equal(CfmUI.Properties.Resources.ExportImportOperationResultHeaderSuccess, header);
+            Assert.True(File.Exists(Path.Combine(servers.SourceFolder, "Studies", guid.ToString(), "EEG", "0001.dat")));
+            Assert.Contains("Jones", File.ReadAllText(Path.Combine(servers.SourceFolder, "Studies", guid.ToString(), "Study.xml")));
+        }
+
         /// <summary>Opens the display settings, clicks the brightness slider and answers the password prompt.</summary>
         private void Unlock(CfmDetailsFormTools tools, string password)
         {
