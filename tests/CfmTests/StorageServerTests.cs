@@ -31,7 +31,7 @@ namespace CfmTests
         /// net.tcp loops of both servers hold the thread pool's threads, and work the window queues
         /// (a BackgroundWorker's) waits behind them.
         /// </param>
-        public StorageServersFixture(bool ownProcesses)
+        internal StorageServersFixture(bool ownProcesses)
         {
             if (ownProcesses)
             {
