@@ -252,7 +252,7 @@ def natural_leaf(c, text):
 
 UPPER = {'bpc', 'ibi', 'nsz', 'usb', 'id', 'edf', 'csv', 'xml', 'eeg', 'cfm', 'ok', 'ip', 'ui', 'pdf', 'hq', 'ms', 'cd', 'dpi'}
 PREFIX = (r'^(cfm)?(label|lbl|button|btn|checkbox|chk|radiobutton|radio|rb|groupbox|grouper|tabbutton|tabpage|tab|page|'
-          r'panel|textbox|txt|combobox|cmb|picturebox|editbutton|edit|details?form|columnheader|column)(?-i:(?=[A-Z0-9]|$))')
+          r'panel|textbox|txt|combobox|cmb|picturebox|editbutton|edit|details?form|columnheader|column)(?-i:(?=[A-Z0-9]|aEEG|$))')
 
 def words(name):
     n = re.sub(PREFIX, '', name, flags=re.I) or name
@@ -264,7 +264,10 @@ def words(name):
     if all(p.isdigit() for p in out):
         out.insert(0, 'Column' if name.lower().startswith('column') else words(re.sub(r'\d+$', '', name)))
     s = ' '.join(out)
-    return s[0].upper() + s[1:]
+    return s if s.startswith('aEEG') else s[0].upper() + s[1:]
+
+# names whose words read oddly: plain words from what their callers do with them
+TEXTS = {'groupBoxEnableAlertsDisable': 'Disable alerts button', 'checkBoxEnableAlertsDisable': 'Allow disabling alerts'}
 
 GENERIC = re.compile(r'^(label|cfmDetailsFormLabel|groupBox|grouper|radioButton|checkBox|button|tabPage|pictureBox)\d*$')
 
@@ -279,7 +282,17 @@ def text_for(cls, ctl, c):
     if c.name == 'headerLabel':
         return class_words(cls)
     if c.name == 'okOrCancelButton':
-        return 'OK'
+        # the base's button cancels the wizard unless the step or a base between gives it its own job
+        b = cls
+        while b and b != 'CfmBaseTab':
+            if any(re.search(r'override\s+void\s+OkOrCancelButton_Click', FILES[p]) for p in class_files(b)):
+                return 'OK'
+            b = base_of(b)
+        return 'Cancel'
+    if c.name in TEXTS:
+        return TEXTS[c.name]
+    if kind(c) == 'button' and re.search(r'Page(Accept|Cancel)$', c.name):
+        return re.search(r'(Accept|Cancel)$', c.name).group(1)       # a page's own accept and cancel
     m = re.match(r'btn(\w+?)(\d+)$', c.name)
     page = ctl.get('panel' + c.name)
     if m and page:
@@ -298,11 +311,58 @@ def text_for(cls, ctl, c):
                        and kind(s) not in ('label', 'component', 'imagelist', 'column')), key=lambda s: s.order)
         sibs = [s for s in sibs if (kind(s) in ('input', 'check', 'button', 'progress') or multiline(s)) and not re.search(r'\d$', s.name)]
         after = [s for s in sibs if s.order > c.order] or sibs
+        if kind(c) == 'label' and c.cell and ctl.get(c.parent) and kind(ctl[c.parent]) == 'table':
+            # in a table a label names the control in the next cell of its row (else the one before it)
+            col, row = c.cell
+            row_kids = [s for s in ctl.values() if s.parent == c.parent and s.cell and s.cell[1] == row]
+            named = sorted((s for s in row_kids if kind(s) != 'label' and s.cell[0] > col), key=lambda s: s.cell[0]) or \
+                sorted((s for s in row_kids if kind(s) != 'label' and s.cell[0] < col), key=lambda s: -s.cell[0])
+            bound = max([s.cell[0] for s in row_kids if kind(s) != 'label' and s.cell[0] < col] + [-1])
+            if named and named[0].cell[0] > col and any(kind(s) == 'label' and bound < s.cell[0] < col for s in row_kids):
+                return ''                      # a second label before the same control: a hint, no name
+            if named and named[0].cell[0] < col and any(kind(s) == 'label' and s.cell[0] < named[0].cell[0] and not any(
+                    kind(x) != 'label' and s.cell[0] < x.cell[0] < named[0].cell[0] for x in row_kids) for s in row_kids):
+                return ''                      # a label after a control named before it: a hint, no name
+            run = []                           # boxes side by side after it, no label between them: it names them all
+            for s in sorted((s for s in row_kids if s.cell[0] > col), key=lambda s: s.cell[0]):
+                if kind(s) != 'input' and (run or kind(s) != 'label'):
+                    break
+                run += [s] if kind(s) == 'input' else []
+            if len(run) > 1:
+                return ' / '.join([words(run[0].name)] + [words(s.name)[0].lower() + words(s.name)[1:] for s in run[1:]])
+            if named:
+                n = words(named[0].name)
+                return n.rsplit(' ', 1)[0] if 'Radio' in named[0].type and ' ' in n else n
+        # a label made and added right after a box, and made before no other box, names that box
+        near = [sorted((s for s in ctl.values() if s.parent == c.parent and kind(s) not in ('component', 'imagelist', 'column')),
+                       key=key) for key in (lambda s: s.order, lambda s: getattr(s, 'addidx', -1))]
+        prev = [n[n.index(c) - 1] for n in near if n.index(c) > 0]
+        made = near[0][near[0].index(c) + 1:]
+        if kind(c) == 'label' and len(prev) == 2 and prev[0] is prev[1] and kind(prev[0]) == 'input' and \
+                (not made or kind(made[0]) not in ('input', 'check')):
+            return words(prev[0].name)
         if kind(c) == 'label' and after:
             return words(after[0].name)
         kids = [s for s in ctl.values() if s.parent == c.name and not GENERIC.match(s.name) and kind(s) not in ('table', 'panel')]
         if kids:
             return words(sorted(kids, key=lambda s: s.order)[0].name)
+        if kind(c) == 'label':
+            # no box to name: in a table, what the named controls of its row (else its column) share;
+            # elsewhere the named control added before it (or after it, unless a label after that one names it)
+            values = lambda f: [s for s in ctl.values() if s.parent == c.parent and s is not c and not GENERIC.match(s.name)
+                                and s.cell and f(s) and kind(s) not in ('table', 'panel', 'component', 'imagelist', 'column')]
+            if c.cell and ctl.get(c.parent) and kind(ctl[c.parent]) == 'table':
+                for group in (values(lambda s: s.cell[1] == c.cell[1]), values(lambda s: s.cell[0] == c.cell[0])):
+                    shared = [w for w in words(group[0].name).split() if all(w.lower() in words(s.name).lower().split() for s in group)] if group else []
+                    if len(group) == 1 or shared:
+                        return words(group[0].name) if len(group) == 1 else shared[-1][0].upper() + shared[-1][1:]
+            added = sorted((s for s in ctl.values() if s.parent == c.parent and hasattr(s, 'addidx')), key=lambda s: s.addidx)
+            i = added.index(c) if c in added else -1
+            near = [s for s in added[i - 1:i] + added[i + 1:i + 2] if i >= 0 and not GENERIC.match(s.name) and not re.search(r'\d$', s.name)
+                    and kind(s) not in ('table', 'panel', 'picture', 'component', 'imagelist', 'column')
+                    and not (s in added[i + 1:i + 2] and any(GENERIC.match(x.name) and kind(x) == 'label' for x in added[i + 2:i + 3]))]
+            if near:
+                return words(near[0].name)
         return class_words(cls)
     return words(c.name)
 
@@ -347,24 +407,29 @@ def natural(ctl, c, texts):
     big = [s for ch, s in zip(kids, sizes) if kind(ch) not in SMALL + ('vstrip', 'hstrip')]
     small = [(min(s[0], CAP[0]), s[1]) for s in small]
     width = max([s[0] for s in small + big] + [min(CAP[0], sum(s[0] + GAP for s in small))])
-    rows_h = flow_height(small, width)
+    rows_h = flow_height(small, width, kept([ch for ch in kids if kind(ch) in SMALL]))
     big_h = sum(s[1] + GAP for s in big)
     return (strips_w + width + l + r, strips_h + rows_h + big_h + t + b)
 
-def flow(sizes, width):
-    """Row-major placement at a given width: [(x, y)] and the height used."""
+def flow(sizes, width, keep=()):
+    """Row-major placement at a given width: [(x, y)] and the height used. A control kept with the
+    next one (a label before its box) goes to the next row with it."""
     x = y = rowh = 0
     pos = []
-    for w, h in sizes:
-        if x and x + w > width:
+    for i, (w, h) in enumerate(sizes):
+        if x and (x + w > width or i in keep and i + 1 < len(sizes) and x + w + GAP + sizes[i + 1][0] > width):
             x, y, rowh = 0, y + rowh + GAP, 0
         pos.append((x, y))
         x += w + GAP
         rowh = max(rowh, h)
     return pos, (y + rowh + GAP if sizes else 0)
 
-def flow_height(sizes, width):
-    return flow(sizes, width)[1]
+def flow_height(sizes, width, keep=()):
+    return flow(sizes, width, keep)[1]
+
+def kept(chs):
+    """Labels that stand right before a box or check box."""
+    return [i for i in range(len(chs) - 1) if kind(chs[i]) == 'label' and kind(chs[i + 1]) in ('input', 'check')]
 
 def table_shape(kids):
     """Cells of a table's controls. A control put on a taken cell goes on to the next free cell to
@@ -477,7 +542,7 @@ def place(ctl, c, w, h, texts):
     inner_w = max(40, x1 - x0 - l - r)
     sizes = [natural(ctl, ch, texts) for ch in small]
     sizes = [(min(s[0], inner_w), s[1]) for s in sizes]
-    pos, used = flow(sizes, inner_w)
+    pos, used = flow(sizes, inner_w, kept(small))
     for ch, (px, py), s in zip(small, pos, sizes):
         ch.box = (x0 + l + px, top + py, s[0], s[1])
     y = top + used
@@ -602,7 +667,7 @@ NATURAL = {}      # class -> its own size
 
 def base_geometry(cls):
     """Controls the base classes already create and place: name -> (parent, x, y, w, h)."""
-    geo, root = {}, None
+    geo, root, moved = {}, None, {}
     b = base_of(cls)
     while b and b not in ('UserControl', 'Form', 'Control', 'Panel'):
         if b in LAYOUT:
@@ -665,8 +730,31 @@ def base_geometry(cls):
                         boxes[n] = bx
                         if n not in geo:
                             geo[n] = (par,) + bx
+                # a nearer base may move a control that a farther one made
+                for n, raw in re.findall(R + ID + r'\.Location\s*=\s*([^;]+);', strip_comments(method_body(FILES[p]))):
+                    if n not in ctl or not ctl[n].created:
+                        moved.setdefault(n, point_of(raw))
         b = base_of(b)
+    for n, pt in moved.items():
+        if n in geo:
+            geo[n] = (geo[n][0],) + pt + geo[n][3:]
     return geo, root
+
+def base_fills(cls, name):
+    """The base classes' code docks the control to fill its parent."""
+    b = base_of(cls)
+    while b and b not in ('UserControl', 'Form'):
+        if any(re.search(r'(?<![\w.])(?:this\.)?' + name + r'\.Dock\s*=\s*[\w.]*Fill\b', method_body(FILES[p])) for p in class_files(b)):
+            return True
+        b = base_of(b)
+    return False
+
+def unplace(ctl, name):
+    """Forgets what laying out gave the controls inside this one, to lay them out again."""
+    for c in ctl.values():
+        if c.parent == name and not c.inherited:
+            c.dock, c.padding, c.autoscroll = None, None, False
+            unplace(ctl, c.name)
 
 def code_fixed(cls):
     """The base classes' own code places controls and sizes the view (it is not grown)."""
@@ -771,8 +859,24 @@ def layout(cls, path):
                     c.box = (c.box[0], c.box[1], c.box[2], nh)
                     place(ctl, c, c.box[2], nh, texts)
                     bottom = max(bottom, c.box[1] + nh + PAD)
-            root.box = (0, 0, w, bottom)
-            root.fixed = False
+            if root.key:
+                root.box = (0, 0, w, bottom)
+                root.fixed = False
+            else:
+                # nothing applies to the view itself: it keeps its base's size, what docks to the
+                # bottom takes the foot of the base's panel that fills it, and that panel keeps what
+                # it holds above through a bottom Padding
+                docked = [c for c in fresh if c.dock == 'Bottom']
+                low = sum(c.box[3] for c in docked)
+                for c in docked:
+                    c.box = (c.box[0], h - low, c.box[2], c.box[3])
+                for c in ctl.values():
+                    if c.inherited and c.key and c.parent == '$this' and base_fills(cls, c.name) and \
+                            any(x.parent == c.name for x in ctl.values()):
+                        unplace(ctl, c.name)
+                        place(ctl, c, c.box[2], c.box[3] - low, texts)
+                        p = getattr(c, 'padding', None) or (0, 0, 0, 0)
+                        c.padding = p[:3] + (p[3] + low,)
     for c in ctl.values():
         if getattr(c, 'orphan', False) and c.key:
             c.box = (0, 0) + natural_leaf(c, texts.get(c.name))
