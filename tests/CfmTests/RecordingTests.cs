@@ -207,6 +207,37 @@ namespace CfmTests
             });
         }
 
+        [Fact]
+        public void AfterAnAbnormalEndWhileRecordingTheNextStartReloadsTheStudyAndResumesRecording()
+        {
+            Guid study = Guid.Empty;
+            AtBedside(f, (main, controller) =>
+            {
+                StartRecording(main, "Recovery-" + Guid.NewGuid());
+                Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingLive, "live after the first slice");
+                study = controller.Data.SelectedStudyInfo.Guid;
+                // The program's record of the live session is kept, as when the process dies.
+                CfmMainFullFeaturesetBedside.IsAbnormalTermination = true;
+            });
+            CfmMainFullFeaturesetBedside.IsAbnormalTermination = false;
+
+            bool montageRestored = false;
+            AtBedside(f, (main, controller) =>
+            {
+                // Confirmed at once: the offer's alarm sounds only after a second.
+                WhenWizardShows<CfmPopupTabAutoRecovery>(offer => Field<Button>(offer, "buttonOK").PerformClick());
+                WhenWizardShows<CfmRecordingTabElectrodeConfiguration>(electrodes =>
+                {
+                    montageRestored = Field<RadioButton>(electrodes, "dualChannelSelector").Checked;
+                    Field<Button>(electrodes, "startRecordingButton").PerformClick();
+                });
+                Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingWaitingForFirstSlice || controller.CurrentStateTag == ECfmUIStateTag.SamplingLive, "recording to resume");
+                Assert.Equal(study, controller.Data.SelectedStudyInfo.Guid);
+                Assert.True(montageRestored);
+                StopRecording(main, controller);
+            });
+        }
+
         // Passes run by itself. Mono's Windows Forms posts a BackgroundWorker's completion (the restart
         // wizard's) to the first thread that made a window in the process; after another test's window
         // thread the wizard never closes.
