@@ -52,11 +52,14 @@ namespace CfmTests
             f = fixture;
         }
 
-        /// <summary>
-        /// One UI thread for every window of the run, as in the program: Mono's Windows Forms marshals
-        /// background work's results to the first thread that made a window.
-        /// </summary>
+        /// <summary>One UI thread for the bedside windows of these tests, as in the program.</summary>
         static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = StartUIThread();
+
+        /// <summary>
+        /// Mono's Windows Forms context posts (a BackgroundWorker's completion, the restart wizard's) to the
+        /// thread that first made a control in the process, another test's and gone by then: this thread's own instead.
+        /// </summary>
+        static SynchronizationContext uiContext;
 
         static System.Collections.Concurrent.BlockingCollection<Action> StartUIThread()
         {
@@ -81,6 +84,8 @@ namespace CfmTests
                 {
                     CfmPathEnvironment.CommonConfigurationFilePath = f.Config;
                     CfmApplicationContextAccessor.Initialize(ECfmApplicationContext.Bedside, false);
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(uiContext = uiContext ?? new ReviewTests.ThreadContext());
                     using (CfmMainForm form = new CfmMainForm(false))
                     {
                         form.Show();
@@ -90,15 +95,16 @@ namespace CfmTests
                     }
                 }
                 catch (Exception e) { error = e; }
+                finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
                 done.Set();
             });
             Assert.True(done.WaitOne(TimeSpan.FromMinutes(1)), "the window did not close");
             if (error != null) throw new Exception("bedside step failed", error);
         }
 
-        internal static void Until(Func<bool> condition, string what)
+        internal static void Until(Func<bool> condition, string what, int seconds = 20)
         {
-            DateTime end = DateTime.Now.AddSeconds(20);
+            DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "timed out waiting for " + what);
@@ -108,7 +114,7 @@ namespace CfmTests
         }
 
         /// <summary>Answers the next wizard that shows a step of type TTab once it is ready (a modal one blocks the step that opens it).</summary>
-        internal static void WhenWizardShows<TTab>(Action<TTab> act, Func<TTab, bool> ready = null) where TTab : CfmBaseTab
+        internal static System.Windows.Forms.Timer WhenWizardShows<TTab>(Action<TTab> act, Func<TTab, bool> ready = null) where TTab : CfmBaseTab
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -119,6 +125,7 @@ namespace CfmTests
                 act(tab);
             };
             timer.Start();
+            return timer;
         }
 
         internal static T Field<T>(object owner, string name)
@@ -238,10 +245,7 @@ namespace CfmTests
             });
         }
 
-        // Passes run by itself. Mono's Windows Forms posts a BackgroundWorker's completion (the restart
-        // wizard's) to the first thread that made a window in the process; after another test's window
-        // thread the wizard never closes.
-        [Fact(Skip = "Mono posts the restart wizard's completion to the process's first window thread")]
+        [Fact]
         public void UnexpectedStopIsRestartedAndRecordingResumes()
         {
             AtBedside(f, (main, controller) =>
@@ -251,7 +255,10 @@ namespace CfmTests
                 int slices = controller.Data.Timeline.ByIndex.Count;
                 // The server reports it from its own thread, as its process would.
                 ThreadPool.QueueUserWorkItem(_ => f.Server.Storage.StopSamplingUnexpectedly());
-                Until(() => controller.Data.Timeline.ByIndex.Count > slices && controller.Data.Timeline.LastSlice.Data.IsFirstSlice, "a first slice after the gap");
+                // The restart wizard's alarm is muted when it shows (a restart done first leaves nothing to mute).
+                using (WhenWizardShows<CfmPopupTabStartingSampling>(restart => Field<Button>(restart, "alarmFlag").PerformClick()))
+                    // The headbox resumes after the slice it was stopped in: the next slice may be two slices (20 s) away.
+                    Until(() => controller.Data.Timeline.ByIndex.Count > slices && controller.Data.Timeline.LastSlice.Data.IsFirstSlice, "a first slice after the gap", 40);
                 Assert.True(controller.CurrentStateTag == ECfmUIStateTag.SamplingWaitingForFirstSlice || controller.CurrentStateTag == ECfmUIStateTag.SamplingLive);
             });
         }
