@@ -200,6 +200,8 @@ def natural_leaf(c, text):
     k, t, n = kind(c), c.type, c.name.lower()
     chars = len(text or '')
     if k == 'label':
+        if n.endswith('summary'):       # lines set at run time (the recovery offer's session)
+            return (360, 96)
         if chars > 44:
             return (360, 22 * math.ceil(chars * 8 / 350.0))
         return (max(60, 8 * chars + 12), 24)
