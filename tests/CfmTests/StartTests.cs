@@ -30,9 +30,12 @@ namespace CfmTests
                     form.BeginInvoke(new Action(() => onShown(form)));
                 };
                 Application.Idle += idle;
+                // Background work reports to this thread, not to the one that made the process's first control (ReviewTests.ThreadContext).
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new ReviewTests.ThreadContext());
                 try { CfmUI.Program.Main(args); }
                 catch (Exception e) { error = e; }
-                finally { Application.Idle -= idle; }
+                finally { Application.Idle -= idle; WindowsFormsSynchronizationContext.AutoInstall = true; }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();

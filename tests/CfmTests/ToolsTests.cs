@@ -118,10 +118,14 @@ namespace CfmTests
                     }));
                 };
                 Application.Idle += idle;
+                // Background work reports to this thread, not to the one that made the process's first control (ReviewTests.ThreadContext).
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new ReviewTests.ThreadContext());
                 try { CfmUI.Program.Main(new[] { "bedside" }); }
                 catch (Exception e) { error = error ?? e; }
                 finally
                 {
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
                     Application.Idle -= idle;
                     // What a job that ended the window left open (Tools, a confirmation's grey overlay).
                     foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
