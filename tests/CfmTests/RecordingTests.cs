@@ -65,6 +65,8 @@ namespace CfmTests
         static System.Collections.Concurrent.BlockingCollection<Action> StartUIThread()
         {
             var work = new System.Collections.Concurrent.BlockingCollection<Action>();
+            // Made here if not yet: the context's control must not be this parked thread's, where other classes' posts would wait for our next test.
+            GC.KeepAlive(WindowsFormsSynchronizationContext.AutoInstall);
             Thread thread = new Thread(() =>
             {
                 foreach (Action action in work.GetConsumingEnumerable()) action();
