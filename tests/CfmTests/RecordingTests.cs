@@ -53,15 +53,20 @@ namespace CfmTests
             f = fixture;
         }
 
-        /// <summary>
-        /// One UI thread for every window of the run, as in the program: Mono's Windows Forms marshals
-        /// background work's results to the first thread that made a window.
-        /// </summary>
+        /// <summary>One UI thread for the bedside windows of these tests, as in the program.</summary>
         static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = StartUIThread();
+
+        /// <summary>
+        /// Mono's Windows Forms context posts (a BackgroundWorker's completion, the restart wizard's) to the
+        /// thread that first made a control in the process, another test's and gone by then: this thread's own instead.
+        /// </summary>
+        static SynchronizationContext uiContext;
 
         static System.Collections.Concurrent.BlockingCollection<Action> StartUIThread()
         {
             var work = new System.Collections.Concurrent.BlockingCollection<Action>();
+            // Made here if not yet: the context's control must not be this parked thread's, where other classes' posts would wait for our next test.
+            GC.KeepAlive(WindowsFormsSynchronizationContext.AutoInstall);
             Thread thread = new Thread(() =>
             {
                 foreach (Action action in work.GetConsumingEnumerable()) action();
@@ -82,6 +87,8 @@ namespace CfmTests
                 {
                     CfmPathEnvironment.CommonConfigurationFilePath = f.Config;
                     CfmApplicationContextAccessor.Initialize(ECfmApplicationContext.Bedside, false);
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(uiContext = uiContext ?? new ReviewTests.ThreadContext());
                     using (CfmMainForm form = new CfmMainForm(false))
                     {
                         form.Show();
@@ -91,6 +98,7 @@ namespace CfmTests
                     }
                 }
                 catch (Exception e) { error = e; }
+                finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
                 done.Set();
             });
             Assert.True(done.WaitOne(TimeSpan.FromMinutes(3)), "the window did not close");
@@ -99,9 +107,9 @@ namespace CfmTests
 
         /// <summary>Live comes a minute of the server's clock (10 s) or less after sampling starts, at the first slice, and the live
         /// latency (the EEG graph's width at the tape speed, about 10 s more) later.</summary>
-        internal static void Until(Func<bool> condition, string what)
+        internal static void Until(Func<bool> condition, string what, int seconds = 60)
         {
-            DateTime end = DateTime.Now.AddSeconds(60);
+            DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "timed out waiting for " + what);
@@ -111,7 +119,7 @@ namespace CfmTests
         }
 
         /// <summary>Answers the next wizard that shows a step of type TTab once it is ready (a modal one blocks the step that opens it).</summary>
-        internal static void WhenWizardShows<TTab>(Action<TTab> act, Func<TTab, bool> ready = null) where TTab : CfmBaseTab
+        internal static System.Windows.Forms.Timer WhenWizardShows<TTab>(Action<TTab> act, Func<TTab, bool> ready = null) where TTab : CfmBaseTab
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -122,6 +130,7 @@ namespace CfmTests
                 act(tab);
             };
             timer.Start();
+            return timer;
         }
 
         internal static T Field<T>(object owner, string name)
@@ -236,10 +245,38 @@ namespace CfmTests
             });
         }
 
-        // Passes run by itself. Mono's Windows Forms posts a BackgroundWorker's completion (the restart
-        // wizard's) to the first thread that made a window in the process; after another test's window
-        // thread the wizard never closes.
-        [Fact(Skip = "Mono posts the restart wizard's completion to the process's first window thread")]
+        [Fact]
+        public void AfterAnAbnormalEndWhileRecordingTheNextStartReloadsTheStudyAndResumesRecording()
+        {
+            Guid study = Guid.Empty;
+            AtBedside(f, (main, controller) =>
+            {
+                StartRecording(main, "Recovery-" + Guid.NewGuid());
+                Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingLive, "live after the first slice");
+                study = controller.Data.SelectedStudyInfo.Guid;
+                // The program's record of the live session is kept, as when the process dies.
+                CfmMainFullFeaturesetBedside.IsAbnormalTermination = true;
+            });
+            CfmMainFullFeaturesetBedside.IsAbnormalTermination = false;
+
+            bool montageRestored = false;
+            AtBedside(f, (main, controller) =>
+            {
+                // Confirmed at once: the offer's alarm sounds only after a second.
+                WhenWizardShows<CfmPopupTabAutoRecovery>(offer => Field<Button>(offer, "buttonOK").PerformClick());
+                WhenWizardShows<CfmRecordingTabElectrodeConfiguration>(electrodes =>
+                {
+                    montageRestored = Field<RadioButton>(electrodes, "dualChannelSelector").Checked;
+                    Field<Button>(electrodes, "startRecordingButton").PerformClick();
+                });
+                Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingWaitingForFirstSlice || controller.CurrentStateTag == ECfmUIStateTag.SamplingLive, "recording to resume");
+                Assert.Equal(study, controller.Data.SelectedStudyInfo.Guid);
+                Assert.True(montageRestored);
+                StopRecording(main, controller);
+            });
+        }
+
+        [Fact]
         public void UnexpectedStopIsRestartedAndRecordingResumes()
         {
             AtBedside(f, (main, controller) =>
@@ -249,7 +286,10 @@ namespace CfmTests
                 int slices = controller.Data.Timeline.ByIndex.Count;
                 // The server reports it from its own thread, as its process would.
                 ThreadPool.QueueUserWorkItem(_ => f.Server.Storage.StopSamplingUnexpectedly());
-                Until(() => controller.Data.Timeline.ByIndex.Count > slices && controller.Data.Timeline.LastSlice.Data.IsFirstSlice, "a first slice after the gap");
+                // The restart wizard's alarm is muted when it shows (a restart done first leaves nothing to mute).
+                using (WhenWizardShows<CfmPopupTabStartingSampling>(restart => Field<Button>(restart, "alarmFlag").PerformClick()))
+                    // The headbox resumes after the slice it was stopped in: the next slice may be two slices (20 s) away.
+                    Until(() => controller.Data.Timeline.ByIndex.Count > slices && controller.Data.Timeline.LastSlice.Data.IsFirstSlice, "a first slice after the gap", 40);
                 Assert.True(controller.CurrentStateTag == ECfmUIStateTag.SamplingWaitingForFirstSlice || controller.CurrentStateTag == ECfmUIStateTag.SamplingLive);
             });
         }
