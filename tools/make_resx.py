@@ -459,9 +459,15 @@ def table_shape(kids):
 def place(ctl, c, w, h, texts):
     """Top-down: lay out c's children inside its client size w x h."""
     kids = children(ctl, c.name)
+    k = kind(c)
+    if k == 'split':                          # each pane holds one control, docked Fill
+        for pane in ('Panel1', 'Panel2'):
+            for ch in children(ctl, c.name + '.' + pane):
+                ch.box = (0, 0, w, max(natural(ctl, ch, texts)[1], 40))
+                place(ctl, ch, ch.box[2], ch.box[3], texts)
+        return
     if not kids:
         return
-    k = kind(c)
     fresh = [ch for ch in kids if not ch.inherited]
     if k == 'pages':
         for ch in kids:
@@ -594,7 +600,20 @@ def stretch(c, big, taken, edges, w, h, small):
         x.dock = 'Top'
     last.dock = 'Fill'
     top = above[0].box[1] if above else last.box[1]
-    c.padding = (last.box[0], top, w - last.box[0] - last.box[2], h - last.box[1] - last.box[3])
+    c.padding = (last.box[0], max(0, top - caption(c)), w - last.box[0] - last.box[2], h - last.box[1] - last.box[3])
+
+def caption(c):
+    """The band a PanelEx (a MultiPanePage) keeps at its top: what docks lays out below it. A
+    page the base class creates is a MultiPanePage, with what the base sets."""
+    if c.type not in ('PanelEx', 'MultiPanePage', '') or not c.type and kind(c) != 'page':
+        return 0
+    code = dict(parse(BASE_BODY[0]).get(c.name, Ctl(c.name)).code) if not c.type else {}
+    code.update(c.code)
+    if code.get('Caption') == 'false':
+        return 0
+    return int(re.findall(r'\d+', code.get('CaptionHeight', '24'))[0])
+
+BASE_BODY = ['']      # InitializeComponent of the base classes of the class being laid out
 
 def shrinkable(c):
     """Lists, graphs, page sets and scrolling panels take less height than they want; a group or
@@ -790,6 +809,10 @@ def is_form(cls):
 
 def layout(cls, path):
     body = method_body(FILES[path])
+    b, BASE_BODY[0] = base_of(cls), ''
+    while b and b not in ('UserControl', 'Form', 'Control', 'Panel'):
+        BASE_BODY[0] = ''.join(method_body(FILES[p]) for p in class_files(b)) + BASE_BODY[0]
+        b = base_of(b)
     ctl = parse(body)
     geo, root_size = base_geometry(cls)
     for n, c in ctl.items():
@@ -833,6 +856,12 @@ def layout(cls, path):
         if kind(c) == 'column' and c.key and 'Text' not in c.code:
             texts[c.name] = text_for(cls, ctl, c)
     texts['$this'] = class_words(cls)
+    # a label the code fills at run time goes after the label named like it (its caption)
+    code = ''.join(FILES[p] for p in class_files(cls))
+    for c in ctl.values():
+        nxt = [x for x in ctl.values() if x.parent == c.parent and x.order == c.order + 1 and kind(x) == 'label']
+        if kind(c) == 'label' and nxt and texts.get(c.name) == texts.get(nxt[0].name) and re.search(r'\b' + c.name + r'\.Text\s*=', code):
+            c.order, nxt[0].order = nxt[0].order, c.order
     root = ctl['$this']
     own = size_of(root.code.get('ClientSize')) or size_of(root.code.get('Size'))
     placed = any(c.inherited and c.box for c in ctl.values())
@@ -1000,6 +1029,9 @@ def resx(cls, ctl):
             out.append(data((c.key or '$this') + '.Padding', '%d, %d, %d, %d' % c.padding, 'System.Windows.Forms.Padding, System.Windows.Forms'))
         if re.match(r'\w+\.Panel[12]$', c.parent or '') and c.key and 'Dock' not in c.code:
             out.append(data(k + '.Dock', 'Fill', DOCK))    # a split container's pane holds one control
+        if c.type == 'SplitContainer' and c.key and 'Orientation' not in c.code:
+            # the list of studies sets its splitter from its height: the info pane lies below the list
+            out.append(data(k + '.Orientation', 'Horizontal', 'System.Windows.Forms.Orientation, System.Windows.Forms'))
         if getattr(c, 'autoscroll', False) and c.key:
             out.append(data(k + '.AutoScroll', 'True', 'System.Boolean, mscorlib'))
         if c.name in texts and 'Text' not in c.code:
