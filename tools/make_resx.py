@@ -306,6 +306,12 @@ def text_for(cls, ctl, c):
         if inner:
             return words(re.match(r'btn(\w+?)\d+$', inner[0]).group(1))
         held = sorted((x for x in ctl.values() if x.parent == page.name), key=lambda x: (kind(x) in ('table', 'panel'), kind(x) in SMALL, x.order))
+        named = [words(x.name).split() for x in held if kind(x) in ('button', 'check') and not GENERIC.match(x.name)]
+        n = 0
+        while len(named) >= 3 and all(len(x) > n + 1 and x[n].lower() == named[0][n].lower() for x in named):
+            n += 1
+        if n >= 2:
+            return ' '.join(named[0][:n])      # what the page's buttons share: the page's name
         if held:
             return words(held[0].name)
     if GENERIC.match(c.name):
@@ -366,7 +372,17 @@ def text_for(cls, ctl, c):
             if near:
                 return words(near[0].name)
         return class_words(cls)
-    return words(c.name)
+    w = words(c.name).split()
+    if kind(c) in ('button', 'check'):
+        # three or more buttons whose names start alike (the page's name) read by what differs
+        sibs = [words(s.name).split() for s in ctl.values() if s.parent == c.parent and kind(s) == kind(c) and not GENERIC.match(s.name)]
+        n = 0
+        while len(sibs) >= 3 and all(len(x) > n + 1 and x[n].lower() == w[n].lower() for x in sibs):
+            n += 1
+        if n >= 2 and not all(x.isdigit() for x in w[n:]):
+            w = w[n:]
+    w = ' '.join(w)
+    return w if w.startswith('aEEG') else w[0].upper() + w[1:]
 
 # ---------------------------------------------------------------- laying out
 
