@@ -102,15 +102,15 @@ namespace RENTAVIA.WinForms.VistaButton
         {
             if (TextMaximumFontSize == 0) return new Font(font, font.Style);
             var limit = new SizeF(area.Width * TextFillingFactor.Width, area.Height * TextFillingFactor.Height);
+            // text scales with the font: one measure at the largest size gives the size that fits
+            // (a font made and freed per half point was a heap of native fonts on each paint)
             float size = TextMaximumFontSize;
-            while (size > Math.Max((byte)1, TextMinimumFontSize))
+            using (var f = new Font(font.FontFamily, size, font.Style))
             {
-                using (var f = new Font(font.FontFamily, size, font.Style))
-                {
-                    SizeF measured = g.MeasureString(text, f);
-                    if (measured.Width <= limit.Width && measured.Height <= limit.Height) break;
-                }
-                size -= 0.5f;
+                SizeF measured = g.MeasureString(text, f);
+                float k = Math.Min(limit.Width / measured.Width, limit.Height / measured.Height);
+                if (k < 1)
+                    size = Math.Max((float)Math.Floor(size * k * 2) / 2, Math.Max((byte)1, TextMinimumFontSize));
             }
             return new Font(font.FontFamily, size, font.Style);
         }
