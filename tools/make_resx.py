@@ -307,9 +307,7 @@ def text_for(cls, ctl, c):
             return words(re.match(r'btn(\w+?)\d+$', inner[0]).group(1))
         held = sorted((x for x in ctl.values() if x.parent == page.name), key=lambda x: (kind(x) in ('table', 'panel'), kind(x) in SMALL, x.order))
         named = [words(x.name).split() for x in held if kind(x) in ('button', 'check') and not GENERIC.match(x.name)]
-        n = 0
-        while len(named) >= 3 and all(len(x) > n + 1 and x[n].lower() == named[0][n].lower() for x in named):
-            n += 1
+        n = shared_start(named)
         if n >= 2:
             return ' '.join(named[0][:n])      # what the page's buttons share: the page's name
         if held:
@@ -375,14 +373,18 @@ def text_for(cls, ctl, c):
     w = words(c.name).split()
     if kind(c) in ('button', 'check'):
         # three or more buttons whose names start alike (the page's name) read by what differs
-        sibs = [words(s.name).split() for s in ctl.values() if s.parent == c.parent and kind(s) == kind(c) and not GENERIC.match(s.name)]
-        n = 0
-        while len(sibs) >= 3 and all(len(x) > n + 1 and x[n].lower() == w[n].lower() for x in sibs):
-            n += 1
+        n = shared_start([words(s.name).split() for s in ctl.values() if s.parent == c.parent and kind(s) == kind(c) and not GENERIC.match(s.name)])
         if n >= 2 and not all(x.isdigit() for x in w[n:]):
             w = w[n:]
     w = ' '.join(w)
     return w if w.startswith('aEEG') else w[0].upper() + w[1:]
+
+def shared_start(names):
+    """How many leading words three or more names (word lists) share, each keeping one of its own."""
+    n = 0
+    while len(names) >= 3 and all(len(x) > n + 1 and x[n].lower() == names[0][n].lower() for x in names):
+        n += 1
+    return n
 
 # ---------------------------------------------------------------- laying out
 
@@ -623,13 +625,13 @@ def caption(c):
     page the base class creates is a MultiPanePage, with what the base sets."""
     if c.type not in ('PanelEx', 'MultiPanePage', '') or not c.type and kind(c) != 'page':
         return 0
-    code = dict(parse(BASE_BODY[0]).get(c.name, Ctl(c.name)).code) if not c.type else {}
+    code = dict(BASE_CTL[0].get(c.name, Ctl(c.name)).code) if not c.type else {}
     code.update(c.code)
     if code.get('Caption') == 'false':
         return 0
     return int(re.findall(r'\d+', code.get('CaptionHeight', '24'))[0])
 
-BASE_BODY = ['']      # InitializeComponent of the base classes of the class being laid out
+BASE_CTL = [{}]      # controls of the base classes' InitializeComponent, for the class being laid out
 
 def shrinkable(c):
     """Lists, graphs, page sets and scrolling panels take less height than they want; a group or
@@ -825,10 +827,11 @@ def is_form(cls):
 
 def layout(cls, path):
     body = method_body(FILES[path])
-    b, BASE_BODY[0] = base_of(cls), ''
+    b, bodies = base_of(cls), ''
     while b and b not in ('UserControl', 'Form', 'Control', 'Panel'):
-        BASE_BODY[0] = ''.join(method_body(FILES[p]) for p in class_files(b)) + BASE_BODY[0]
+        bodies = ''.join(method_body(FILES[p]) for p in class_files(b)) + bodies
         b = base_of(b)
+    BASE_CTL[0] = parse(bodies)
     ctl = parse(body)
     geo, root_size = base_geometry(cls)
     for n, c in ctl.items():
