@@ -87,8 +87,7 @@ namespace CfmTests
                 {
                     CfmPathEnvironment.CommonConfigurationFilePath = f.Config;
                     CfmApplicationContextAccessor.Initialize(ECfmApplicationContext.Bedside, false);
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
-                    SynchronizationContext.SetSynchronizationContext(uiContext = uiContext ?? new ReviewTests.ThreadContext());
+                    uiContext = ReviewTests.ThreadContext.Install(uiContext);
                     using (CfmMainForm form = new CfmMainForm(false))
                     {
                         form.Show();

@@ -33,8 +33,7 @@ namespace CfmTests
                 };
                 Application.Idle += idle;
                 // Background work reports to this thread, not to the one that made the process's first control (ReviewTests.ThreadContext).
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                SynchronizationContext.SetSynchronizationContext(new ReviewTests.ThreadContext());
+                ReviewTests.ThreadContext.Install();
                 try { CfmUI.Program.Main(args); }
                 catch (Exception e) { error = e; }
                 finally { Application.Idle -= idle; WindowsFormsSynchronizationContext.AutoInstall = true; }

@@ -119,8 +119,7 @@ namespace CfmTests
                 };
                 Application.Idle += idle;
                 // Background work (a wizard's BackgroundWorker) reports to this thread, not to an earlier test's.
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                SynchronizationContext.SetSynchronizationContext(new ReviewTests.ThreadContext());
+                ReviewTests.ThreadContext.Install();
                 try { CfmUI.Program.Main(new[] { "bedside" }); }
                 catch (Exception e) { error = error ?? e; }
                 finally
@@ -176,8 +175,7 @@ namespace CfmTests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Control>(owner, name), new object[] { EventArgs.Empty });
         }
 
-        /// <summary>Keeps the window running until the condition holds (20 s at most; the archivist looks at its queue every 10 s).</summary>
-        /// <summary>Up to a minute: the archivist looks at its queue and its destination every 10 s, a study is archived in one to three of those.</summary>
+        /// <summary>Keeps the window running until the condition holds. Up to a minute: the archivist looks at its queue and its destination every 10 s, a study is archived in one to three of those.</summary>
         private static void WaitFor(Func<bool> condition, string what)
         {
             DateTime end = DateTime.Now.AddSeconds(60);
