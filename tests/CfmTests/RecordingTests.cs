@@ -157,6 +157,7 @@ namespace CfmTests
             {
                 CfmWizard wizard = (CfmWizard)session.ParentForm;
                 session.customPatientInformationEdit.LastName = lastName;
+                session.customPatientInformationEdit.ClinicianInitials = "RK";
                 Field<Button>(session, "startRecordingButton").PerformClick();
                 CfmBaseTab electrodes = wizard.CurrentTab;
                 Field<RadioButton>(electrodes, "dualChannelSelector").Checked = true;
@@ -195,6 +196,7 @@ namespace CfmTests
                 string study = Path.Combine(f.Data, "Studies", controller.Data.SelectedStudyInfo.Guid.ToString());
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(study, "TimelineCfm")));
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(study, "LeftEeg")));
+                Assert.Contains("<ClinicianInitials>RK</ClinicianInitials>", File.ReadAllText(Path.Combine(study, "Study.xml")));
             });
         }
 

@@ -210,8 +210,15 @@ namespace CfmUI.StateMachine
             if (customPatientInformationEdit != null)
             {
                 newStudy.RecordId = customPatientInformationEdit.RecordId;
+                newStudy.StudyId = customPatientInformationEdit.StudyId;
                 newStudy.FirstName = customPatientInformationEdit.FirstName;
                 newStudy.LastName = customPatientInformationEdit.LastName;
+                newStudy.WeightBirth = customPatientInformationEdit.WeightBirth;
+                newStudy.WeightCurrent = customPatientInformationEdit.WeightCurrent;
+                newStudy.GestationalAge = customPatientInformationEdit.GestationalAge;
+                newStudy.ClinicianInitials = customPatientInformationEdit.ClinicianInitials;
+                newStudy.Comment = customPatientInformationEdit.Comment;
+                newStudy.Gender = customPatientInformationEdit.Gender;
                 newStudy.SetDateTimeOfBirth(customPatientInformationEdit.DateOfBirth, customPatientInformationEdit.TimeOfBirth);
             }
 
