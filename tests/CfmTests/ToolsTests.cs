@@ -462,6 +462,23 @@ namespace CfmTests
             WMI.SetApplicationMute("", false);
             WMI.SetApplicationVolume("", 100);
         }
+        /// <summary>Tools > Metrics: right after the reset, the time since the reset counts from it, not from the stored time before.</summary>
+        [Fact]
+        public void TimeSinceMetricsResetCountsFromTheReset()
+        {
+            Configure(false);
+            File.WriteAllText(Path.Combine(configuration, "CfmMetrics.xml"), "<settings><setting name=\"ResetTimeUtc\">2000-01-01 00:00:00</setting></settings>");
+            RunBedside(tools =>
+            {
+                Click(tools, "btnMenu3");
+                Click(tools, "btnSystem2");
+                ListViewItem sinceReset = Get<ListView>(tools, "listViewMetrics").Items.Cast<ListViewItem>().Single(i => i.Text == "Time since metrics reset");
+                Assert.DoesNotMatch("^0d", sinceReset.SubItems[1].Text);
+                Click(tools, "buttonResetMetrice");
+                WaitFor(() => sinceReset.SubItems[1].Text.StartsWith("0d 00:00:"), "the time since the reset to count from the reset");
+            });
+        }
+
             /// <summary>Answers the confirmation the button asks (Yes), in a bedside run; returns the shell's next target.</summary>
         private string Confirmed(string button)
         {

@@ -53,18 +53,14 @@ namespace CfmShared.Monitoring
 
         public string LocalizedName { get; private set; }
 
-        /// <summary>Reads what the element counts from (for the time since reset, the stored reset time).</summary>
+        /// <summary>Reads what the element counts from (for the time since reset, the reset time as stored at each reading).</summary>
         public void RestoreFromPersistence()
         {
             if (!countsFromReset)
                 return;
-            DateTime reset = CfmSystemMetricsCategory.Persistence.Get("ResetTimeUtc", DateTime.MinValue);
-            if (reset == DateTime.MinValue)
-            {
+            if (CfmSystemMetricsCategory.Persistence.Get("ResetTimeUtc", DateTime.MinValue) == DateTime.MinValue)
                 CfmSystemMetricsCategory.ResetCategory();
-                reset = DateTime.UtcNow;
-            }
-            value = () => DateTime.UtcNow - reset;
+            value = () => DateTime.UtcNow - CfmSystemMetricsCategory.Persistence.Get("ResetTimeUtc", DateTime.UtcNow);
         }
 
         public string GetLocalizedValue()
