@@ -197,6 +197,12 @@ namespace CfmTests
             return Items(list).Any(i => ((CfmStudyInfo)i.Tag).Guid == guid);
         }
 
+        /// <summary>Whether the list's top row is its first: no study is scrolled out of sight above it.</summary>
+        private static bool ShowsFirstRow(CfmListOfStudiesContainer list)
+        {
+            return Get<ListView>(list, "listOfStudies").TopItem == Items(list).First();
+        }
+
         /// <summary>Selects the study alone in the list with a click, once the list shows it.</summary>
         private static void Select(CfmListOfStudiesContainer list, Guid guid)
         {
@@ -204,6 +210,23 @@ namespace CfmTests
             foreach (ListViewItem item in Items(list))
                 item.Selected = ((CfmStudyInfo)item.Tag).Guid == guid;
             Click(Get<Control>(list, "listOfStudies"));
+        }
+
+        /// <summary>
+        /// Taps the study's row as a finger does, with no key held: the pointer there, a press and a
+        /// release on the part of the list that takes the mouse under Mono (its rows, below the header).
+        /// </summary>
+        private static void Tap(CfmListOfStudiesContainer list, Guid guid)
+        {
+            WaitFor(() => Lists(list, guid), "the study in " + list.Name);
+            Control rows = Get<Control>(Get<ListView>(list, "listOfStudies"), "item_control");
+            var row = Items(list).First(i => ((CfmStudyInfo)i.Tag).Guid == guid).Bounds;
+            var at = new MouseEventArgs(MouseButtons.Left, 1, row.X + 10 - rows.Left, row.Y + row.Height / 2 - rows.Top, 0);
+            // The list reads where the pointer is.
+            Cursor.Position = rows.PointToScreen(at.Location);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { at });
+            Application.DoEvents();
         }
 
         private Exception dialogError;
@@ -238,27 +261,39 @@ namespace CfmTests
         {
             // The archive location is not reachable, so the archivist leaves the queue as it is.
             Configure(true, "127.0.0.1:" + StorageServersFixture.FreePort());
-            Guid guid = NewStudy("Smith");
+            Guid guid = NewStudy("Smith"), other = NewStudy("Jones");
             string trashed = Path.Combine(servers.SourceFolder, "Trash", guid.ToString());
             RunBedside(tools =>
             {
                 var active = Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive");
                 var trash = Get<CfmListOfStudiesContainer>(tools, "listOfStudiesTrash");
                 var queue = Get<CfmListOfStudiesContainer>(tools, "archivistQueue");
+                Func<CfmListOfStudiesContainer, IEnumerable<Guid>> selected = list => list.GetSelectedStudies().Select(s => s.Guid).OrderBy(g => g);
+                var both = new[] { guid, other }.OrderBy(g => g);
 
+                // With multiple selection on, a tap adds its study to the selection or takes it out.
                 Click(tools, "btnFiles2");
-                Select(active, guid);
+                Click(tools, "buttonEnableMultipleSelectionFiles");
+                Tap(active, guid);
+                Tap(active, other);
+                Assert.Equal(both, selected(active));
                 Click(tools, "buttonAddToArchivistQueue");
                 Click(tools, "btnMenu4");
                 Click(tools, "btnArchiving4");
-                Select(queue, guid);
+                Tap(queue, guid);
+                Tap(queue, other);
                 Click(tools, "buttonRemoveFromArchivistQueue");
-                WaitFor(() => !Lists(queue, guid), "the study to leave the archive queue");
+                WaitFor(() => !Lists(queue, guid) && !Lists(queue, other), "the studies to leave the archive queue");
 
                 Click(tools, "btnMenu1");
-                Select(active, guid);
+                Tap(active, other);
+                Assert.Equal(new[] { guid }, selected(active));
+                Tap(active, other);
+                // Both go to the trash before its list is first shown; it shows both.
                 Click(tools, "buttonTrashStudy");
                 Click(tools, "btnFiles3");
+                WaitFor(() => Lists(trash, guid) && Lists(trash, other), "the studies in the trash");
+                Assert.True(ShowsFirstRow(trash));
                 Select(trash, guid);
                 Assert.False(Lists(active, guid));
                 Assert.True(Directory.Exists(trashed));
@@ -267,9 +302,11 @@ namespace CfmTests
                 Select(active, guid);
                 Assert.False(Lists(trash, guid));
 
+                // Trashed again while the trash page is hidden, it is sorted (by name, descending) above the study on its top row; both stay in sight.
                 Click(tools, "buttonTrashStudy");
                 Click(tools, "btnFiles3");
                 Select(trash, guid);
+                Assert.True(ShowsFirstRow(trash));
                 WhenShown<CfmMessageBox>(tools, box => Click(box, "buttonOK"));
                 Click(tools, "buttonDeleteStudy");
                 Answered();

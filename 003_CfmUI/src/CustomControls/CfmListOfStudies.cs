@@ -446,7 +446,9 @@ namespace CfmUI.CustomControls
 			// Studies matched by Guid in the previous selection are selected again.
 			FilterStudies(prevSelectedItems);
 
-			if (indexOfFirstVisibleItem != -1)
+			// Rows that all fit have nothing to scroll back to: Mono would scroll them anyway, past
+			// the first row, and shows no scroll bar to bring it back.
+			if (indexOfFirstVisibleItem != -1 && Items.Count > 0 && Items[Items.Count - 1].Bounds.Bottom > ClientSize.Height)
 			{
 				AdjustViewport(firstVisibleItems, indexOfFirstVisibleItem);
 			}
@@ -669,6 +671,39 @@ namespace CfmUI.CustomControls
 				m.WParam = (IntPtr)((int)m.WParam | 0x0008); //MK_CONTROL
 			}
 			base.WndProc(ref m);
+		}
+
+		/// <summary>
+		/// The rows a tap leaves selected under Mono, whose list reads the keys itself and not the
+		/// MK_CONTROL added above; null when no tap is under way.
+		/// </summary>
+		private List<ListViewItem> selectedAfterTap;
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			// Mono raises this before it selects the tapped row alone; the click that follows puts
+			// back the other rows and toggles the tapped one.
+			ListViewItem tapped = GetItemAt(e.X, e.Y);
+			selectedAfterTap = null;
+			if (MultiSelect && tapped != null && Type.GetType("Mono.Runtime") != null)
+			{
+				selectedAfterTap = new List<ListViewItem>();
+				foreach (ListViewItem item in SelectedItems)
+					if (item != tapped)
+						selectedAfterTap.Add(item);
+				if (!tapped.Selected)
+					selectedAfterTap.Add(tapped);
+			}
+			base.OnMouseDown(e);
+		}
+
+		protected override void OnClick(EventArgs e)
+		{
+			if (selectedAfterTap != null)
+				foreach (ListViewItem item in Items)
+					item.Selected = selectedAfterTap.Contains(item);
+			selectedAfterTap = null;
+			base.OnClick(e);
 		}
 
 		/// <summary>
