@@ -58,14 +58,16 @@ namespace CfmUI.Containers {
         #region ICfmUIStateControllerHolder Members
 
         /// <summary>
-        /// A viewport change redraws only the impedance and IBI graphs. The EEG graphs are not
-        /// refreshed here.
+        /// A viewport change redraws the impedance and IBI graphs, the time ruler and the marker
+        /// band. The EEG graphs are not refreshed here.
         /// </summary>
         private void DataModel_WindowPositionChanged(object sender, CfmSingleParameterEventArgs<int> e) {
             cfmGraphWithVerticalAxesImpedanceSingle.Refresh();
             cfmGraphWithVerticalAxesImpedanceBilateral1.Refresh();
             cfmGraphWithVerticalAxesImpedanceBilateral2.Refresh();
             cfmGraphWithVerticalAxesIBI.Refresh();
+            timeBarBottom.Refresh();
+            cfmMarkersBarBottom.Refresh();
         }
 
         void DataModel_LivePenPositionChanged(object sender, CfmSingleParameterEventArgs<CfmStreamLivePen> e) {

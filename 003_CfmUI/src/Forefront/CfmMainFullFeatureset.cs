@@ -271,6 +271,7 @@ namespace CfmUI.Forefront
           stateController.Data.CaretPositionChangded += new EventHandler<CfmTwoParametersEventArgs<Int32, Int32>>(this.cfmTCaretPositionChanged_Handler);
           stateController.Data.ScoringModeChanged += new EventHandler(this.DataModal_ScoringModeChanged);
           stateController.Data.CompactScoringDisplayChanged += new EventHandler(this.DataModal_CompactScoringDisplayChanged);
+          stateController.Data.ViewportPositionChanged += new EventHandler<CfmSingleParameterEventArgs<Int32>>(this.DataModel_ViewportPositionChanged);
         }
       }
     }
@@ -666,6 +667,12 @@ namespace CfmUI.Forefront
       // for example 14:05:09 local shown as "14:05.09".
       DateTime timeBarTime = stateController.Data.CurrentSliceTimeFrame.Start.ToLocalTime();
       labelTimeCursor.Text = string.Format("{0:D2}:{1:D2}.{2:D2}", timeBarTime.Hour, timeBarTime.Minute, timeBarTime.Second);
+    }
+
+    private void DataModel_ViewportPositionChanged(object sender, CfmSingleParameterEventArgs<Int32> e)
+    {
+      containersTimeBarTop.Refresh();
+      containersMarkersBarTop.Refresh();
     }
 
     private void DataModal_CompactScoringDisplayChanged(object sender, EventArgs e)
