@@ -19,6 +19,17 @@ namespace CfmUI.Containers
 			InitializeComponent();
 		}
 
+		/// <summary>
+		/// Refreshes the graph in the placeholder too: Mono's Refresh repaints the control's own
+		/// children but not theirs.
+		/// </summary>
+		public override void Refresh()
+		{
+			base.Refresh();
+			foreach (Control graph in graphPlaceholder.Controls)
+				graph.Refresh();
+		}
+
 		public void UpdateLivePenPosition(CfmLivePenData penData)
 		{
 			// A graph moves its pen only for data whose ViewId matches LivePenStreamId, so several
