@@ -21,6 +21,7 @@ namespace CfmStorageServer
         bool readOnly;
         bool created;
         ECfmStudyAccessLevel? sourceAccess;
+        CfmStudyInfo archive;
         CfmHeadboxSampling sampling;
         Tuple<byte, string> samplingConfiguration;
 
@@ -77,8 +78,11 @@ namespace CfmStorageServer
 
         public CfmStudyInfo CreateDestinationStudy(CfmStudyInfo original, ECfmStudyOrigin destinationOrigin, bool isAsIs, bool deidentify)
         {
+            // A copy or an archive is a study of its own: its ancestors are the original's and the original.
             CfmStudyInfo info = original.Copy(true, destinationOrigin, deidentify);
-            if (destinationOrigin == ECfmStudyOrigin.COPY && !isAsIs) info.Guid = Guid.NewGuid();
+            info.Guid = Guid.NewGuid();
+            info.Ancestors = (original.Ancestors ?? new CfmStudyHistoryItem[0]).Concat(new[] { HistoryItem(original) }).ToArray();
+            info.Archives = null;
             info.StudyFlags = new CfmStudyFlags();
             lock (storage)
             {
@@ -112,6 +116,12 @@ namespace CfmStorageServer
             return studyFolder;
         }
 
+        /// <summary>A study as another study's history names it: its data's version is its last change.</summary>
+        static CfmStudyHistoryItem HistoryItem(CfmStudyInfo study)
+        {
+            return new CfmStudyHistoryItem { StudyGuid = study.Guid, ItemOrigin = study.StudyOrigin, TimeStamp = new CfmStudyTimeStamp { DataVersionDateTime = study.LastModified } };
+        }
+
         static FaultException AccessDenied(string message)
         {
             return new FaultException<CfmExceptionSuccessiveAccessDenied>(new CfmExceptionSuccessiveAccessDenied(message), message);
@@ -133,6 +143,14 @@ namespace CfmStorageServer
 
         public void CloseSourceStudy(bool setArchivingFlag)
         {
+            // An archive made in full joins the source's archives.
+            if (sourceAccess == ECfmStudyAccessLevel.ARCHIVING && setArchivingFlag && archive != null)
+                lock (storage)
+                {
+                    CfmStudyInfo info = storage.ReadInfo(folder);
+                    info.Archives = (info.Archives ?? new CfmStudyHistoryItem[0]).Concat(new[] { HistoryItem(archive) }).ToArray();
+                    storage.WriteInfo(folder, info);
+                }
             if (sourceAccess == ECfmStudyAccessLevel.ARCHIVING)
                 storage.SetArchiveFlag(StudyGuid, setArchivingFlag ? ECfmStudyFlagArchive.eArchived : ECfmStudyFlagArchive.Candidate);
             Dispose();
@@ -154,6 +172,7 @@ namespace CfmStorageServer
         {
             // Only an archiving session starts the archive; a copy (export) leaves the flag alone.
             if (sourceAccess != ECfmStudyAccessLevel.ARCHIVING) return storage.GetStudyInfo(StudyGuid);
+            archive = destinationArchive;
             return storage.SetArchiveFlag(StudyGuid, ECfmStudyFlagArchive.ArchivingStarted);
         }
 

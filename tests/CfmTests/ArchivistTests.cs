@@ -97,7 +97,7 @@ namespace CfmTests
                 {
                     // Watched through the archivist alone, so that no other client connects meanwhile.
                     WaitFor(() => { lock (progress) return progress.Count > 0 && progress.Last() == null
-                        && (archivist.DestinationLocationStudiesList ?? new CfmStudyInfo[0]).Any(i => i.Guid == guid); });
+                        && (archivist.DestinationLocationStudiesList ?? new CfmStudyInfo[0]).Any(); });
                 }
                 finally
                 {
@@ -106,12 +106,13 @@ namespace CfmTests
                 ICfmLocationWrapper sourceLocation = CfmClientClassFactory.CreateLocationWrapper(5, 10);
                 sourceLocation.Connect(source.Address);
                 Assert.Equal(ECfmStudyFlagArchive.eArchived, sourceLocation.GetStudyInfo(guid).StudyFlags.ArchiveFlag);
+                Guid archived = sourceLocation.GetStudyInfo(guid).Archives.Single().StudyGuid;
                 Assert.Empty(sourceLocation.GetArchiveQueue());
                 sourceLocation.Disconnect();
 
                 // Every file is at the archive location as it was at the source.
                 ICfmStudyCopySourceWrapper archive = CfmClientClassFactory.CreateStudyCopySourceWrapper(5, 10);
-                Assert.Equal(ECfmStudyOrigin.ARCHIVE, archive.ConnectStudyCopySource(destination.Address, guid).StudyOrigin);
+                Assert.Equal(ECfmStudyOrigin.ARCHIVE, archive.ConnectStudyCopySource(destination.Address, archived).StudyOrigin);
                 var copied = archive.GetStudyContent(null, DateTime.MinValue).StreamsInfo
                     .SelectMany(s => s.StreamFiles.Select(f => new { Key = s.StreamId + "/" + f.FullFilePath.Split('/', '\\').Last(), Data = archive.ReadFile(s.StreamId, f) }))
                     .ToDictionary(f => f.Key, f => f.Data);

@@ -180,7 +180,7 @@ namespace CfmTests
             ICfmStudyCopySourceWrapper source = CfmClientClassFactory.CreateStudyCopySourceWrapper(5, 10);
             ICfmStudyCopyDestinationWrapper destination = CfmClientClassFactory.CreateStudyCopyDestinationWrapper(5, 10);
             CfmStudyInfo sourceInfo = source.ConnectStudyCopySource(servers.Source, guid);
-            destination.CreateCopyDestination(servers.Destination, sourceInfo, true, false);
+            Guid copyGuid = destination.CreateCopyDestination(servers.Destination, sourceInfo, true, false).Guid;
             CfmStudyContent studyContent = source.GetStudyContent(new string[0], DateTime.MinValue);
             foreach (CfmDataStreamContentItemInfo stream in studyContent.StreamsInfo)
                 foreach (CfmDataStreamFileInfo file in stream.StreamFiles)
@@ -188,12 +188,12 @@ namespace CfmTests
             destination.CloseCopyDestination(true);
             source.DisconnectStudyCopySource();
             // The close is one-way: the destination takes the study in once the message reaches it.
-            for (DateTime end = DateTime.Now.AddSeconds(20); !Directory.Exists(Path.Combine(servers.DestinationFolder, "Studies", guid.ToString())) && DateTime.Now < end; )
+            for (DateTime end = DateTime.Now.AddSeconds(20); !Directory.Exists(Path.Combine(servers.DestinationFolder, "Studies", copyGuid.ToString())) && DateTime.Now < end; )
                 Thread.Sleep(20);
 
             Assert.Equal(new[] { "EEG", "StudyMarkers" }, studyContent.StreamsInfo.Select(s => s.StreamId));
             ICfmStudyCopySourceWrapper copy = CfmClientClassFactory.CreateStudyCopySourceWrapper(5, 10);
-            Assert.Equal(ECfmStudyOrigin.COPY, copy.ConnectStudyCopySource(servers.Destination, guid).StudyOrigin);
+            Assert.Equal(ECfmStudyOrigin.COPY, copy.ConnectStudyCopySource(servers.Destination, copyGuid).StudyOrigin);
             CfmDataStreamContentItemInfo eeg = copy.GetStudyContent(new[] { "EEG" }, DateTime.MinValue).StreamsInfo.Single();
             Assert.Equal(content, copy.ReadFile("EEG", eeg.StreamFiles.Single()));
             copy.DisconnectStudyCopySource();

@@ -300,9 +300,10 @@ namespace CfmTests
                 Select(Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive"), guid);
                 Click(tools, "buttonAddToArchivistQueue");
                 Click(tools, "btnMenu4");
-                WaitFor(() => Lists(content, guid), "the study in the archive");
+                Func<CfmStudyInfo> archive = () => Items(content).Select(i => (CfmStudyInfo)i.Tag).FirstOrDefault(i => i.Ancestors != null && i.Ancestors.Last().StudyGuid == guid);
+                WaitFor(() => archive() != null, "the study's archive in the archive");
                 Assert.Contains(guid.ToString(), progress);
-                Assert.True(File.Exists(Path.Combine(servers.DestinationFolder, "Studies", guid.ToString(), "EEG", "0001.dat")));
+                Assert.True(File.Exists(Path.Combine(servers.DestinationFolder, "Studies", archive().Guid.ToString(), "EEG", "0001.dat")));
             });
         }
 
@@ -339,18 +340,30 @@ namespace CfmTests
             }
         }
     
+        /// <summary>A study imported from the other location, then archived there once it is the archive: the copy's tree holds both.</summary>
         [Fact]
         public void SessionHistoryShowsTheFamilyTreeOfAncestorsAndArchives()
         {
             Configure(false);
-            Guid parent = NewStudy("Smith"), archive = Guid.NewGuid();
-            Func<Guid, CfmStudyHistoryItem> item = g => new CfmStudyHistoryItem { StudyGuid = g, ItemOrigin = ECfmStudyOrigin.Recorded, TimeStamp = new CfmStudyTimeStamp { DataVersionDateTime = DateTime.UtcNow } };
-            Guid child = NewStudy(servers.Source, new CfmStudyInfo(ECfmStudyOrigin.COPY) { LastName = "Smith", FirstName = "Copy", Ancestors = new[] { item(parent) }, Archives = new[] { item(archive) } });
-            var tree = new List<string>();
+            Guid original = NewStudy(servers.Destination, new CfmStudyInfo(ECfmStudyOrigin.Recorded) { LastName = "Smith", FirstName = "Baby" });
             RunBedside(tools =>
             {
                 Click(tools, "btnFiles2");
-                Select(Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive"), child);
+                WhenShown<CfmWizard>(tools, wizard => CopyThroughWizard(wizard, task => Select(Get<CfmListOfStudiesContainer>(task, "listOfStudies"), original)));
+                Click(tools, "buttonImportStudies");
+                Answered();
+            });
+            Guid copy = Guid.Parse(Path.GetFileName(Assert.Single(Directory.GetDirectories(Path.Combine(servers.SourceFolder, "Studies")))));
+            Configure(true);
+            var tree = new List<string>();
+            RunBedside(tools =>
+            {
+                var active = Get<CfmListOfStudiesContainer>(tools, "listOfStudiesActive");
+                Click(tools, "btnFiles2");
+                Select(active, copy);
+                Click(tools, "buttonAddToArchivistQueue");
+                WaitFor(() => Items(active).Any(i => ((CfmStudyInfo)i.Tag).Archives != null), "the copy's archive");
+                Select(active, copy);
                 WhenShown<CfmWizard>(tools, wizard =>
                 {
                     foreach (TreeNode root in Get<TreeView>(wizard.CurrentTab, "treeView").Nodes)
@@ -360,7 +373,8 @@ namespace CfmTests
                 Click(tools, "buttonStudyHistory");
                 Answered();
             });
-            Assert.Equal(new[] { "Smith, Baby > Smith, Copy > ? " + archive }, tree);
+            string archive = Path.GetFileName(Assert.Single(Directory.GetDirectories(Path.Combine(servers.DestinationFolder, "Studies")), d => !d.EndsWith(original.ToString())));
+            Assert.Equal(new[] { "? " + original + " > Smith, Baby > ? " + archive }, tree);
         }
     
         /// <summary>
@@ -414,8 +428,9 @@ namespace CfmTests
                 Answered();
             });
             Assert.Equal(CfmUI.Properties.Resources.ExportImportOperationResultHeaderSuccess, header);
-            Assert.True(File.Exists(Path.Combine(servers.SourceFolder, "Studies", guid.ToString(), "EEG", "0001.dat")));
-            Assert.Contains("Jones", File.ReadAllText(Path.Combine(servers.SourceFolder, "Studies", guid.ToString(), "Study.xml")));
+            string copy = Assert.Single(Directory.GetDirectories(Path.Combine(servers.SourceFolder, "Studies")));
+            Assert.True(File.Exists(Path.Combine(copy, "EEG", "0001.dat")));
+            Assert.Contains("Jones", File.ReadAllText(Path.Combine(copy, "Study.xml")));
         }
 
         /// <summary>Opens the display settings, clicks the brightness slider and answers the password prompt.</summary>
