@@ -50,7 +50,8 @@ namespace CfmStorageServer
 
         #region study files
 
-        internal CfmStudyInfo ReadInfo(string studyFolder)
+        /// <param name="recordedLength">Whether the recorded periods are filled from the study's slices (read from their files).</param>
+        internal CfmStudyInfo ReadInfo(string studyFolder, bool recordedLength = true)
         {
             string file = Path.Combine(studyFolder, STUDY_FILE);
             if (!File.Exists(file)) return null;
@@ -59,15 +60,31 @@ namespace CfmStorageServer
                 info = (CfmStudyInfo)new DataContractSerializer(typeof(CfmStudyInfo)).ReadObject(stream);
             info.ApproximateStudySizeBytes = Directory.GetFiles(studyFolder, "*", SearchOption.AllDirectories).Sum(f => new FileInfo(f).Length);
             if (Path.GetFileName(Path.GetDirectoryName(studyFolder)) == "Trash") info.StudyFlags.LifetimeFlag = ECfmStudyFlagLifetime.Trashed;
+            CfmTimelineSlice[] slices = recordedLength ? RecordedSlices(studyFolder) : new CfmTimelineSlice[0];
+            info.ApproximateStudyRecordingPeriod = slices.Length == 0 ? (TimeSpan?)null : TimeSpan.FromTicks(slices.Sum(s => s.TimeFrame.Period.Ticks));
+            info.ApproximateTotalStudyPeriod = slices.Length == 0 ? (TimeSpan?)null : slices.Max(s => s.TimeFrame.End) - slices.Min(s => s.TimeFrame.Start);
             foreach (CfmStorageService session in StudySessions(info.Guid)) info.StudyConnectionState |= session.ConnectionState;
             return info;
         }
 
+        /// <summary>The CFM slices the study holds (the frames of its TimelineCfm stream).</summary>
+        static CfmTimelineSlice[] RecordedSlices(string studyFolder)
+        {
+            string stream = Path.Combine(studyFolder, "TimelineCfm");
+            if (!Directory.Exists(stream)) return new CfmTimelineSlice[0];
+            return Directory.GetFiles(stream).Select(CfmStorageService.ReadFrame).Where(f => f != null)
+                .SelectMany(f => (f["TimelineCfm"] as CfmStreamTemplate<CfmTimelineSlice>)?.GetInternalData<CfmTimelineSlice>() ?? new CfmTimelineSlice[0]).ToArray();
+        }
+
+        /// <summary>Written beside the study file, then put in its place: a reader sees the old file or the new one, never a part.</summary>
         internal void WriteInfo(string studyFolder, CfmStudyInfo info)
         {
             Directory.CreateDirectory(studyFolder);
-            using (FileStream stream = File.Create(Path.Combine(studyFolder, STUDY_FILE)))
+            string file = Path.Combine(studyFolder, STUDY_FILE);
+            using (FileStream stream = File.Create(file + ".new"))
                 new DataContractSerializer(typeof(CfmStudyInfo)).WriteObject(stream, info);
+            if (File.Exists(file)) File.Replace(file + ".new", file, null);
+            else File.Move(file + ".new", file);
         }
 
         /// <summary>The folder of a stored study (active or trashed), or null.</summary>
@@ -78,9 +95,9 @@ namespace CfmStorageServer
             return null;
         }
 
-        CfmStudyInfo[] ReadAll(string area)
+        CfmStudyInfo[] ReadAll(string area, bool recordedLength = true)
         {
-            return Directory.GetDirectories(Path.Combine(Root, area)).Select(ReadInfo).Where(i => i != null).ToArray();
+            return Directory.GetDirectories(Path.Combine(Root, area)).Select(f => ReadInfo(f, recordedLength)).Where(i => i != null).ToArray();
         }
 
         #endregion
@@ -119,8 +136,8 @@ namespace CfmStorageServer
             CfmStudyInfo[] active, trashed;
             lock (this)
             {
-                active = ReadAll("Studies");
-                trashed = ReadAll("Trash");
+                active = ReadAll("Studies", false);
+                trashed = ReadAll("Trash", false);
             }
             // Contract version 1: the contract the client's generated reference holds (EDF and XML reports included).
             return new CfmLocationInfo(Root)
@@ -226,14 +243,9 @@ namespace CfmStorageServer
             string file = Path.Combine(Root, "Reports", name);
             try
             {
-                if (newFile)
-                {
-                    File.WriteAllBytes(file, data);
-                    File.WriteAllText(file + ".txt", description ?? string.Empty);
-                }
-                else
-                    using (FileStream stream = new FileStream(file, FileMode.Append))
-                        stream.Write(data, startIndex, count);
+                using (FileStream stream = new FileStream(file, newFile ? FileMode.Create : FileMode.Append))
+                    stream.Write(data, startIndex, count);
+                if (newFile) File.WriteAllText(file + ".txt", description ?? string.Empty);
             }
             catch (Exception ex)
             {

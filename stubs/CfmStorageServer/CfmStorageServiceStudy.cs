@@ -340,7 +340,7 @@ namespace CfmStorageServer
         }
 
         /// <summary>Each stream file the server writes holds one data frame (DataContract); others give null.</summary>
-        static CfmDataFrame ReadFrame(string file)
+        internal static CfmDataFrame ReadFrame(string file)
         {
             try
             {

@@ -110,9 +110,9 @@ namespace CfmTests
         }
 
         [Fact]
-        public void CreatedStudyInfoIsReadBack()
+        public void CreatedStudyInfoIsReadBackWithItsRecordedLength()
         {
-            Guid guid = NewStudy(servers.Source);
+            Guid guid = RecordedStudy.Create(servers.Source, 90, 1).Guid;
 
             ICfmStudyWrapper study = CfmClientClassFactory.CreateStudyWrapper(5, 10);
             CfmStudyInfo opened = study.Connect(servers.Source, guid, ECfmStudyDataSubscriptionType.None);
@@ -122,6 +122,10 @@ namespace CfmTests
             Assert.Equal(guid, opened.Guid);
             Assert.Equal(ECfmStudyOrigin.Recorded, info.StudyOrigin);
             Assert.Equal(ECfmStudyFlagLifetime.Session, info.StudyFlags.LifetimeFlag);
+            Assert.Equal(TimeSpan.FromMinutes(90), info.ApproximateStudyRecordingPeriod);
+            ICfmLocationWrapper location = ConnectLocation(servers.Source);
+            Assert.Equal(TimeSpan.FromMinutes(90), location.GetStudies().Single(i => i.Guid == guid).ApproximateTotalStudyPeriod);
+            location.Disconnect();
         }
 
         [Fact]
