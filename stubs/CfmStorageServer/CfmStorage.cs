@@ -63,6 +63,8 @@ namespace CfmStorageServer
             CfmTimelineSlice[] slices = recordedLength ? RecordedSlices(studyFolder) : new CfmTimelineSlice[0];
             info.ApproximateStudyRecordingPeriod = slices.Length == 0 ? (TimeSpan?)null : TimeSpan.FromTicks(slices.Sum(s => s.TimeFrame.Period.Ticks));
             info.ApproximateTotalStudyPeriod = slices.Length == 0 ? (TimeSpan?)null : slices.Max(s => s.TimeFrame.End) - slices.Min(s => s.TimeFrame.Start);
+            // The sessions open now, not a state that a rewritten info carried into the file.
+            info.StudyConnectionState = ECfmStudyConnectionState.None;
             foreach (CfmStorageService session in StudySessions(info.Guid)) info.StudyConnectionState |= session.ConnectionState;
             return info;
         }
