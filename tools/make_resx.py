@@ -190,7 +190,9 @@ EDITORS = ('CfmLocationEditorWithDescriptions', 'CfmLocationEditorDefault', 'Cfm
 FLOW_CAP.update((e, 420) for e in EDITORS)
 HOSTS = {'panelEditPlaceholder': EDITORS}      # an empty panel the code fills with one of these
 COLUMN_PANELS = ('panelActionButtons',)        # buttons stacked in a column beside the list
-HAND_EDITED = ('CfmDetailsFormTools',)         # .resx files edited by hand: not rewritten
+# .resx files edited by hand: not rewritten (the message form lays itself out from the designer's
+# places: its hidden placeholder label, where it paints the text, above the buttons, the icon beside it)
+HAND_EDITED = ('CfmDetailsFormTools', 'CfmMessageFormTemplate')
 CAP = [700]
 
 SMALL = ('label', 'button', 'check', 'input', 'picture', 'progress')

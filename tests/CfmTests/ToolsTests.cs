@@ -110,7 +110,7 @@ namespace CfmTests
                             }
                             catch (Exception x) { error = x; }
                         }
-                        // Forms left open (Tools; the grey overlay a confirmation leaves) close with the window.
+                        // Forms left open (Tools) close with the window.
                         foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
                             other.Close();
                         if (!form.IsDisposed)
@@ -126,7 +126,7 @@ namespace CfmTests
                 {
                     WindowsFormsSynchronizationContext.AutoInstall = true;
                     Application.Idle -= idle;
-                    // What a job that ended the window left open (Tools, a confirmation's grey overlay).
+                    // What a job that ended the window left open (Tools).
                     foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
                         left.Dispose();
                 }
@@ -270,9 +270,21 @@ namespace CfmTests
                 Click(tools, "buttonTrashStudy");
                 Click(tools, "btnFiles3");
                 Select(trash, guid);
-                WhenShown<CfmMessageBox>(tools, box => Click(box, "buttonOK"));
+                Form overlay = null;
+                WhenShown<CfmMessageBox>(tools, box =>
+                {
+                    // The box paints its message where its hidden placeholder label lies, above its buttons.
+                    Label message = Get<Label>(box, "labelPlaceHolder");
+                    Assert.False(message.Visible);
+                    Assert.True(message.Bottom <= Get<Control>(box, "buttonOK").Top, "the message lies over the buttons");
+                    Assert.Equal(CfmUI.Properties.Resources.PermanentlyDeleteSessionsText, Get<List<MessageFormItem>>(box, "itemList").Single().ItemText);
+                    overlay = Get<Form>(box, "backgroundForm");
+                    Assert.True(overlay.Visible);
+                    Click(box, "buttonOK");
+                });
                 Click(tools, "buttonDeleteStudy");
                 Answered();
+                Assert.False(overlay.Visible, "the box's grey overlay stayed over Tools");
                 WaitFor(() => !Lists(trash, guid), "the study to leave the trash");
                 Assert.False(Directory.Exists(trashed));
             });

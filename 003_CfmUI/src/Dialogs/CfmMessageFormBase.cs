@@ -50,9 +50,9 @@ namespace CfmUI.Dialogs
         {
             base.OnVisibleChanged(e);
 
-            // If the background form owns this form, match its
-            // visibility to ours
-            if (base.Owner == backgroundForm)
+            // If the background form covers a window for this form, match
+            // its visibility to ours
+            if (backgroundForm.Owner != null)
             {
                 backgroundForm.Visible = this.Visible;
             }
@@ -66,9 +66,10 @@ namespace CfmUI.Dialogs
         {
             base.OnClosed(e);
 
-            // The overlay is closed only when it owns this form; otherwise it stays the untouched
-            // instance created with the field.
-            if (base.Owner == backgroundForm)
+            // The overlay is closed only when it covers a window; otherwise it stays the untouched
+            // instance created with the field. Its own owner is asked, not this form's: Mono's
+            // ShowDialog makes the active window this form's owner.
+            if (backgroundForm.Owner != null)
             {
                 Form parent = backgroundForm.Owner;
 
