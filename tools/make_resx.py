@@ -35,7 +35,7 @@ for d, _, fs in os.walk(SRC):
             FILES[os.path.join(d, f)] = read(os.path.join(d, f))
 
 def method_body(text, name='InitializeComponent'):
-    m = re.search(r'void\s+' + name + r'\s*\(\s*\)\s*\{', text)
+    m = re.search(r'void\s+' + name + r'\s*\([^)]*\)\s*\{', text)
     if not m:
         return ''
     i, depth = m.end(), 1
@@ -195,6 +195,9 @@ COLUMN_PANELS = ('panelActionButtons',)        # buttons stacked in a column bes
 HAND_EDITED = ('CfmDetailsFormTools', 'CfmMessageFormTemplate')
 CAP = [700]
 
+# messages whose words no file holds: handed in, a failure's reason, a date or zone written out, a caption and its value
+MESSAGE = r'\bmsg\b|Reason\b|ToLong\w*String|DisplayName|\.Text\s*\+'
+RESOURCES = dict(re.findall(r'<data name="(\w+)"[^>]*>\s*<value>([^<]*)', read(os.path.join(SRC, 'Properties', 'Resources.resx'))))
 SMALL = ('label', 'button', 'check', 'input', 'picture', 'progress')
 SHOWS_TEXT = ('label', 'button', 'check', 'root')
 
@@ -204,6 +207,7 @@ def natural_leaf(c, text):
     if k == 'label':
         if n.endswith('summary'):       # lines set at run time (the recovery offer's session)
             return (360, 96)
+        chars = max(chars, getattr(c, 'said', 0))
         if chars > 44:
             return (360, 22 * math.ceil(chars * 8 / 350.0))
         return (max(60, 8 * chars + 12), 24)
@@ -287,10 +291,12 @@ def text_for(cls, ctl, c):
         return class_words(cls)
     if c.name == 'okOrCancelButton':
         # the base's button cancels the wizard unless the step or a base between gives it its own job
+        # (an override that hands the click on to the base, or cancels itself, still cancels)
         b = cls
         while b and b != 'CfmBaseTab':
-            if any(re.search(r'override\s+void\s+OkOrCancelButton_Click', FILES[p]) for p in class_files(b)):
-                return 'OK'
+            body = ''.join(method_body(FILES[p], 'OkOrCancelButton_Click') for p in class_files(b))
+            if body:
+                return 'Cancel' if re.search(r'base\.OkOrCancelButton_Click|FireCancelClick', body) else 'OK'
             b = base_of(b)
         return 'Cancel'
     if c.name in TEXTS:
@@ -314,6 +320,8 @@ def text_for(cls, ctl, c):
             return ' '.join(named[0][:n])      # what the page's buttons share: the page's name
         if held:
             return words(held[0].name)
+    if GENERIC.match(c.name) and not GENERIC.match(c.key or c.name):
+        return words(c.key)             # a numbered variable applied under a name (label3 as labelAge)
     if GENERIC.match(c.name):
         sibs = sorted((s for s in ctl.values() if s.parent == c.parent and s is not c and not GENERIC.match(s.name)
                        and kind(s) not in ('label', 'component', 'imagelist', 'column')), key=lambda s: s.order)
@@ -857,8 +865,13 @@ def layout(cls, path):
         if (len(kids) >= 4 or c.name in COLUMN_PANELS) and kind(c) == 'panel' and all(kind(x) == 'button' for x in kids):
             MENU[id(c)] = True
     CAP[0] = FLOW_CAP.get(cls, 700)
+    code = ''.join(FILES[p] for p in class_files(cls))
     for c in ctl.values():
         c.in_side_bar = c.parent in ctl and ctl[c.parent].type == 'CfmSideBar'
+        # a label that the code fills with messages holds the longest of them (outside a table, whose
+        # column gives the room)
+        said = ' '.join(re.findall(r'\b' + c.name + r'\.Text\s*=(?!=)\s*([^;]+)', code)) if kind(ctl.get(c.parent, c)) != 'table' else ''
+        c.said = max([len(RESOURCES.get(r, '')) for r in re.findall(r'Resources\.(\w+)', said)] + [45 * bool(re.search(MESSAGE, said))])
     for c in ctl.values():
         # a created object that is neither applied, added nor a parent is no control of the view
         if c.created and not c.key and c.parent is None and not any(x.parent == c.name for x in ctl.values()) and kind(c) != 'imagelist':
@@ -878,11 +891,21 @@ def layout(cls, path):
             texts[c.name] = text_for(cls, ctl, c)
     texts['$this'] = class_words(cls)
     # a label the code fills at run time goes after the label named like it (its caption)
-    code = ''.join(FILES[p] for p in class_files(cls))
     for c in ctl.values():
         nxt = [x for x in ctl.values() if x.parent == c.parent and x.order == c.order + 1 and kind(x) == 'label']
         if kind(c) == 'label' and nxt and texts.get(c.name) == texts.get(nxt[0].name) and re.search(r'\b' + c.name + r'\.Text\s*=', code):
             c.order, nxt[0].order = nxt[0].order, c.order
+    # a numbered label that reads like a named caption beside it names nothing of its own: a hint, no name
+    for c in ctl.values():
+        if kind(c) == 'label' and GENERIC.match(c.key or c.name) and any(x.parent == c.parent and kind(x) == 'label' and not GENERIC.match(x.key or x.name)
+                and texts.get(x.name) == texts.get(c.name) and not re.search(r'\b' + x.name + r'\.Text\s*=', code) for x in ctl.values()):
+            texts[c.name] = ''
+    # a label named like a box (or like the first words of its name) goes right before that box
+    for c in ctl.values():
+        w = words(c.key or c.name).lower() + ' '
+        boxes = [x for x in ctl.values() if x.parent == c.parent and kind(x) in ('input', 'button', 'check') and (words(x.name).lower() + ' ').startswith(w)]
+        if kind(c) == 'label' and boxes and kind(ctl.get(c.parent, c)) != 'table':
+            c.order = min(boxes, key=lambda x: (words(x.name).lower() + ' ' != w, x.order)).order - 0.5
     root = ctl['$this']
     own = size_of(root.code.get('ClientSize')) or size_of(root.code.get('Size'))
     placed = any(c.inherited and c.box for c in ctl.values())

@@ -59,9 +59,9 @@ namespace CfmUI.Dialogs
             //
             // resultList
             //
-            this.resultList.Columns.Add("Study", 300);
-            this.resultList.Columns.Add("Result", 120);
-            this.resultList.Columns.Add("Message", 340);
+            this.resultList.Columns.Add("Study", 250);
+            this.resultList.Columns.Add("Result", 66);
+            this.resultList.Columns.Add("Message", 455);
             this.resultList.Dock = DockStyle.Fill;
             this.resultList.FullRowSelect = true;
             this.resultList.Name = "resultList";
