@@ -28,9 +28,6 @@ namespace CfmStorageServer
                 Console.Error.WriteLine("usage: CfmStorageServer.exe <port> <data folder> [--clock=<speed>] [--capacity=<bytes>]");
                 return 2;
             }
-            // Mono's net.tcp keeps a pool thread blocked for the listener and for each open session, and
-            // grows the pool too slowly to accept the next session in time.
-            ThreadPool.SetMinThreads(64, 64);
             using (CfmStorageServerHost host = new CfmStorageServerHost(port, args[1]))
             {
                 foreach (string option in options.Where(o => o.StartsWith("--clock=")))
@@ -63,6 +60,10 @@ namespace CfmStorageServer
 
         public CfmStorageServerHost(int port, string dataFolder)
         {
+            // Mono's net.tcp keeps a pool thread blocked for the listener and for each open session, and
+            // grows the pool too slowly to accept the next session in time (in this program, or in a
+            // process that hosts the location beside its clients, as the tests do).
+            ThreadPool.SetMinThreads(64, 64);
             Storage = new CfmStorage(dataFolder);
             string address = string.Format("net.tcp://127.0.0.1:{0}/CfmStorageServer/", port);
             host = new CfmStorageServiceHost(Storage, typeof(CfmStorageService));
