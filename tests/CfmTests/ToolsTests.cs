@@ -398,6 +398,7 @@ namespace CfmTests
             RunBedside(tools =>
             {
                 Click(tools, "btnFiles2");
+                Connected(tools);
                 WhenShown<CfmWizard>(tools, wizard => CopyThroughWizard(wizard, task => Select(Get<CfmListOfStudiesContainer>(task, "listOfStudies"), original)));
                 Click(tools, "buttonImportStudies");
                 Answered();
@@ -426,6 +427,12 @@ namespace CfmTests
             Assert.Equal(new[] { "? " + original + " > Smith, Baby > ? " + archive }, tree);
         }
     
+        /// <summary>Waits for Tools to reach its location: until then its connecting overlay covers it, and the import step could not read the space there.</summary>
+        private static void Connected(CfmDetailsFormTools tools)
+        {
+            WaitFor(() => Get<ICfmLocationConnector>(tools, "currentLocationConnection").StateTag == ECfmLocationConnectorStateTag.ConnectedMediumPresent, "Tools to connect to its location");
+        }
+
         /// <summary>
         /// In the import or export wizard: picks the other location, waits for Continue, goes on and
         /// closes the result page; returns the result's header.
@@ -472,6 +479,7 @@ namespace CfmTests
             RunBedside(tools =>
             {
                 Click(tools, "btnFiles2");
+                Connected(tools);
                 WhenShown<CfmWizard>(tools, wizard => header = CopyThroughWizard(wizard, task => Select(Get<CfmListOfStudiesContainer>(task, "listOfStudies"), guid)));
                 Click(tools, "buttonImportStudies");
                 Answered();
