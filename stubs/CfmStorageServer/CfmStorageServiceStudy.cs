@@ -81,7 +81,7 @@ namespace CfmStorageServer
             // A copy or an archive is a study of its own: its ancestors are the original's and the original.
             CfmStudyInfo info = original.Copy(true, destinationOrigin, deidentify);
             info.Guid = Guid.NewGuid();
-            info.Ancestors = (original.Ancestors ?? new CfmStudyHistoryItem[0]).Concat(new[] { HistoryItem(original) }).ToArray();
+            info.Ancestors = Appended(original.Ancestors, original);
             info.Archives = null;
             info.StudyFlags = new CfmStudyFlags();
             lock (storage)
@@ -116,10 +116,10 @@ namespace CfmStorageServer
             return studyFolder;
         }
 
-        /// <summary>A study as another study's history names it: its data's version is its last change.</summary>
-        static CfmStudyHistoryItem HistoryItem(CfmStudyInfo study)
+        /// <summary>A study's history (ancestors or archives) with the study added last, as a history names it: its data's version is its last change.</summary>
+        static CfmStudyHistoryItem[] Appended(CfmStudyHistoryItem[] history, CfmStudyInfo study)
         {
-            return new CfmStudyHistoryItem { StudyGuid = study.Guid, ItemOrigin = study.StudyOrigin, TimeStamp = new CfmStudyTimeStamp { DataVersionDateTime = study.LastModified } };
+            return (history ?? new CfmStudyHistoryItem[0]).Concat(new[] { new CfmStudyHistoryItem { StudyGuid = study.Guid, ItemOrigin = study.StudyOrigin, TimeStamp = new CfmStudyTimeStamp { DataVersionDateTime = study.LastModified } } }).ToArray();
         }
 
         static FaultException AccessDenied(string message)
@@ -148,7 +148,7 @@ namespace CfmStorageServer
                 lock (storage)
                 {
                     CfmStudyInfo info = storage.ReadInfo(folder);
-                    info.Archives = (info.Archives ?? new CfmStudyHistoryItem[0]).Concat(new[] { HistoryItem(archive) }).ToArray();
+                    info.Archives = Appended(info.Archives, archive);
                     storage.WriteInfo(folder, info);
                 }
             if (sourceAccess == ECfmStudyAccessLevel.ARCHIVING)
