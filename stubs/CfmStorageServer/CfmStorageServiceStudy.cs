@@ -111,7 +111,7 @@ namespace CfmStorageServer
         string FindActiveStudy(Guid guid)
         {
             string studyFolder = storage.Folder("Studies", guid);
-            if (storage.ReadInfo(studyFolder) == null)
+            if (storage.ReadInfo(studyFolder, false) == null)
                 throw AccessDenied(string.Format("Study {0} was not found at this location.", guid));
             return studyFolder;
         }
@@ -147,7 +147,7 @@ namespace CfmStorageServer
             if (sourceAccess == ECfmStudyAccessLevel.ARCHIVING && setArchivingFlag && archive != null)
                 lock (storage)
                 {
-                    CfmStudyInfo info = storage.ReadInfo(folder);
+                    CfmStudyInfo info = storage.ReadInfo(folder, false);
                     info.Archives = Appended(info.Archives, archive);
                     storage.WriteInfo(folder, info);
                 }
@@ -289,7 +289,7 @@ namespace CfmStorageServer
             CheckWritable();
             lock (storage)
             {
-                CfmStudyInfo stored = storage.ReadInfo(folder);
+                CfmStudyInfo stored = storage.ReadInfo(folder, false);
                 updatedInfo.Guid = stored.Guid;
                 updatedInfo.StudyOrigin = stored.StudyOrigin;
                 updatedInfo.StudyFlags = stored.StudyFlags;
