@@ -126,9 +126,10 @@ namespace CfmTests
                 {
                     WindowsFormsSynchronizationContext.AutoInstall = true;
                     Application.Idle -= idle;
-                    // What a job that ended the window left open (Tools).
+                    // What a job that ended the window left open (Tools: Mono closes no form with its owner)
+                    // is closed; disposed unclosed, it kept its connector, whose late connection reached it.
                     foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
-                        left.Dispose();
+                        left.Close();
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
