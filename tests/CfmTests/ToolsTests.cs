@@ -213,15 +213,20 @@ namespace CfmTests
             Click(Get<Control>(list, "listOfStudies"));
         }
 
-        /// <summary>
-        /// Taps the study's row as a finger does, with no key held: the pointer there, a press and a
-        /// release on the part of the list that takes the mouse under Mono (its rows, below the header).
-        /// </summary>
         private static void Tap(CfmListOfStudiesContainer list, Guid guid)
         {
             WaitFor(() => Lists(list, guid), "the study in " + list.Name);
-            Control rows = Get<Control>(Get<ListView>(list, "listOfStudies"), "item_control");
-            var row = Items(list).First(i => ((CfmStudyInfo)i.Tag).Guid == guid).Bounds;
+            Tap(Get<ListView>(list, "listOfStudies"), Items(list).First(i => ((CfmStudyInfo)i.Tag).Guid == guid));
+        }
+
+        /// <summary>
+        /// Taps the row as a finger does, with no key held: the pointer there, a press and a release
+        /// on the part of the list that takes the mouse under Mono (its rows, below the header).
+        /// </summary>
+        internal static void Tap(ListView list, ListViewItem item)
+        {
+            Control rows = Get<Control>(list, "item_control");
+            var row = item.Bounds;
             var at = new MouseEventArgs(MouseButtons.Left, 1, row.X + 10 - rows.Left, row.Y + row.Height / 2 - rows.Top, 0);
             // The list reads where the pointer is.
             Cursor.Position = rows.PointToScreen(at.Location);

@@ -21,7 +21,7 @@ namespace CfmUI.CustomControls
 	/// List view of studies that keeps the full unfiltered list separately from the visible items,
 	/// so a session filter can be re-applied without reloading.
 	/// </summary>
-	internal class CfmListOfStudies : ListView  // XLTEK.Control
+	internal class CfmListOfStudies : CfmListView  // XLTEK.Control
 	{
 		/// <summary>
 		/// Prefix of a settings property; "&lt;name&gt;Enabled" in Settings holds whether the
@@ -659,51 +659,6 @@ namespace CfmUI.CustomControls
 			}
 
 			return result;
-		}
-
-		protected override void WndProc(ref Message m)
-		{
-			//Allow multiple selection of items using CTRL + CLICK, SHIFT + CLICK
-			if (MultiSelect && m.Msg == 0x201) //WM_LBUTTONDOWN
-			{
-				// Each plain click is sent as a Ctrl+click, so clicking toggles a row without
-				// dropping the rest of the selection.
-				m.WParam = (IntPtr)((int)m.WParam | 0x0008); //MK_CONTROL
-			}
-			base.WndProc(ref m);
-		}
-
-		/// <summary>
-		/// The rows a tap leaves selected under Mono, whose list reads the keys itself and not the
-		/// MK_CONTROL added above; null when no tap is under way.
-		/// </summary>
-		private List<ListViewItem> selectedAfterTap;
-
-		protected override void OnMouseDown(MouseEventArgs e)
-		{
-			// Mono raises this before it selects the tapped row alone; the click that follows puts
-			// back the other rows and toggles the tapped one.
-			ListViewItem tapped = GetItemAt(e.X, e.Y);
-			selectedAfterTap = null;
-			if (MultiSelect && tapped != null && Type.GetType("Mono.Runtime") != null)
-			{
-				selectedAfterTap = new List<ListViewItem>();
-				foreach (ListViewItem item in SelectedItems)
-					if (item != tapped)
-						selectedAfterTap.Add(item);
-				if (!tapped.Selected)
-					selectedAfterTap.Add(tapped);
-			}
-			base.OnMouseDown(e);
-		}
-
-		protected override void OnClick(EventArgs e)
-		{
-			if (selectedAfterTap != null)
-				foreach (ListViewItem item in Items)
-					item.Selected = selectedAfterTap.Contains(item);
-			selectedAfterTap = null;
-			base.OnClick(e);
 		}
 
 		/// <summary>
