@@ -274,6 +274,10 @@ namespace CfmArchiver
 
                                 }
                         }
+                        else
+                        {
+                            sourceWrapper.DisconnectStudyArchiveSource(false);
+                        }
                     }
                     catch (CfmExceptionErrorReadingFile ex)
                     {
@@ -289,7 +293,13 @@ namespace CfmArchiver
                     }
                     catch (CfmExceptionErrorWritingFile ex)
                     {
-                        destinationWrapper.CloseArchiveDestination(false);
+                        try
+                        {
+                            destinationWrapper.CloseArchiveDestination(false);
+                        }
+                        catch
+                        {
+                        }
                         sourceWrapper.DisconnectStudyArchiveSource(false);
 
                         log.Error(
