@@ -284,6 +284,7 @@ namespace CfmUI {
 			// Moves one page down: a 290 px list with 16 px items gives 18, so top index 5 becomes
 			// 24, capped at the item count. Setting Value raises ValueChanged, which scrolls the
 			// list.
+			if (listBoxItemHeight <= 0) return;
 			var visibleItems = listbox.Height / listBoxItemHeight;
 			var maxTopIndex = listbox.TopIndex + visibleItems + 1;
 			if (maxTopIndex > listbox.Items.Count) maxTopIndex = listbox.Items.Count;
@@ -291,6 +292,7 @@ namespace CfmUI {
 		}
 
 		private void scrollBarCustom_PageLowerValue(object sender, EventArgs e) {
+			if (listBoxItemHeight <= 0) return;
 			var visibleItems = listbox.Height / listBoxItemHeight;
 			// Mirror of paging down: top index 24 with 18 visible becomes 5, never below 0.
 			var maxTopIndex = listbox.TopIndex - visibleItems - 1;
