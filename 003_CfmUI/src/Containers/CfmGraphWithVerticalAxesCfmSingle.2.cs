@@ -29,31 +29,31 @@ namespace CfmUI.Containers
         public override Dictionary<int, string> LeftAxisTickCalculator(Size controlSize)
         {
             int TickPosition = 0;
-            // Positions are dictionary keys, so two dark lines that round to the same pixel make
-            // Add throw. This can happen on a very short control.
+            // Positions are dictionary keys, so two dark lines that round to the same pixel share
+            // one key and the later label is kept. This can happen on a very short control.
             Dictionary<int, string> dictTicks = new Dictionary<int, string>();
 
             // DarkLines values are on a 0 to 200 scale, so value times height over 200 maps them
             // to pixels. For example, a line at 100 on a 300 px control lands at 150.
             TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[0]) * this.Height / 200.0);
-            dictTicks.Add(TickPosition, "0");
+            dictTicks[TickPosition] = "0";
 
             TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[1]) * this.Height / 200.0);
-            dictTicks.Add(TickPosition, "5");
+            dictTicks[TickPosition] = "5";
 
             TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[2]) * this.Height / 200.0);
-            dictTicks.Add(TickPosition, "10");
+            dictTicks[TickPosition] = "10";
 
             TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[3]) * this.Height / 200.0);
-            dictTicks.Add(TickPosition, "25");
+            dictTicks[TickPosition] = "25";
 
             TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[4]) * this.Height / 200.0);
-            dictTicks.Add(TickPosition, "50");
+            dictTicks[TickPosition] = "50";
 
             // The top label is moved 4 px so its text stays inside the axis. The right axis moves
             // it the opposite way because that axis is mirrored.
             TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[5]) * this.Height / 200.0) - 4;
-            dictTicks.Add(TickPosition, "100");
+            dictTicks[TickPosition] = "100";
 
             return dictTicks;
         }
@@ -66,22 +66,22 @@ namespace CfmUI.Containers
             // The right axis measures from the bottom, so each position is the control height
             // minus the left-axis offset.
             TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[0]) * this.Height / 200.0);
-            dictTicks.Add(TickPosition, "0");
+            dictTicks[TickPosition] = "0";
 
             TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[1]) * this.Height / 200.0);
-            dictTicks.Add(TickPosition, "5");
+            dictTicks[TickPosition] = "5";
 
             TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[2]) * this.Height / 200.0);
-            dictTicks.Add(TickPosition, "10");
+            dictTicks[TickPosition] = "10";
 
             TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[3]) * this.Height / 200.0);
-            dictTicks.Add(TickPosition, "25");
+            dictTicks[TickPosition] = "25";
 
             TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[4]) * this.Height / 200.0);
-            dictTicks.Add(TickPosition, "50");
+            dictTicks[TickPosition] = "50";
 
             TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[5]) * this.Height / 200.0) + 4;
-            dictTicks.Add(TickPosition, "100");
+            dictTicks[TickPosition] = "100";
 
             return dictTicks;
         }
