@@ -160,7 +160,7 @@ namespace CfmUI.Containers
             this.trashedPercent.Name = "trashedPercent";
             resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
             this.tableLayoutPanel1.BackColor = System.Drawing.Color.DarkGray;
-            this.tableLayoutPanel1.Controls.Add(this.totalAvailable, 0, 4);
+            this.tableLayoutPanel1.Controls.Add(this.totalAvailable, 1, 4);
             this.tableLayoutPanel1.Controls.Add(this.label2, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.trashedPercent, 2, 3);
             this.tableLayoutPanel1.Controls.Add(this.label8, 0, 2);
