@@ -255,7 +255,7 @@ namespace CfmUI.CustomControls
             // are left as they are.
             if (cachedTimelineRectangle != Rectangle.Empty )
             {
-                this.Invalidate(cachedTimelineRectangle);
+                this.Invalidate(new Rectangle(0, cachedTimelineRectangle.Top, cachedTimelineRectangle.Right, cachedTimelineRectangle.Height));
                 this.Update();
             }
         }
