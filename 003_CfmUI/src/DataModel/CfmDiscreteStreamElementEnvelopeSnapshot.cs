@@ -119,8 +119,8 @@ namespace CfmUI.DataModel
         private void CalculateItemLayout(Graphics graphics, Font font, Rectangle bounds, out int dateTimeColumnWidth, out int dateTimeColumnHeight, out bool singleRow)
         {
             // An empty client rectangle, for example when the control is collapsed to zero size,
-            // throws as well.
-            if (graphics == null || font == null || bounds.IsEmpty) throw new ArgumentNullException();
+            // still gets a layout.
+            if (graphics == null || font == null) throw new ArgumentNullException();
 
             string fakeTimeString = string.Format("{0} {1}", fakeDateTime.ToShortDateString(), fakeDateTime.ToShortTimeString());
             SizeF fakeSize = graphics.MeasureString(fakeTimeString, font);
