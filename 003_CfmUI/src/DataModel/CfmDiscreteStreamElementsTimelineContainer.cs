@@ -12,8 +12,7 @@ namespace CfmUI.DataModel
     public class CfmDiscreteStreamElementsTimelineContainer
     {
         /// <summary>
-        /// Filter used by range queries; returning false skips the event without counting it toward
-        /// the early stop.
+        /// Filter used by range queries; returning false skips the event.
         /// </summary>
         public delegate bool CheckEvent(CfmDiscreteStreamElementEnvelope eventEnvelope);
 
@@ -264,6 +263,7 @@ namespace CfmUI.DataModel
                     }
                 }
             }
+            existingItemGuids.Remove(buffer.Guid);
             if (!elementInList)
             {
                 log.Warn("ProcessBufferRemoval, can't find element from the container list.");
@@ -402,11 +402,11 @@ namespace CfmUI.DataModel
                         {
                             if (eventChecker == null || eventChecker(ev))
                             {
-                                // Stops only the inner loop for this slice; earlier slices are
-                                // still scanned, since their events may reach further.
+                                // Skips only this event; earlier events and slices are still
+                                // scanned, since they may reach further.
                                 if (ev.DataRoot.EndTime < start)
                                 {
-                                    break;
+                                    continue;
                                 }
                                 else if (ev.DataRoot.StartTime < end)
                                 {
