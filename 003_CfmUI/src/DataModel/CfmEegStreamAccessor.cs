@@ -133,9 +133,10 @@ namespace CfmUI.DataModel
                 }
             }
 
-            // Window length in dots for the requested period, capped by the buffer size.
+            // Window length in dots for the requested period, capped by the buffer space remaining
+            // after startPosition.
             length = DotsInPeriod(requestedTimeFrame.Period, selectedSpeedMmSec, displayDotPitch);
-            length = Math.Min(length, internalData.Length - 1);
+            length = Math.Min(length, internalData.Length - startPosition);
         }
 
         /// <summary>
