@@ -140,6 +140,8 @@ namespace CfmUI.DataModel
 
         public bool HasMappedTrack(bool manualEventTrackOnly)
         {
+            if (GroupIndex < 0 || GroupIndex >= trackMappingList.Count)
+                return false;
             for (int i = 0; i < trackMappingList[GroupIndex].Count; i++)
             {
                 if (!string.IsNullOrEmpty(trackMappingList[GroupIndex][i]))
