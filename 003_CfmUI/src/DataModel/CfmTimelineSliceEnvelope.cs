@@ -377,12 +377,13 @@ namespace CfmUI.DataModel
             }
 
             Bitmap workBMP;
-            // The bitmap keeps pointing at the buffer after the pin is released. The returned
-            // bitmap stays valid only while the buffer is alive and is not overwritten.
+            // The bitmap that wraps the buffer is copied while the buffer is pinned, so the
+            // returned bitmap owns its own pixel data.
             fixed (byte* ptr = &greyscaleBuff[0])
             {
                 IntPtr data = (IntPtr)ptr;
-                workBMP = new Bitmap(1, grayscaleData.Length, 4, System.Drawing.Imaging.PixelFormat.Format32bppArgb, data);
+                using (Bitmap wrapped = new Bitmap(1, grayscaleData.Length, 4, System.Drawing.Imaging.PixelFormat.Format32bppArgb, data))
+                    workBMP = new Bitmap(wrapped);
             }
             return workBMP;
         }
