@@ -708,7 +708,10 @@ namespace CfmUI.DataModel
                         if (slice.TimeFrame.Start > appendAfter)
                         {
                             // Appending needs a Graphics from the CFM control.
-                            Timeline.AppendSlice(slice, MainFrameControl.GetCfmGraphControl().CreateGraphics());
+                            using (var graphics = MainFrameControl.GetCfmGraphControl().CreateGraphics())
+                            {
+                                Timeline.AppendSlice(slice, graphics);
+                            }
                             hasAddedSlices = true;
                         }
                     }
@@ -1575,7 +1578,7 @@ namespace CfmUI.DataModel
             // Keeps the rounding error so it can be repaid on the next tick. Example: 4.8 rounds
             // to 5 and stores -0.2, so the next raw 4.8 becomes 4.6, rounds to 5 and stores -0.4.
             // Over many ticks the average stays at 4.8 pixels instead of drifting to 5.
-            playbackCompensation = stepPixels - stepMs;
+            playbackCompensation = stepMs - stepPixels;
             DragEeg(direction == ECfmDirection.Forward ? stepPixels : -stepPixels);
         }
 
