@@ -65,9 +65,16 @@ namespace CfmUI.Dialogs
 					// while device is resetting, show "Device is Reseting..."
 					// for 32 seconds
 
-                    System.Threading.Thread.CurrentThread.Join(32000);
-
-					labelInfo.Text = Properties.Resources.FirmwareOK;
+					var resetTimer = new System.Windows.Forms.Timer { Interval = 32000 };
+					resetTimer.Tick += (s, args) =>
+					{
+						resetTimer.Stop();
+						resetTimer.Dispose();
+						labelInfo.Text = Properties.Resources.FirmwareOK;
+						okOrCancelButton.Enabled = true;
+					};
+					resetTimer.Start();
+					return;
 				}
 				else
 				{
