@@ -105,6 +105,18 @@ namespace CfmUI.Dialogs
                 defaultLocation.LocationInfoChanged += defaultLocation_LocationInfoChanged;
                 defaultLocation.StudiesListChanged += defaultLocation_StudiesListChanged;
                 locationSelector.SelectedLocationChanged += locationSelector_SelectedLocationChanged;
+                this.Disposed += CfmPopupTabImportExport_Disposed;
+            }
+        }
+
+        private void CfmPopupTabImportExport_Disposed(object sender, EventArgs e)
+        {
+            defaultLocation.MediumStateChanged -= defaultLocation_MediumStateChanged;
+            defaultLocation.LocationInfoChanged -= defaultLocation_LocationInfoChanged;
+            defaultLocation.StudiesListChanged -= defaultLocation_StudiesListChanged;
+            if (null != oldSelection)
+            {
+                oldSelection.ConnectorStateChanged -= Selection_ConnectorStateChanged;
             }
         }
 
