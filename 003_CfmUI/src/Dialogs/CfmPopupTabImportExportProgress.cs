@@ -168,12 +168,15 @@ namespace CfmUI.Dialogs
 
         private void CopyStudy(CfmExportImportParameters taskParameters, int i, ProgressState currentProgress)
         {
+            ICfmStudyCopySourceWrapper studySource = null;
+            ICfmStudyCopyDestinationWrapper studyDestination = null;
+            bool copyOpened = false;
             try
             {
                 bool success = true;   
 
                 // create the copying pair
-                ICfmStudyCopySourceWrapper studySource = CfmClientClassFactory.CreateStudyCopySourceWrapper(
+                studySource = CfmClientClassFactory.CreateStudyCopySourceWrapper(
                     SharedSettings.CommonGlobalSettings.StudyOpenTimeoutSec,
                     SharedSettings.CommonGlobalSettings.StudySendReceiveTimeoutSec);
 
@@ -181,7 +184,7 @@ namespace CfmUI.Dialogs
                 CfmStudyInfo sourceInfo = studySource.ConnectStudyCopySource(taskParameters.Source.LocationAddressAndPort, taskParameters.Studies[i].Guid);
 
                 // create destination study instance and direct to it
-                ICfmStudyCopyDestinationWrapper studyDestination = CfmClientClassFactory.CreateStudyCopyDestinationWrapper(
+                studyDestination = CfmClientClassFactory.CreateStudyCopyDestinationWrapper(
                         SharedSettings.CommonGlobalSettings.StudyOpenTimeoutSec,
                         SharedSettings.CommonGlobalSettings.StudySendReceiveTimeoutSec);
 
@@ -201,6 +204,7 @@ namespace CfmUI.Dialogs
                         return;
                 }
 
+                copyOpened = true;
                 studySource.MarkSourceArchivingStarted(destinationInfo);
 
                 // Ok, destination is prepared and source is sourced - start copying
@@ -236,6 +240,7 @@ namespace CfmUI.Dialogs
                 }
 
                 // finalize/break and clean-up study exchange if cancelled
+                copyOpened = false;
                 studySource.DisconnectStudyCopySource();
                 // success is false only when cancelled; the destination is told whether to finish
                 // or abandon the partial copy.
@@ -251,6 +256,18 @@ namespace CfmUI.Dialogs
                 // show it; the exception ends DoWork and arrives in RunWorkerCompleted as e.Error,
                 // leaving later studies without a Tag.
                 taskParameters.Studies[i].Tag = new CfmStudyOperationResult(ECfmStudyOperationResultTag.Error, e.Message);
+                if (copyOpened)
+                {
+                    // A source that can no longer be reached must not keep the destination open.
+                    try
+                    {
+                        studySource.DisconnectStudyCopySource();
+                    }
+                    catch
+                    {
+                    }
+                    studyDestination.CloseCopyDestination(false);
+                }
                 throw;
             }
         }
@@ -266,12 +283,13 @@ namespace CfmUI.Dialogs
                 // retries number:
                 // try to get..write current chunk of stream file but no more than RETRIESNUMBERTOABORT
                 int retriesNumber = 0;
-                foreach (CfmDataStreamFileInfo fileInfo in itemInfo.StreamFiles)
+                for (int k = 0; k < itemInfo.StreamFiles.Length; k++)
                 {
+                    CfmDataStreamFileInfo fileInfo = itemInfo.StreamFiles[k];
                     currentProgress.File.ChunksTotal = itemInfo.StreamFiles.Length;
                     currentProgress.File.CurrentChunkNumber = i;
                     currentProgress.File.CurrentChunkName = "";
-                    backgroundWorker.ReportProgress(0, currentProgress);
+                    backgroundWorker.ReportProgress(0, Snapshot(currentProgress));
 
                     byte[] fileData;
                     try
@@ -291,9 +309,9 @@ namespace CfmUI.Dialogs
                         // number of attempts is limited
                         if (retriesNumber++ >= RETRIESNUMBERTOABORT) 
                             throw;
-                        // i is not advanced here, yet foreach moves on to the next file, so the
-                        // failed file is skipped rather than retried and the warning stays in
-                        // result; the next file shows the same progress number.
+                        // i and k are not advanced here, so the same file is read again and the
+                        // warning stays in result.
+                        k--;
                         continue;
                     }
                     try
@@ -314,6 +332,7 @@ namespace CfmUI.Dialogs
                         // number of attempts is limited
                         if (retriesNumber++ >= RETRIESNUMBERTOABORT) 
                             throw;
+                        k--;
                         continue;
                     }
                     i++;
@@ -339,6 +358,22 @@ namespace CfmUI.Dialogs
             }
 
             return result;
+        }
+
+        private static ProgressState Snapshot(ProgressState source)
+        {
+            ProgressState copy = new ProgressState();
+            CopyItem(source.Study, copy.Study);
+            CopyItem(source.Stream, copy.Stream);
+            CopyItem(source.File, copy.File);
+            return copy;
+        }
+
+        private static void CopyItem(ItemProgress from, ItemProgress to)
+        {
+            to.ChunksTotal = from.ChunksTotal;
+            to.CurrentChunkNumber = from.CurrentChunkNumber;
+            to.CurrentChunkName = from.CurrentChunkName;
         }
 
         private void cancellSubstitute_Click(object sender, EventArgs e)
