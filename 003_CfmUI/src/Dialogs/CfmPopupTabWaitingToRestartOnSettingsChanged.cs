@@ -65,7 +65,8 @@ namespace CfmUI.Dialogs
 
         protected override void OkOrCancelButton_Click(object sender, EventArgs e)
         {
-            // A pending tick would otherwise restart sampling after the dialog was cancelled.
+            // A pending tick or state change would otherwise restart sampling after the dialog was cancelled.
+            stateController.UIStateChanged -= stateController_UIStateChanged;
             alignmentTimer.Stop();
             base.FireCancelClick(this);
         }
