@@ -665,7 +665,7 @@ namespace CfmUI.Dialogs
             // rows can differ slightly in length.
             string continuousStreamDataText = GetContinuousStreamDataText<float>(units, DateTime.Now, -123.45F, excludeDateTime);
             int continuousStreamDataByteCount = fileEncoding.GetByteCount(continuousStreamDataText);
-            long spaceRequired = numItems * continuousStreamDataByteCount;
+            long spaceRequired = (long)numItems * continuousStreamDataByteCount;
 
             dataStream.NumberOfItems = numItems;
             dataStream.SpaceRequired = spaceRequired;
@@ -1009,7 +1009,7 @@ namespace CfmUI.Dialogs
                 switch (dataStream.StreamType)
                 {
                     case ECfmReportDataType.EEG:
-                        scaleFactor = 1.0e-8;
+                        scaleFactor = 1.0e-7;
                         units = ECfmUnitsOfMeasure.Volt;
                         format = "x";
                         break;
@@ -2250,6 +2250,11 @@ namespace CfmUI.Dialogs
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && oldSelection != null)
+            {
+                oldSelection.ConnectorStateChanged -= Selection_ConnectorStateChanged;
+                oldSelection = null;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
