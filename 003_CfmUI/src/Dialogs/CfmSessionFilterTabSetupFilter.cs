@@ -577,6 +577,12 @@ namespace CfmUI.Dialogs
 
         private void ArchivingFlagsToControlState(DataModel.CfmSessionFilter.ArchivingFlag flags)
         {
+            // Boxes for set flags are checked first, so clearing the others never passes through
+            // a state with all four unchecked.
+            this.checkBoxArchivingArchived.Checked |= (flags & DataModel.CfmSessionFilter.ArchivingFlag.Archived) != 0;
+            this.checkBoxArchivingDirty.Checked |= (flags & DataModel.CfmSessionFilter.ArchivingFlag.Dirty) != 0;
+            this.checkBoxArchivingQueue.Checked |= (flags & DataModel.CfmSessionFilter.ArchivingFlag.Queued) != 0;
+            this.checkBoxArchivingNeverArchived.Checked |= (flags & DataModel.CfmSessionFilter.ArchivingFlag.New) != 0;
             this.checkBoxArchivingArchived.Checked = (flags & DataModel.CfmSessionFilter.ArchivingFlag.Archived) != 0;
             this.checkBoxArchivingDirty.Checked = (flags & DataModel.CfmSessionFilter.ArchivingFlag.Dirty) != 0;
             this.checkBoxArchivingQueue.Checked = (flags & DataModel.CfmSessionFilter.ArchivingFlag.Queued) != 0;
