@@ -22,6 +22,11 @@ namespace CfmUI.Dialogs {
         private bool maleCheck = false;
         private bool femlCheck = false;
         /// <summary>
+        /// Birth date and time captured by the last Accept; Cancel restores them. Both start null.
+        /// </summary>
+        private DateTime? acceptedDateOfBirth = null;
+        private DateTime? acceptedTimeOfBirth = null;
+        /// <summary>
         /// Values passed as the int parameter of cfmEnterFieldEvent, so a listener can tell
         /// free-text fields from the birth date and birth time fields.
         /// </summary>
@@ -282,12 +287,16 @@ namespace CfmUI.Dialogs {
                     text.Cancel();
                 }
             }
+            this.DateOfBirth = acceptedDateOfBirth;
+            this.TimeOfBirth = acceptedTimeOfBirth;
         }
 
         public void Accept() {
             // Snapshots the gender so that a later Cancel returns to this state.
             maleCheck = buttonGenderMale.Checked;
             femlCheck = buttonGenderFemale.Checked;
+            acceptedDateOfBirth = dateOfBirth;
+            acceptedTimeOfBirth = timeOfBirth;
             for(int i = 0; i < this.tableLayoutPanelMain.Controls.Count; i++) {
                 if(this.tableLayoutPanelMain.Controls[i] is CfmTextBox) {
                     CfmTextBox text = (CfmTextBox)this.tableLayoutPanelMain.Controls[i];
