@@ -14,12 +14,13 @@ namespace CfmUI.GraphicsHelpers
         {
             List<float> factorsList = new List<float>();
             List<float> positionsList = new List<float>();
-            // Step must be positive, and a negative step never ends the loop. With step 2 the
-            // positions are 0, 0.5, 1 and the factors are 0, 1, ~0. For other steps, rounding in
-            // the running sum can drop the final point at pi.
-            for (double i = 0; i <= System.Math.PI; i += System.Math.PI / step)
+            // Step must be positive. With step 2 the
+            // positions are 0, 0.5, 1 and the factors are 0, 1, ~0. For every step the
+            // final point lies at pi.
+            for (int k = 0; k <= step; k++)
             {
-                positionsList.Add((float)(i / System.Math.PI));
+                double i = System.Math.PI * k / step;
+                positionsList.Add((float)k / step);
                 factorsList.Add((float)System.Math.Sin(i));
             }
 
