@@ -85,12 +85,12 @@ namespace CfmUI.Graphs
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            if (StateController.Data != null && !StateController.Data.IsEmpty)
+            if (StateController != null && StateController.Data != null && !StateController.Data.IsEmpty)
             {
                 var fromGraphXToCaretPosition = e.Location;
             }
 
-            if (!StateController.Data.IsEmpty)
+            if (StateController != null && StateController.Data != null && !StateController.Data.IsEmpty)
             {
                 var dragSize = SystemInformation.DragSize;
                 // The drag box is centred on the press point with the system drag size; scrolling
@@ -102,7 +102,7 @@ namespace CfmUI.Graphs
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            if (!StateController.Data.IsEmpty)
+            if (StateController != null && StateController.Data != null && !StateController.Data.IsEmpty)
             {
                 // Clearing both fields ends the drag so the next press starts a new one.
                 dragBoxFromMouseDown = Rectangle.Empty;
@@ -115,7 +115,7 @@ namespace CfmUI.Graphs
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            if (!StateController.Data.IsEmpty && (e.Button & MouseButtons.Left) == MouseButtons.Left)
+            if (StateController != null && StateController.Data != null && !StateController.Data.IsEmpty && (e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
                 // The first move outside the drag box becomes the reference point; later moves
                 // scroll relative to the previous point.
