@@ -161,6 +161,7 @@ namespace CfmUI.Graphs
         protected override void DrawAdditionalDecorations(PaintEventArgs pe)
         {
             base.DrawAdditionalDecorations(pe);
+            DrawWatermarkImage(pe.Graphics, watermarkImage);
         }
 
         #endregion
@@ -179,9 +180,9 @@ namespace CfmUI.Graphs
             if (originalImage == null)
                 return null;
 
-            // The copy keeps the source pixel format; an indexed format would make
-            // Graphics.FromImage throw.
-            Image imageToReturn = new Bitmap(originalImage.Width, originalImage.Height, originalImage.PixelFormat);
+            // The copy uses a 32-bit format with alpha, so any source format can be drawn
+            // into it and faded.
+            Image imageToReturn = new Bitmap(originalImage.Width, originalImage.Height, PixelFormat.Format32bppArgb);
             using (Graphics gs = Graphics.FromImage(imageToReturn))
             {
                 // The matrix copies colour unchanged and multiplies only alpha by the coefficient,
