@@ -165,6 +165,7 @@ namespace CfmUI.Graphs
         protected override void DrawAdditionalDecorations(PaintEventArgs pe)
         {
             base.DrawAdditionalDecorations(pe);
+            DrawWatermarkImage(pe.Graphics, watermarkImage);
         }
 
 
@@ -193,11 +194,11 @@ namespace CfmUI.Graphs
                 return null;
             }
 
-            // The new bitmap matches the source size and pixel format so the copy can be drawn in
-            // its place.
+            // The new bitmap matches the source size and has an alpha channel so the copy can be
+            // drawn in its place.
             Image newImage = new Bitmap(originalImage.Width,
                 originalImage.Height,
-                originalImage.PixelFormat);
+                System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
             using (Graphics g = Graphics.FromImage(newImage))
             {
