@@ -162,10 +162,10 @@ namespace CfmUI.Graphs
                 pe.Graphics.DrawImage(ItemImage, importantEventIconPosition.Left, importantEventIconPosition.Top);
 
             if (!timeStringDrawPosition.IsEmpty)
-                pe.Graphics.DrawString(text, Font, foreBrush, timeStringDrawPosition);
+                pe.Graphics.DrawString(text, Font, displayBrush, timeStringDrawPosition);
 
             if (!dateStringDrawPosition.IsEmpty)
-                pe.Graphics.DrawString(text2, Font, foreBrush, dateStringDrawPosition);
+                pe.Graphics.DrawString(text2, Font, displayBrush, dateStringDrawPosition);
 
             // save the string's drawing position so the event image can break away
             currentEnvelope.TimeLineStringBounds = timeStringDrawPosition;
