@@ -375,6 +375,8 @@ namespace CfmUI.MaintanceMain
 
         private void buttonDiagnosticsCopy_Click(object sender, EventArgs e)
         {
+            if (backgroundWorkerCopy.IsBusy)
+                return;
             cfmStatus.Info(Resources.LogFilesCopy);
             cfmStatus.ShowWait(true);
             copyFinished = false;
