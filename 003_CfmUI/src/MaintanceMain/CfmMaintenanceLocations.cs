@@ -528,6 +528,10 @@ namespace CfmUI.MaintanceMain {
         #region Component Designer generated code
 
         protected override void Dispose(bool disposing) {
+            if (disposing && this.usbMonitor != null) {
+                this.usbMonitor.UsbDeviceListChanged -= this.usbMonitor_UsbDeviceListChanged;
+                this.usbMonitor.Stop();
+            }
             if (disposing && this.components != null) {
                 this.components.Dispose();
             }
