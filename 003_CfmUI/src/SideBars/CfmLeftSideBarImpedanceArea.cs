@@ -791,6 +791,9 @@ namespace CfmUI.SideBars
         /// </summary>
         private void DataModel_LiveImpedanceChanged(object sender, CfmSingleParameterEventArgs<CfmStreamLiveImpedance> e)
         {
+            CfmImpedanceIndicator.ECfmImpedanceIndicatorLevel previousLevel = OverallImpedanceIndicatorLevel;
+            CfmImpedanceIndicator.ECfmImpedanceQuality[] previousQuality =
+                (CfmImpedanceIndicator.ECfmImpedanceQuality[])electrode_ImpedanceQuality.Clone();
             // Resets the overall level to Unknown so each batch works out its worst level from
             // scratch. An empty batch leaves it Unknown and redraws nothing.
             SetOverallImpedanceIndicatorLevelIfWorse(CfmImpedanceIndicator.ECfmImpedanceIndicatorLevel.Unknown);
@@ -840,8 +843,20 @@ namespace CfmUI.SideBars
                 }
             }
 
-            // Redraws only when some reading moved by more than 0.1 kOhm. A change in quality or
-            // overall level with no such move is not drawn until a later redraw.
+            // Redraws when some reading moved by more than 0.1 kOhm, or when an electrode quality
+            // or the overall level changed.
+            if (OverallImpedanceIndicatorLevel != CfmImpedanceIndicator.ECfmImpedanceIndicatorLevel.Unknown &&
+                OverallImpedanceIndicatorLevel != previousLevel)
+            {
+                bRequestedRefresh = true;
+            }
+            for (int i = 0; i < numChannels; i++)
+            {
+                if (electrode_ImpedanceQuality[i] != previousQuality[i])
+                {
+                    bRequestedRefresh = true;
+                }
+            }
             if (bRequestedRefresh)
             {
                 UpdateElectrodeImage();
