@@ -52,14 +52,15 @@ namespace CfmUI.StateMachine {
                 }
 
                 // When the disk-space warning threshold is reached, the study has already been
-                // created but sampling does not start. Only the warning is shown and the state is
-                // not changed here.
+                // created but sampling does not start. The warning is shown and the user is taken
+                // to navigation of the empty study.
                 if (cfmUIStateController.Data.IsSpaceWarningThresholdReached) {
                     CfmWizard.ShowSimpleMessage(
                         Properties.Resources.SpaceThreasholdMessageHeader,
                         Properties.Resources.SpaceThreasholdMessageTextOnStart,
                         false,
                         cfmUIStateController);
+                    cfmUIStateController.ChangeState(ECfmUIStateTag.NotSamplingNavigation);
                 } else {
                     bool startSamplingResult = false;
 
