@@ -167,8 +167,9 @@ namespace CfmUI.StateMachine
                     cfmUIStateController.ResetRecordingWatchdogFlag();
                     cfmUIStateController.ChangeState(ECfmUIStateTag.SamplingWaitingForFirstSlice);
                 }
-                catch (Exception)
+                catch (Exception exc)
                 {
+                    CfmUIState.HelperSessionCommunicationExceptionProcesing(cfmUIStateController, studyClient, exc);
                 }
             }
             else
