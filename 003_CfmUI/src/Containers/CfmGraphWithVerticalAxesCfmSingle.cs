@@ -98,7 +98,7 @@ namespace CfmUI.Containers
         /// <summary>
         /// Scales each DarkLines entry by Height/200. Example: an entry of 50 on a 120-pixel
         /// control gives pixel 30. Entry 4 gets no label. The "0" tick moves down 2 px and "100" up
-        /// 6 px. If two ticks round to one pixel, Add throws ArgumentException.
+        /// 6 px. If two ticks round to one pixel, the later label is kept.
         /// </summary>
         public override Dictionary<Int32, string> LeftAxisTickCalculator(Size controlSize)
         {
@@ -106,19 +106,19 @@ namespace CfmUI.Containers
             Dictionary<Int32, string> ticks = new Dictionary<Int32, string>();
 
             position = (int)(OlyCFMHistogram.DarkLines[0] * this.Height / 200d) + 2;
-            ticks.Add(position, "0");
+            ticks[position] = "0";
 
             position = (int)(OlyCFMHistogram.DarkLines[1] * this.Height / 200d);
-            ticks.Add(position, "5");
+            ticks[position] = "5";
 
             position = (int)(OlyCFMHistogram.DarkLines[2] * this.Height / 200d);
-            ticks.Add(position, "10");
+            ticks[position] = "10";
 
             position = (int)(OlyCFMHistogram.DarkLines[3] * this.Height / 200d);
-            ticks.Add(position, "25");
+            ticks[position] = "25";
 
             position = (int)(OlyCFMHistogram.DarkLines[5] * this.Height / 200d) - 6;
-            ticks.Add(position, "100");
+            ticks[position] = "100";
 
             return ticks;
         }
@@ -130,19 +130,19 @@ namespace CfmUI.Containers
 
             // Mirrors the left axis from the bottom edge, so the 2 and 6 px nudges reverse sign.
             position = controlSize.Height - (int)(OlyCFMHistogram.DarkLines[0] * this.Height / 200d) - 2;
-            ticks.Add(position, "0");
+            ticks[position] = "0";
 
             position = controlSize.Height - (int)(OlyCFMHistogram.DarkLines[1] * this.Height / 200d);
-            ticks.Add(position, "5");
+            ticks[position] = "5";
 
             position = controlSize.Height - (int)(OlyCFMHistogram.DarkLines[2] * this.Height / 200d);
-            ticks.Add(position, "10");
+            ticks[position] = "10";
 
             position = controlSize.Height - (int)(OlyCFMHistogram.DarkLines[3] * this.Height / 200d);
-            ticks.Add(position, "25");
+            ticks[position] = "25";
 
             position = controlSize.Height - (int)(OlyCFMHistogram.DarkLines[5] * this.Height / 200d) + 6;
-            ticks.Add(position, "100");
+            ticks[position] = "100";
             return ticks;
         }
         #endregion

@@ -103,9 +103,9 @@ namespace CfmUI.Containers
             // Ticks are placed symmetrically about the centre, with the zero at Height/2. The
             // outer ticks are pulled inward by TICK_MARGIN so their labels are not clipped. Here
             // the left axis puts the negative label at the top.
-            dictTicks.Add((int)(controlSize.Height / 2 - adjustedMaxY * verticalInterval / 1e6 + TICK_MARGIN), (-(int)adjustedMaxY).ToString());
-            dictTicks.Add((controlSize.Height / 2), "0");
-            dictTicks.Add((int)(controlSize.Height / 2 + adjustedMaxY * verticalInterval / 1e6 - TICK_MARGIN), ((int)adjustedMaxY).ToString());
+            dictTicks[(int)(controlSize.Height / 2 - adjustedMaxY * verticalInterval / 1e6 + TICK_MARGIN)] = (-(int)adjustedMaxY).ToString();
+            dictTicks[(controlSize.Height / 2)] = "0";
+            dictTicks[(int)(controlSize.Height / 2 + adjustedMaxY * verticalInterval / 1e6 - TICK_MARGIN)] = ((int)adjustedMaxY).ToString();
 
             return dictTicks;
         }
@@ -141,9 +141,9 @@ namespace CfmUI.Containers
             bool isVisible = GetTicksParameters(out adjustedMaxY, out verticalInterval);
             if (!isVisible) return dictTicks;
             // The mirror of the left axis: the negative label goes at the bottom here.
-            dictTicks.Add((int)(controlSize.Height / 2 + adjustedMaxY * verticalInterval / 1e6 - TICK_MARGIN), (-(int)adjustedMaxY).ToString());
-            dictTicks.Add((controlSize.Height / 2), "0");
-            dictTicks.Add((int)(controlSize.Height / 2 - adjustedMaxY * verticalInterval / 1e6 + TICK_MARGIN), ((int)adjustedMaxY).ToString());
+            dictTicks[(int)(controlSize.Height / 2 + adjustedMaxY * verticalInterval / 1e6 - TICK_MARGIN)] = (-(int)adjustedMaxY).ToString();
+            dictTicks[(controlSize.Height / 2)] = "0";
+            dictTicks[(int)(controlSize.Height / 2 - adjustedMaxY * verticalInterval / 1e6 + TICK_MARGIN)] = ((int)adjustedMaxY).ToString();
 
             return dictTicks;
         }

@@ -105,8 +105,8 @@ namespace CfmUI.Containers
 		/// <summary>
 		/// Keys are pixel rows and labels are fixed to DarkLines[0..2]. Positions are scaled from a
 		/// 200-unit reference to this.Height, not to controlSize. For example, a DarkLines value of
-		/// 100 at Height 400 gives key 200. Dictionary.Add throws if two scaled lines land on the
-		/// same pixel.
+		/// 100 at Height 400 gives key 200. If two scaled lines land on the same pixel, the later
+		/// label is kept.
 		/// </summary>
 		public override Dictionary<Int32, String> LeftAxisTickCalculator(Size controlSize)
 		{
@@ -114,13 +114,13 @@ namespace CfmUI.Containers
 			int dict_key = 0;
 
 			dict_key = (int)((double)CfmIBITrending.DarkLines[0] * this.Height / 200) + 2;
-			d.Add(dict_key, "0");
+			d[dict_key] = "0";
 
 			dict_key = (int)((double)CfmIBITrending.DarkLines[1] * this.Height / 200);
-			d.Add(dict_key, "150");
+			d[dict_key] = "150";
 
 			dict_key = (int)((double)CfmIBITrending.DarkLines[2] * this.Height / 200);
-			d.Add(dict_key, "300");
+			d[dict_key] = "300";
 
 			return d;
 		}
@@ -132,13 +132,13 @@ namespace CfmUI.Containers
 			// The right axis counts from the bottom, so each key is controlSize.Height minus the
 			// scaled position. The 2-pixel nudge on the first tick is mirrored.
 			dict_key = controlSize.Height - (int)((double)CfmIBITrending.DarkLines[0] * this.Height / 200) - 2;
-			d.Add(dict_key, "0");
+			d[dict_key] = "0";
 
 			dict_key = controlSize.Height - (int)((double)CfmIBITrending.DarkLines[1] * this.Height / 200);
-			d.Add(dict_key, "150");
+			d[dict_key] = "150";
 
 			dict_key = controlSize.Height - (int)((double)CfmIBITrending.DarkLines[2] * this.Height / 200);
-			d.Add(dict_key, "300");
+			d[dict_key] = "300";
 
 			return d;
 		}

@@ -100,15 +100,15 @@ namespace CfmUI.Containers
             // each tick below the reserved band.
             tickPosition = 2 + OlyIMPHistogram.IMP_ZERO_OFFSET +
                 (int)(((double)OlyIMPHistogram.DarkLines[0]) * availableHeight / 200.0);
-            dictTicks.Add(tickPosition, "0");
+            dictTicks[tickPosition] = "0";
 
             tickPosition = 2 + OlyIMPHistogram.IMP_ZERO_OFFSET +
                 (int)(((double)OlyIMPHistogram.DarkLines[1]) * availableHeight / 200.0);
-            dictTicks.Add(tickPosition, "10");
+            dictTicks[tickPosition] = "10";
 
             tickPosition = 2 + OlyIMPHistogram.IMP_ZERO_OFFSET +
                 (int)(((double)OlyIMPHistogram.DarkLines[2]) * availableHeight / 200.0);
-            dictTicks.Add(tickPosition, "20");
+            dictTicks[tickPosition] = "20";
 
             return dictTicks;
         }
@@ -125,13 +125,13 @@ namespace CfmUI.Containers
             // the left axis, it adds back neither the 2 px nor the zero offset, so the two sides
             // are not exact mirrors.
             TickPosition = (int)(controlHeight - ((double)OlyIMPHistogram.DarkLines[0]) * controlHeight / 200.0);
-            dictTicks.Add(TickPosition, "0");
+            dictTicks[TickPosition] = "0";
 
             TickPosition = (int)(controlHeight - ((double)OlyIMPHistogram.DarkLines[1]) * controlHeight / 200.0);
-            dictTicks.Add(TickPosition, "10");
+            dictTicks[TickPosition] = "10";
 
             TickPosition = (int)(controlHeight - ((double)OlyIMPHistogram.DarkLines[2]) * controlHeight / 200.0);
-            dictTicks.Add(TickPosition, "20");
+            dictTicks[TickPosition] = "20";
 
             return dictTicks;
         }
