@@ -13,6 +13,11 @@ namespace CfmUI.Dialogs
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && oldSelection != null)
+            {
+                oldSelection.ConnectorStateChanged -= Selection_ConnectorStateChanged;
+                oldSelection = null;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
