@@ -101,7 +101,7 @@ namespace CfmUI.Graphs
         {
             base.OnMouseDown(e);
             // Set the caret, as long as we are not dealing with an empty graph.
-            if (StateController.Data != null && !StateController.Data.IsEmpty)
+            if (StateController != null && StateController.Data != null && !StateController.Data.IsEmpty)
             {
                 Point point = e.Location;
                 // Converts the click from screen x to a timeline pixel. For example, with
@@ -115,7 +115,7 @@ namespace CfmUI.Graphs
             // Compute the drag rectangle, it defines the move boundary so that
             // a drag operation is not considered to be happening.
             // Only perform this task if there is data in the graph.
-            if (!StateController.Data.IsEmpty)
+            if (StateController != null && StateController.Data != null && !StateController.Data.IsEmpty)
             {
                 // A box of the system drag size, centred on the press point. Movement that stays
                 // inside it counts as a click, not a drag.
@@ -132,7 +132,7 @@ namespace CfmUI.Graphs
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            if (!StateController.Data.IsEmpty)
+            if (StateController != null && StateController.Data != null && !StateController.Data.IsEmpty)
             {
                 // Point.Empty marks that the drag threshold was never crossed, so the release is
                 // treated as a plain click.
@@ -154,7 +154,7 @@ namespace CfmUI.Graphs
         {
             base.OnMouseMove(e);
             // Only a drag with the left button held scrolls the view, and only when there is data.
-            if (StateController.Data.IsEmpty || (e.Button & MouseButtons.Left) != MouseButtons.Left)
+            if (StateController == null || StateController.Data == null || StateController.Data.IsEmpty || (e.Button & MouseButtons.Left) != MouseButtons.Left)
                 return;
 
             // Initiate the drag operation, if not done so yet
