@@ -312,6 +312,7 @@ namespace CfmTests
             string firmware = Path.Combine(f.Data, "Headbox", "Firmware.txt");
             File.WriteAllText(firmware, "0.9");
             int progress = 0;
+            bool resetShown = false;
             RecordingTests.AtBedside(f, (main, controller) =>
             {
                 RecordingTests.WhenWizardShows<CfmFirmwareUpdateTabAsk>(ask => RecordingTests.Field<Button>(ask, "accepFirmwareButton").PerformClick());
@@ -319,11 +320,18 @@ namespace CfmTests
                 {
                     progress = RecordingTests.Field<ProgressBar>(upload, "progressBar").Value;
                     RecordingTests.Field<Button>(upload, "okOrCancelButton").PerformClick();
-                }, upload => RecordingTests.Field<Button>(upload, "okOrCancelButton").Enabled);
+                }, upload =>
+                {
+                    // the window goes on while the headbox resets: the upload's end shows, the button waits
+                    Button ok = RecordingTests.Field<Button>(upload, "okOrCancelButton");
+                    resetShown |= !RecordingTests.Field<ProgressBar>(upload, "progressBar").Visible && !ok.Enabled;
+                    return ok.Enabled;
+                });
                 RecordingTests.StartRecording(main, "Firmware-" + Guid.NewGuid());
                 RecordingTests.Until(() => controller.CurrentStateTag == ECfmUIStateTag.SamplingWaitingForFirstSlice, "sampling after the headbox check");
             });
             Assert.Equal(100, progress);
+            Assert.True(resetShown, "the window answered while the headbox reset");
             Assert.Equal("1.0", File.ReadAllText(firmware));
         }
     }
