@@ -2,149 +2,148 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using CfmUI.StateMachine;
-using CfmUI.Graphs;
-
-using NLog;
 using RENTAVIA.Utilities.Histogram;
 
 namespace CfmUI.Containers
 {
-    public partial class CfmGraphWithVerticalAxesCfm : CfmGraphWithVerticalAxes, ICfmUIStateControllerHolder
+    /// <summary>
+    /// Single-channel amplitude-trend frame. Left and right ticks sit at the histogram's dark
+    /// lines, so the labels stay aligned with the grid the graph draws.
+    /// </summary>
+    public class CfmGraphWithVerticalAxesCfmSingle : CfmGraphWithVerticalAxesCfm
     {
-        #region Graph Container-Related
-        // Exports the CfmGraphCfm as a separate read-only property
-        [Browsable(false)]
-        public CfmGraphCfm CfmGraph
-        {
-            get { return this.cfmGraphCfm; }
-        }
+        #region Constructor
 
-        [Category("Appearance")]
-        [Browsable(true)]
-        public String StreamId
+        public CfmGraphWithVerticalAxesCfmSingle()
         {
-            // Forwarded to the hosted graph; the area's constructor reads it to register scoring
-            // streams.
-            get { return this.cfmGraphCfm.StreamId; }
-            set { this.cfmGraphCfm.StreamId = value; }
-        }
-        #endregion
-
-        #region Constructors
-        public CfmGraphWithVerticalAxesCfm()
-        {
+            // This call is required by the designer.
             InitializeComponent();
         }
+
         #endregion
 
-        #region Graph Overrides
+        #region Overrides of CfmGraphWithVerticalAxesCfm
+
+        public override Dictionary<int, string> LeftAxisTickCalculator(Size controlSize)
+        {
+            int TickPosition = 0;
+            // Positions are dictionary keys, so two dark lines that round to the same pixel share
+            // one key and the later label is kept. This can happen on a very short control.
+            Dictionary<int, string> dictTicks = new Dictionary<int, string>();
+
+            // DarkLines values are on a 0 to 200 scale, so value times height over 200 maps them
+            // to pixels. For example, a line at 100 on a 300 px control lands at 150.
+            TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[0]) * this.Height / 200.0);
+            dictTicks[TickPosition] = "0";
+
+            TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[1]) * this.Height / 200.0);
+            dictTicks[TickPosition] = "5";
+
+            TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[2]) * this.Height / 200.0);
+            dictTicks[TickPosition] = "10";
+
+            TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[3]) * this.Height / 200.0);
+            dictTicks[TickPosition] = "25";
+
+            TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[4]) * this.Height / 200.0);
+            dictTicks[TickPosition] = "50";
+
+            // The top label is moved 4 px so its text stays inside the axis. The right axis moves
+            // it the opposite way because that axis is mirrored.
+            TickPosition = (int)(((double)OlyCFMHistogram.DarkLines[5]) * this.Height / 200.0) - 4;
+            dictTicks[TickPosition] = "100";
+
+            return dictTicks;
+        }
+
+        public override Dictionary<int, string> RightAxisTickCalculator(Size controlSize)
+        {
+            int TickPosition = 0;
+            Dictionary<int, string> dictTicks = new Dictionary<int, string>();
+
+            // The right axis measures from the bottom, so each position is the control height
+            // minus the left-axis offset.
+            TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[0]) * this.Height / 200.0);
+            dictTicks[TickPosition] = "0";
+
+            TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[1]) * this.Height / 200.0);
+            dictTicks[TickPosition] = "5";
+
+            TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[2]) * this.Height / 200.0);
+            dictTicks[TickPosition] = "10";
+
+            TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[3]) * this.Height / 200.0);
+            dictTicks[TickPosition] = "25";
+
+            TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[4]) * this.Height / 200.0);
+            dictTicks[TickPosition] = "50";
+
+            TickPosition = controlSize.Height - (int)(((double)OlyCFMHistogram.DarkLines[5]) * this.Height / 200.0) + 4;
+            dictTicks[TickPosition] = "100";
+
+            return dictTicks;
+        }
 
         protected override void OnLoad(EventArgs e)
         {
-            // The axes use the graph's border colour, replacing any designer AxisColor. This is
-            // set before base.OnLoad, so Load subscribers see it.
-            leftAxis.AxisColor = rightAxis.AxisColor = cfmGraphCfm.GraphBorderColor;
-
             base.OnLoad(e);
+            // This reads the shared user setting at load time. A later change to that setting is
+            // not picked up here.
+            CfmGraph.DrawAdditionalGridlines = CfmShared.SharedSettings.CommonUserSettings.ShowAdditionalGridlinesOnCross;
         }
+
         #endregion
 
-        [Browsable(true)]
-        public Boolean DrawAdditionalGridlines
-        {
-            get { return cfmGraphCfm.DrawAdditionalGridlines; }
-            set { cfmGraphCfm.DrawAdditionalGridlines = value; }
-        }
+        #region Private Methods
 
-        #region StateController-related
-        // CfmUIStateController for CfmUI.StateMachine.ICfmUIStateControllerHolder support
-        private CfmUIStateController stateController = null;
-
-        // State controller, passed on to the hosted CfmGraphCfm
-        public virtual CfmUIStateController StateController
-        {
-            get { return this.stateController; }
-            set
-            {
-                this.stateController = value;
-                // Always forwarded, null included.
-                cfmGraphCfm.StateController = value;
-            }
-        }
-        #endregion
-
-        #region ScoringEventTypeChannel-related
-        public void AddScoringEventStreamChannel(String streamName, String channelName)
-        {
-            this.cfmGraphCfm.AddScoringEventStreamChannel(streamName, channelName);
-        }
-        #endregion
-    }
-
-    public partial class CfmGraphWithVerticalAxesCfmBilateral : CfmGraphWithVerticalAxesCfm
-    {
-        #region Constructors
-        public CfmGraphWithVerticalAxesCfmBilateral()
-        {
-            InitializeComponent();
-        }
-        #endregion
-
-        #region Y Tick mark calculators
-        /// <summary>
-        /// Scales each DarkLines entry by Height/200. Example: an entry of 50 on a 120-pixel
-        /// control gives pixel 30. Entry 4 gets no label. The "0" tick moves down 2 px and "100" up
-        /// 6 px. If two ticks round to one pixel, the later label is kept.
+        /// <summary> 
+        /// Clean up any resources being used.
         /// </summary>
-        public override Dictionary<Int32, string> LeftAxisTickCalculator(Size controlSize)
+        protected override void Dispose(bool disposing)
         {
-            int position = 0;
-            Dictionary<Int32, string> ticks = new Dictionary<Int32, string>();
-
-            position = (int)(OlyCFMHistogram.DarkLines[0] * this.Height / 200d) + 2;
-            ticks[position] = "0";
-
-            position = (int)(OlyCFMHistogram.DarkLines[1] * this.Height / 200d);
-            ticks[position] = "5";
-
-            position = (int)(OlyCFMHistogram.DarkLines[2] * this.Height / 200d);
-            ticks[position] = "10";
-
-            position = (int)(OlyCFMHistogram.DarkLines[3] * this.Height / 200d);
-            ticks[position] = "25";
-
-            position = (int)(OlyCFMHistogram.DarkLines[5] * this.Height / 200d) - 6;
-            ticks[position] = "100";
-
-            return ticks;
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
-        public override Dictionary<Int32, string> RightAxisTickCalculator(Size controlSize)
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
         {
-            int position = 0;
-            Dictionary<Int32, string> ticks = new Dictionary<Int32, string>();
-
-            // Mirrors the left axis from the bottom edge, so the 2 and 6 px nudges reverse sign.
-            position = controlSize.Height - (int)(OlyCFMHistogram.DarkLines[0] * this.Height / 200d) - 2;
-            ticks[position] = "0";
-
-            position = controlSize.Height - (int)(OlyCFMHistogram.DarkLines[1] * this.Height / 200d);
-            ticks[position] = "5";
-
-            position = controlSize.Height - (int)(OlyCFMHistogram.DarkLines[2] * this.Height / 200d);
-            ticks[position] = "10";
-
-            position = controlSize.Height - (int)(OlyCFMHistogram.DarkLines[3] * this.Height / 200d);
-            ticks[position] = "25";
-
-            position = controlSize.Height - (int)(OlyCFMHistogram.DarkLines[5] * this.Height / 200d) + 6;
-            ticks[position] = "100";
-            return ticks;
+            this.SuspendLayout();
+            // 
+            // leftAxis
+            //
+            this.leftAxis.AxisColor = Color.FromArgb(24, 48, 126);
+            // 
+            // rightAxis
+            // 
+            this.rightAxis.AxisColor = Color.FromArgb(24, 48, 126);
+            // 
+            // CfmGraphWithVerticalAxesCfmSingle
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            DrawAdditionalGridlines = true;
+            this.Name = "CfmGraphWithVerticalAxesCfmSingle";
+            this.ResumeLayout(false);
         }
+
+        #endregion
+
+        #endregion
+
+        #region Fields & Members
+
+        private System.ComponentModel.IContainer components;
+
         #endregion
     }
 }
