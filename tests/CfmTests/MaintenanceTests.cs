@@ -355,8 +355,11 @@ namespace CfmTests
             Assert.Equal(new object[] { CfmUI.Properties.Resources.ImportSettingsOK, 7.0, true }, new object[] { status.Text, CommonUserSettings.AlertsSnoozeTime, File.Exists(kept) });
 
             string newer = Path.Combine(drive, "Newer.usr");
-            using (Rentavia.Zip.ZipFile zip = new Rentavia.Zip.ZipFile { Comment = "SCHEMA: <101>" })
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile { Comment = "SCHEMA: <101>" })
+            {
+                zip.AddEntry("Kept.xml", "<kept />");
                 zip.Save(newer);
+            }
             page.OnControlSelected(ECfmApplicationContext.Bedside);
             Field<ListBox>(page, "listBoxSavedSettings").SelectedItem = newer;
             Click(page, "buttonImportSettings");

@@ -75,16 +75,18 @@ namespace CfmShared.SharedSettings
             }
         }
 
-        /// <summary>Writes every stored value to the stream.</summary>
+        /// <summary>Writes every stored value to the stream and rewinds it, so that it is read from the start.</summary>
         public void Export(Stream stream)
         {
             lock (sync)
                 Write(stream, Values);
+            stream.Position = 0;
         }
 
-        /// <summary>Takes over every value the stream holds, and saves them.</summary>
+        /// <summary>Takes over every value the stream holds from its start, and saves them.</summary>
         public void Import(Stream stream)
         {
+            stream.Position = 0;
             lock (sync)
             {
                 foreach (var pair in Read(stream))

@@ -7,7 +7,7 @@ using System.Xml.XPath;
 using CfmShared.Environment;
 using CfmShared.Helpers;
 
-using Rentavia.Zip;
+using Ionic.Zip;
 using RENTAVIA.WinForms.MultiPanel;
 using NLog;
 using ZalrorioUIControls.DriveMonitor;
@@ -544,7 +544,7 @@ namespace CfmUI.MaintanceMain
                 // drive root. Dots stand in for the time colons, which Windows file names do not
                 // allow.
                 string zipfilename = usbdrive + "LOGS." + System.Environment.MachineName + "_" + dteck.ToString(timFmt,DateTimeFormatInfo.InvariantInfo) + ".zip";
-                using (ZipFile zip = new Rentavia.Zip.ZipFile())
+                using (ZipFile zip = new Ionic.Zip.ZipFile())
                 {
                     for (int i = 0; i < directoryEntries.Length; ++i)
                     {

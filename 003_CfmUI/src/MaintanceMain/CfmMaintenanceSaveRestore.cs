@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using CfmShared;
 using SharedSettings = CfmShared.SharedSettings;
-using Rentavia.Zip;
+using Ionic.Zip;
 using NLog;
 using ZalrorioUIControls.DriveMonitor;
 using CfmShared.Helpers;
@@ -279,7 +279,7 @@ namespace CfmUI.MaintanceMain
                 // The invariant format keeps ':' and culture separators out of the file name.
                 string _svnm = usbdrive + "SETTINGS." + Environment.MachineName + "_" + _datenow.ToString(_fldrstmp, DateTimeFormatInfo.InvariantInfo) + ".usr";
 
-                using (var _zip = new Rentavia.Zip.ZipFile())
+                using (var _zip = new Ionic.Zip.ZipFile())
                 {
                     // The configuration files sit at the archive root, so extracting into ldirpath
                     // on import puts them back in place.
