@@ -71,8 +71,8 @@ namespace CfmUI.DataModel
         private const int LISTS_CAPACITY = 262144;
 
         /// <summary>
-        /// Returns true if, for the given discrete stream item, no CFM slice could be associated. This typically means
-        /// that the studyTime applies to a yet-unavailable CFM slice 
+        /// Returns true if the given discrete stream item was associated with a CFM slice, false if no slice could be
+        /// associated. The latter typically means that the studyTime applies to a yet-unavailable CFM slice
         /// </summary>
         internal bool RegisterDiscreteStream(CfmStreamDiscrete streamBuffer)
         {
@@ -80,24 +80,24 @@ namespace CfmUI.DataModel
         }
 
         /// <summary>
-        /// Returns true if, for the given discrete stream item, no CFM slice could be associated. This typically means
-        /// that the studyTime applies to a yet-unavailable CFM slice 
+        /// Returns true if the given discrete stream item was associated with a CFM slice, false if no slice could be
+        /// associated. The latter typically means that the studyTime applies to a yet-unavailable CFM slice
         /// </summary>
         internal bool RegisterDiscreteStream(CfmStreamDiscrete streamBuffer, bool addToQueue)
         {
-            var forwarding = false;
+            var associated = false;
             CfmDiscreteStreamElementsTimelineContainer container;
             if (discreteStreams.TryGetValue(streamBuffer.StreamId, out container))
             {
                 // When addToQueue is false, a null queue is passed, so an item that still finds no
                 // slice is not queued a second time during the retry in AppendSlice.
-                forwarding = container.AddBuffer(this, streamBuffer, addToQueue ? forwardDiscreteItems : null);
+                associated = container.AddBuffer(this, streamBuffer, addToQueue ? forwardDiscreteItems : null);
             }
             else
             {
                 throw new ApplicationException("Trying to register discrete stream item of unknown type");
             }
-            return forwarding;
+            return associated;
         }
 
         internal void UnregisterDiscreteStream(CfmStream streamBuffer)
