@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Writes the .resx beside each 003_CfmUI class that reads a ComponentResourceManager.
+"""Writes the .resx beside each CfmUI class that reads a ComponentResourceManager.
 
 The layout is read from the InitializeComponent code: which control each one is added to
 (Controls.Add, table cells), what the code itself sets (Dock, Size, Text...), and what the base
@@ -19,7 +19,7 @@ import struct
 import sys
 from xml.sax.saxutils import escape
 
-SRC = os.path.join('003_CfmUI', 'src')
+SRC = os.path.join('CfmUI', 'src')
 GAP, PAD = 6, 8
 
 # ---------------------------------------------------------------- reading the code
