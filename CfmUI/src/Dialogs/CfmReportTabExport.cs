@@ -660,7 +660,7 @@ namespace CfmUI.Dialogs
             // 30 s at 256 Hz is 7680 rows.
             int numItems = (int)Math.Ceiling(totalTimeSpan.TotalSeconds * frequency);
             ECfmUnitsOfMeasure units = dataStream.UnitsOfMeasure;
-            bool excludeDateTime = compactContinuousStreams ? true : false;
+            bool excludeDateTime = compactContinuousStreams;
             // The byte size of one sample row is measured from a typical formatted row; actual
             // rows can differ slightly in length.
             string continuousStreamDataText = GetContinuousStreamDataText<float>(units, DateTime.Now, -123.45F, excludeDateTime);

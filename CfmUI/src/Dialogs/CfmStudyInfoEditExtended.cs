@@ -263,7 +263,7 @@ namespace CfmUI.Dialogs {
         public void SetDateOfBirthByUser(DateTime? date) {
             // Goes through the property so the policy check and the text update apply. The extra
             // call then enables Accept and Cancel, which a plain property set does not do.
-            this.DateOfBirth = (DateTime?)date;
+            this.DateOfBirth = date;
             this.CfmTextBoxTextChangedEvent(this.dateOfBirth, EventArgs.Empty);
         }
 
@@ -271,7 +271,7 @@ namespace CfmUI.Dialogs {
         /// Sets the time of birth through a user event.
         /// </summary>
         public void SetTimeOfBirthByUser(DateTime? time) {
-            this.TimeOfBirth = (DateTime?)time;
+            this.TimeOfBirth = time;
             this.CfmTextBoxTextChangedEvent(this.timeOfBirth, EventArgs.Empty);
         }
 
