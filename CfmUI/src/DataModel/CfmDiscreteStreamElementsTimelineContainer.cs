@@ -47,25 +47,25 @@ namespace CfmUI.DataModel
         {
             // A known Guid refreshes the existing envelope in place and keeps its slice; a new one
             // is placed by slice lookup.
-            bool diserted = false;
+            bool addedOrUpdated = false;
             if (existingItemGuids.ContainsKey(buffer.Guid))
             {
                 existingItemGuids[buffer.Guid].ResetDataRoot(buffer);
-                diserted = true;
+                addedOrUpdated = true;
             }
             else
             {
                 // Null here means the element could not be placed yet; it may then have been
                 // queued in forwardDiscreteItems.
-                CfmTimelineSliceEnvelope correspondingSlice = FindCorresponidngSlice(timeline, buffer, forwardDiscreteItems);
+                CfmTimelineSliceEnvelope correspondingSlice = FindCorrespondingSlice(timeline, buffer, forwardDiscreteItems);
                 if (correspondingSlice != null)
                 {
                     AddDiscreteStreamElementToTimeline(timeline, buffer, correspondingSlice);
-                    diserted = true;
+                    addedOrUpdated = true;
                 }
             }
 
-            return diserted;
+            return addedOrUpdated;
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace CfmUI.DataModel
         /// TimelineSliceId -1 and int.MaxValue both mean "place by time"; any other value is taken
         /// as a direct slice index.
         /// </summary>
-        CfmTimelineSliceEnvelope FindCorresponidngSlice(CfmTimelineDataStorage timeline, CfmStreamDiscrete buffer, List<CfmStreamDiscrete> forwardDiscreteItems)
+        CfmTimelineSliceEnvelope FindCorrespondingSlice(CfmTimelineDataStorage timeline, CfmStreamDiscrete buffer, List<CfmStreamDiscrete> forwardDiscreteItems)
         {
             CfmTimelineSliceEnvelope correspondingSlice = null;
             if (buffer.TimelineSliceId != -1 &&
@@ -167,9 +167,9 @@ namespace CfmUI.DataModel
             List<CfmDiscreteStreamElementEnvelope> result = new List<CfmDiscreteStreamElementEnvelope>();
             foreach (List<CfmDiscreteStreamElementEnvelope> element in dataItems.Values)
             {
-                foreach (CfmDiscreteStreamElementEnvelope envolope in element)
+                foreach (CfmDiscreteStreamElementEnvelope envelope in element)
                 {
-                    result.Add(envolope);
+                    result.Add(envelope);
                 }
             }
             return result;
