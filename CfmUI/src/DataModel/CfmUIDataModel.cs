@@ -701,18 +701,18 @@ namespace CfmUI.DataModel
                 if (cfmTimeline != null)
                 {
                     graphNeedsRedraw = true;
-                    foreach (var slice in cfmTimeline)
+                    // Appending needs a Graphics from the CFM control: one for the frame's slices.
+                    using (var graphics = MainFrameControl.GetCfmGraphControl().CreateGraphics())
                     {
-                        // Slices at or before appendAfter are skipped so frames already loaded are
-                        // not appended twice.
-                        if (slice.TimeFrame.Start > appendAfter)
+                        foreach (var slice in cfmTimeline)
                         {
-                            // Appending needs a Graphics from the CFM control.
-                            using (var graphics = MainFrameControl.GetCfmGraphControl().CreateGraphics())
+                            // Slices at or before appendAfter are skipped so frames already loaded are
+                            // not appended twice.
+                            if (slice.TimeFrame.Start > appendAfter)
                             {
                                 Timeline.AppendSlice(slice, graphics);
+                                hasAddedSlices = true;
                             }
-                            hasAddedSlices = true;
                         }
                     }
                 }
