@@ -227,7 +227,7 @@ namespace CfmTests
         }
 
         [Fact]
-        public void JumpToLiveFromNavigationWhileSampling()
+        public void JumpToLiveFromNavigationAndPlaybackFromLiveWhileSampling()
         {
             AtBedside(f, (main, controller) =>
             {
@@ -242,6 +242,14 @@ namespace CfmTests
                 Click(Field<Control>(navigation, "switchToLive"));
                 Assert.Equal(ECfmUIStateTag.SamplingLive, controller.CurrentStateTag);
                 Until(() => mode.AlertLevel == ECfmAlertLevel.cfmAlertLevel_Low, "the live mode on its LED");
+
+                // Playback started from live tells the server it is the user's playback, as one started from navigation does.
+                CheckBox playBack = Field<CheckBox>(navigation, "playBack");
+                playBack.Checked = true;
+                Assert.Equal(ECfmUIStateTag.SamplingPlayback, controller.CurrentStateTag);
+                string alerts = Path.Combine(f.Data, "Studies", controller.Data.SelectedStudyInfo.Guid.ToString(), "Alerts.xml");
+                Assert.Contains("<OperationModeSubstage>PlaybackUser<", File.ReadAllText(alerts));
+                playBack.Checked = false;
                 StopRecording(main, controller);
             });
         }

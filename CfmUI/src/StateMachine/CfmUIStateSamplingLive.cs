@@ -84,7 +84,7 @@ namespace CfmUI.StateMachine
                     if (cfmUIStateController.OperationMode == ECfmUIOperationMode.AsBedside)
                     {
                         studyConnection.SetAlert(new CfmShared.Data.CfmAlertItemOperationMode(CfmShared.Data.ECfmAlertLevel.cfmAlertLevel_Medium,
-                            CfmShared.Data.ECfmOperationModeSubstage.NavigationMode));
+                            CfmShared.Data.ECfmOperationModeSubstage.PlaybackUser));
                     }
                     cfmUIStateController.ChangeState(ECfmUIStateTag.SamplingPlayback);
                     cfmUIStateController.Data.MainFrameControl.PlaybackTimer.Period = CfmUI.Properties.Settings.Default.CfmPlaybackIntervalMillisec;
