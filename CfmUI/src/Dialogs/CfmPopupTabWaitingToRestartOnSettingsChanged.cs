@@ -77,10 +77,13 @@ namespace CfmUI.Dialogs
             string montageName = 
                 CfmWellKnownData.DATAPATH_CONFIGURATIONS[montageId];
 
-            // Retries every 50 ms with no limit; OK fires only after a successful restart.
-            while (!stateController.RestartSampling(montageId, montageName))
+            // A failed restart is tried again 50 ms later from the timer, so the window keeps
+            // answering and Cancel stops the retries; OK fires only after a successful restart.
+            if (!stateController.RestartSampling(montageId, montageName))
             {
-                System.Threading.Thread.Sleep(50);
+                alignmentTimer.Interval = 50;
+                alignmentTimer.Start();
+                return;
             }
 
             base.FireOkClick(this);
